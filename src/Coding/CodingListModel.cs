@@ -1,0 +1,156 @@
+using CaltaZo.Common;
+using CaltaZo.OBD2;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace CaltaZo.Coding
+{
+    /// <summary>
+    /// PropertyChanged is the only way bound views learn that a property changed.
+    /// </summary>
+    public class CodingListModel : INotifyPropertyChanged
+    {
+        private string _WarningSpecific;
+
+        private bool _IsPlatformSelectorVisible;
+        private ValueItemWithTranslation _CurrentPlatform;
+        private ObservableCollection<ValueItemWithTranslation> _Platforms;
+        private List<ICodingContainer> LoadedCollection;
+        private List<ICodingContainer> CodingCollection;
+        private ObservableCollection<ICodingContainer> _FilteredCollection;
+
+        private string _Filter;
+
+        private ObservableCollection<CodingGroupCollection> _Groups;
+
+        /// <summary>
+        /// Only a set accessor is declared, so bindings can push a value in but nothing outside can
+        /// read it back.
+        /// </summary>
+        public string WarningSpecific
+        {
+            set
+            {
+            }
+        }
+        public CodingListModel()
+        {
+        }
+        /// <summary>
+        /// Write-only like WarningSpecific: no get accessor exists.
+        /// </summary>
+        public bool IsPlatformSelectorVisible
+        {
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Write-only: callers can choose a platform but cannot read the current one through this
+        /// property.
+        /// </summary>
+        public ValueItemWithTranslation CurrentPlatform
+        {
+            set
+            {
+            }
+        }
+        private void SetBrandSpecificValues()
+        {
+        }
+        /// <summary>
+        /// Callers get the live collection instance; only this class can replace it.
+        /// </summary>
+        public ObservableCollection<ValueItemWithTranslation> Platforms
+        {
+            get
+            {
+                return _Platforms;
+            }
+            private set
+            {
+            }
+        }
+        /// <summary>
+        /// Read-only from outside; only this class can swap in another collection.
+        /// </summary>
+        public ObservableCollection<ICodingContainer> FilteredCollection
+        {
+            get
+            {
+                return _FilteredCollection;
+            }
+            private set
+            {
+            }
+        }
+        /// <summary>
+        /// Write-only: the filter text can be set from outside but not read back through this
+        /// property.
+        /// </summary>
+        public string Filter
+        {
+            set
+            {
+            }
+        }
+        public event PropertyChangedEventHandler PropertyChanged;
+        private void SetFilteredCollection(IEnumerable<ICodingContainer> input)
+        {
+        }
+        /// <summary>
+        /// Callers get the live group collection; only this class can replace it.
+        /// </summary>
+        public ObservableCollection<CodingGroupCollection> Groups
+        {
+            get
+            {
+                return _Groups;
+            }
+            private set
+            {
+            }
+        }
+        private void LoadVAG_MLB_A4B9()
+        {
+        }
+        private void LoadVAG_MQB()
+        {
+        }
+        private void LoadVAG_MEB()
+        {
+        }
+        private void LoadVAG_Yeti()
+        {
+        }
+        private void LoadVAG_Tiguan1FL()
+        {
+        }
+        private void LoadVAG_TouaregNFFL()
+        {
+        }
+        private void LoadVAG_Other()
+        {
+        }
+        private void LoadVAG_PQ26()
+        {
+        }
+        private void LoadVAG_PQ26_FabiaNJ()
+        {
+        }
+        private void LoadVAG_PQ26_NewRapid2020()
+        {
+        }
+        public void SetGroup(CodingGroup group)
+        {
+        }
+        public void CreateGroupCollections(IEnumerable<ICodingContainer> codings)
+        {
+        }
+    }
+}

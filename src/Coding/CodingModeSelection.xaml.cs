@@ -1,0 +1,55 @@
+using System;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using CaltaZo.Services;
+using CaltaZo.Models;
+
+using SimpleToast = CaltaZo.Services.SimpleToast;
+using CaltaZo.Common;
+using CaltaZo.Coding.Pages;
+
+namespace CaltaZo.Coding
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CodingModeSelection : ContentPage
+    {
+        /// <summary>
+        /// Mode selection page; the appearing handler is attached here.
+        /// </summary>
+        public CodingModeSelection()
+        {
+            InitializeComponent();
+
+            Appearing += CodingModeSelection_Appearing;
+        }
+
+        void CodingModeSelection_Appearing(object sender, EventArgs e)
+        {
+        }
+
+        void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+        }
+
+        void btnBackup_Clicked(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Returning runs as a busy task on the current connection, so the pop waits its turn
+        /// behind other work on it.
+        /// </summary>
+        void platformSelector_Tapped(object sender, EventArgs e)
+        {
+            var connection = ConnectionsService.CurrentConnection;
+
+            connection.DoBusyTaskAsync(
+                 async delegate
+                {
+                    await Navigation.PopAsync();
+                });
+        }
+    }
+}

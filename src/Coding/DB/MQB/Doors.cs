@@ -1,0 +1,9 @@
+namespace CaltaZo.Coding.DB.MQB
+{
+    /// <summary>
+    /// Holds door coding settings for this platform; it has no members yet.
+    /// </summary>
+    internal static class Doors
+    {
+    }
+}

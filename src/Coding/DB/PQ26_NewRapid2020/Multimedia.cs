@@ -1,0 +1,12 @@
+using CaltaZo.OBD2;
+using CaltaZo.Custom;
+
+namespace CaltaZo.Coding.DB.PQ26_NewRapid2020
+{
+    /// <summary>
+    /// Declares no members, so this type adds no multimedia entries.
+    /// </summary>
+    static class Multimedia
+    {
+    }
+}

@@ -1,0 +1,80 @@
+using CaltaZo.OBD2.PIDS;
+using Newtonsoft.Json;
+using System;
+using Syncfusion.ListView.XForms.Control.Helpers;
+using Syncfusion.ListView.XForms;
+using Xamarin.Essentials;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CaltaZo
+{
+    public partial class FreezeFramePage : ContentPage
+    {
+        public FreezeFramePage()
+        {
+            InitializeComponent();
+        }
+
+        private void Handle_SizeChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void Handle_Appearing(object sender, EventArgs e)
+        {
+        }
+
+        private void btnBack_Clicked(object sender, EventArgs e)
+        {
+            Navigation.PopModalAsync();
+        }
+
+        private void LoadFirstFF()
+        {
+            
+        }
+
+        /// <summary>
+        /// Moves the shown freeze frame by num steps, -1 or +1 from the buttons. Only the lower
+        /// bound is checked, so a step that would go below zero is ignored and the index stays put.
+        /// </summary>
+        private void ChangeFF(int num)
+        {
+            if (SelectedFF + num >= 0)
+            {
+                SelectedFF = SelectedFF + num;
+                ModelRepository.DTCFreezeFrame all = _dtc.GetFreezeFramesModelRepository();
+
+                // The list is sorted again on every step, so the index always refers to the sorted
+                // order.
+                all.Sort();
+
+                var selectedModel = all[SelectedFF];
+
+                // Each host is refilled only if it already holds content, so a host left empty is
+                // never filled here.
+                if (cViewAndroid.Content != null)
+                    cViewAndroid.Content = new ConnectController(selectedModel.GetViewCellView());
+
+                if (cViewiOS.Content != null)
+                    cViewiOS.Content = new ConnectController(selectedModel.GetViewCellView());
+            }
+        }
+
+        private void btnPrev_Clicked(object sender, EventArgs e)
+        {
+            ChangeFF(-1);
+        }
+
+        private void btnNext_Clicked(object sender, EventArgs e)
+        {
+            ChangeFF(1);
+        }
+
+        private void btnInfo_Clicked(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

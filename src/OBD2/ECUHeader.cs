@@ -1,0 +1,27 @@
+using Xamarin.Forms;
+
+namespace CaltaZo.OBD2
+{
+	public class ECUHeader
+	{
+		string _id;
+
+		public string Id
+		{
+			set
+			{
+				_id = value;
+			}
+		}
+
+		public string FriendlyName
+		{
+			// Get-only auto property, so only a constructor can assign it.
+			get;
+		}
+
+		public ECUHeader(string id)
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace CaltaZo.OBD2
+{
+    /// <summary>
+    /// Internal, so visible only within this assembly.
+    /// </summary>
+    internal class OBDResponseAnalyzer
+    {
+        
+    }
+}

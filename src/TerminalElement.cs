@@ -1,0 +1,26 @@
+namespace CaltaZo
+{
+    public class TerminalElement
+    {
+        private TerminalElementTypes elType;
+        private string elText;
+        /// <summary>
+        /// A public field rather than a property, so Xamarin.Forms bindings cannot target it.
+        /// </summary>
+        public bool LineFinished = false;
+
+        public TerminalElement()
+        {
+        }
+
+        public TerminalElementTypes ElementType
+        {
+            set { elType = value; }
+        }
+
+        public string Text
+        {
+            set { elText = value; }
+        }
+    }
+}
