@@ -10,6 +10,8 @@ using SfListView = Syncfusion.ListView.XForms.SfListView;
 using Xamarin.Essentials;
 using Syncfusion.SfProgressBar.XForms;
 using CaltaZo.Pages.Dashboard;
+using CaltaZo.Services;
+using CaltaZo.Settings;
 
 namespace CaltaZo
 {
@@ -123,7 +125,7 @@ namespace CaltaZo
                 // Page creation and the MainPage assignment are marshalled to the main thread.
                 this.RootPage = new RootNavigationPage();
                 RootPage.BindingContext = this;
-                MainPage = RootPage;
+                MainPage = new NavigationPage(RootPage);
                 RootPage.ShowPageAnimated(typeof(WelcomeTerminalPage));
             });
         }
@@ -178,7 +180,7 @@ namespace CaltaZo
             {
                 RootPage = new RootNavigationPage();
                 RootPage.BindingContext = this;
-                MainPage = RootPage;
+                MainPage = new NavigationPage(RootPage);
                 RootPage.ShowPageAnimated(typeof(WelcomeTerminalPage));
             });
         }

@@ -12,7 +12,7 @@ namespace CaltaZo.ECUModels
     /// Model of one control unit that is also the observable list of its fault codes, so a bound
     /// view refreshes when items change.
     /// </summary>
-    internal class CAN11bitECU : ObservableCollection<DTCItemV2>, IECU
+    internal partial class CAN11bitECU : ObservableCollection<DTCItemV2>, IECU
     {
         /// <summary>
         /// Each entry is sent as a hex command string; "04" is the standard OBD-II clear-codes

@@ -2,7 +2,7 @@ using CaltaZo.OBD2;
 
 namespace CaltaZo.ECUModels
 {
-    internal class CAN29bitECU : CAN11bitECU
+    internal partial class CAN29bitECU : CAN11bitECU
     {
         int defaultProtocol = 8;
         string defaultCanPriority = "18";

@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 namespace CaltaZo.OBD2
 {
-	public class ECUHeader
+	public partial class ECUHeader
 	{
 		string _id;
 
@@ -22,6 +22,7 @@ namespace CaltaZo.OBD2
 
 		public ECUHeader(string id)
 		{
+			Id = id;
 		}
 	}
 }

@@ -3,7 +3,7 @@ namespace CaltaZo.OBD2
     /// <summary>
     /// Internal, so visible only within this assembly.
     /// </summary>
-    internal class OBDResponseAnalyzer
+    internal partial class OBDResponseAnalyzer
     {
         
     }

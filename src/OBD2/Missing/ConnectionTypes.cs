@@ -1,0 +1,10 @@
+namespace CaltaZo.Settings
+{
+	/// <summary>How the phone reaches the adapter.</summary>
+	public enum ConnectionTypes
+	{
+		Bluetooth,
+		WiFi,
+		BluetoothLE
+	}
+}

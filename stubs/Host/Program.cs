@@ -1,0 +1,44 @@
+// The phone head for this machine: registers the platform's services, starts the adapter stand-in and the app, then runs typed commands.
+using System;
+using System.IO;
+using CaltaZo;
+using CaltaZo.PlatformAdapters;
+using Xamarin.Forms;
+
+namespace Host
+{
+    public static class Program
+    {
+        public static int Main()
+        {
+            var app = Start();
+            string line;
+            while (!HostPlatform.QuitRequested && (line = Console.ReadLine()) != null)
+            {
+                if (line.Trim().Length == 0)
+                    continue;
+                Console.Write(Driver.Execute(line));
+            }
+            return 0;
+        }
+
+        /// <summary>Starts everything as a phone does and returns the running app.</summary>
+        public static App Start()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", Path.GetFullPath(Environment.GetEnvironmentVariable("APP_HOME") ?? "app-home"));
+            HostPlatform.Init();
+            DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
+            DependencyService.Register<IBackgroundService, BackgroundService>();
+            Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
+            var app = new App();
+            HostPlatform.Start(app);
+            return app;
+        }
+    }
+
+    /// <summary>The phone's background service: on this machine the host process itself stays alive.</summary>
+    public class BackgroundService : Droid_IBackgroundService, ILToolsBackgroundService
+    {
+        public void StartService() => HostPlatform.Out.WriteLine("SERVICE started");
+    }
+}
