@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using CaltaZo.OBD2;
 using CaltaZo.Services;
+using CaltaZo.Settings;
 using Xamarin.Forms;
 
 namespace CaltaZo
@@ -13,7 +14,7 @@ namespace CaltaZo
     /// </summary>
     public static class Session
     {
-        public static SessionSettings Settings { get; } = SessionSettings.Load();
+        public static SharedSettings Settings => SharedSettings.Current;
 
         public static OBDDataReader OBDReader => App.OBDReader ??= new OBDDataReader();
         public static OBDReaderSimulator Simulator { get; } = new OBDReaderSimulator();

@@ -15,11 +15,7 @@ using Xamarin.Forms;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Converters;
-using CaltaZo.OBD2.PID_Services;
-using CaltaZo.OBD2.PID_Services.Mode01;
-using CaltaZo.OBD2.PID_Services.Mode22;
 using CaltaZo.Localization;
-using CaltaZo.Communication.CAN_USB;
 using CaltaZo.ViewModels;
 using CaltaZo.Dashboard;
 using CaltaZo.ProfilesV2;
@@ -139,6 +135,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool MigratedToSettingsV2
 		{
+			get => Get(ref _MigratedToSettingsV2, nameof(MigratedToSettingsV2), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -150,6 +147,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public DateTime LicenseFinishDate
 		{
+			get => Get(ref _LicenseFinishDate, nameof(LicenseFinishDate), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -168,6 +166,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ShowWhenTrialExpires
 		{
+			get => Get(ref _ShowWhenTrialExpires, nameof(ShowWhenTrialExpires), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -180,6 +179,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int TrialExtentions
 		{
+			get => Get(ref _TrialExtentions, nameof(TrialExtentions), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -199,7 +199,7 @@ namespace CaltaZo.Settings
 					return true;
 				}
 
-				if (SharedSettings.Current.NoAdsPurchaseState == CarScannerLicense.PurchaseStates.Valid)
+				if (SharedSettings.Current.NoAdsPurchaseState == AppLicense.PurchaseStates.Valid)
 				{
 					return true;
 				}
@@ -218,6 +218,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool AdsProductPurchased
 		{
+			get => Get(ref _AdsProductPurchased, nameof(AdsProductPurchased), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -230,6 +231,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public long FreePeriodFinishTime
 		{
+			get => Get(ref _FreePeriodFinishTime, nameof(FreePeriodFinishTime), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -243,6 +245,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool SendStatistics
 		{
+			get => Get(ref _SendStatistics, nameof(SendStatistics), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -255,6 +258,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string AskedForUpdateToVersion
 		{
+			get => Get(ref _AskedForUpdateToVersion, nameof(AskedForUpdateToVersion), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -267,6 +271,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string LatestVersion
 		{
+			get => Get(ref _LatestVersion, nameof(LatestVersion), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -278,6 +283,7 @@ namespace CaltaZo.Settings
 		string _MinVersion = null;
 		public string MinVersion
 		{
+			get => Get(ref _MinVersion, nameof(MinVersion), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -289,6 +295,7 @@ namespace CaltaZo.Settings
 		string _AvailableVersion = null;
 		public string AvailableVersion
 		{
+			get => Get(ref _AvailableVersion, nameof(AvailableVersion), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -303,6 +310,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool GDPR_ShowPersonalyzed
 		{
+			get => Get(ref _GDPR_ShowPersonalyzed, nameof(GDPR_ShowPersonalyzed), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -315,6 +323,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string LastException
 		{
+			get => Get(ref _LastException, nameof(LastException), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -342,6 +351,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool UseGPS
 		{
+			get => Get(ref _UseGPS, nameof(UseGPS), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -353,6 +363,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool UseGPSForFuelConsumption
 		{
+			get => Get(ref _UseGPSForFuelConsumption, nameof(UseGPSForFuelConsumption), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -365,6 +376,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ShowExperimental
 		{
+			get => Get(ref _ShowExperimental, nameof(ShowExperimental), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -379,6 +391,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string PurchaseToken
 		{
+			get => Get(ref _PurchaseToken, nameof(PurchaseToken), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -391,6 +404,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string PurchaseProductId
 		{
+			get => Get(ref _PurchaseProductId, nameof(PurchaseProductId), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -403,6 +417,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string PurchaseOrderId
 		{
+			get => Get(ref _PurchaseOrderId, nameof(PurchaseOrderId), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -415,6 +430,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool PurchaseDebug
 		{
+			get => Get(ref _PurchaseDebug, nameof(PurchaseDebug), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -429,6 +445,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool IsTrialExpired
 		{
+			get => Get<bool>(nameof(IsTrialExpired), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -439,6 +456,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ReviewReceived
 		{
+			get => Get(ref _ReviewReceived, nameof(ReviewReceived), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -451,6 +469,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int AskForReviewGoodConnections
 		{
+			get => Get(ref _AskForReviewGoodConnections, nameof(AskForReviewGoodConnections), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -467,6 +486,7 @@ namespace CaltaZo.Settings
 		//Holds profile PIDs (base or overwritted values, can be changed by user)
 		public string ProfilePIDsCollection
 		{
+			get => Get<string>(nameof(ProfilePIDsCollection), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -498,6 +518,7 @@ namespace CaltaZo.Settings
 		//Which profile PIDs are disabled
 		public string DisabledProfilePIDsCollection
 		{
+			get => Get<string>(nameof(DisabledProfilePIDsCollection), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -516,6 +537,7 @@ namespace CaltaZo.Settings
 		//Holds custom PIDs
 		public string CustomPIDsCollection
 		{
+			get => Get<string>(nameof(CustomPIDsCollection), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -536,6 +558,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public int CustomPidLastId
 		{
+			get => Get(ref _CustomPidLastId, nameof(CustomPidLastId), 256);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -554,6 +577,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public string SpeedTestDB
 		{
+			get => Get(ref _SpeedTestDB, nameof(SpeedTestDB), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -567,6 +591,7 @@ namespace CaltaZo.Settings
 		int? _NoDataLimit = null;
 		public int NoDataLimit
 		{
+			get => Get(ref _NoDataLimit, nameof(NoDataLimit), 10000);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -578,6 +603,7 @@ namespace CaltaZo.Settings
 		int? _DelayBeforeReconnect = null;
 		public int DelayBeforeReconnect
 		{
+			get => Get(ref _DelayBeforeReconnect, nameof(DelayBeforeReconnect), 3000);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -590,6 +616,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool DisableOptimizationIfItFails
 		{
+			get => Get(ref _DisableOptimizationIfItFails, nameof(DisableOptimizationIfItFails), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -602,6 +629,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public string SelectedProfileV2Name
 		{
+			get => Get(ref _SelectedProfileV2Name, nameof(SelectedProfileV2Name), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -614,6 +642,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public string SelectedBrand
 		{
+			get => Get(ref _SelectedBrand, nameof(SelectedBrand), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -625,6 +654,7 @@ namespace CaltaZo.Settings
 		string _BrandForDTC = null;
 		public string BrandForDTC
 		{
+			get => Get(ref _BrandForDTC, nameof(BrandForDTC), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -652,6 +682,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public string ProfileUpdateAlias
 		{
+			get => Get(ref _ProfileUpdateAlias, nameof(ProfileUpdateAlias), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -664,6 +695,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool CheckIsELMWhenConnecting
 		{
+			get => Get(ref _CheckIsELMWhenConnecting, nameof(CheckIsELMWhenConnecting), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -676,6 +708,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool BindSocketToWiFiNetwork
 		{
+			get => Get(ref _BindSocketToWiFiNetwork, nameof(BindSocketToWiFiNetwork), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -688,6 +721,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool BindSocketToFirstWiFiNetwork
 		{
+			get => Get(ref _BindSocketToFirstWiFiNetwork, nameof(BindSocketToFirstWiFiNetwork), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -699,6 +733,7 @@ namespace CaltaZo.Settings
 		bool? _TurnOffBluetoothIfWasTurnedOn = null;
 		public bool TurnOffBluetoothIfWasTurnedOn
 		{
+			get => Get(ref _TurnOffBluetoothIfWasTurnedOn, nameof(TurnOffBluetoothIfWasTurnedOn), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -709,6 +744,7 @@ namespace CaltaZo.Settings
 		AndroidWiFiConnectionModes? _AndroidWiFiMode = null;
 		public AndroidWiFiConnectionModes AndroidWiFiMode
 		{
+			get => Get(ref _AndroidWiFiMode, nameof(AndroidWiFiMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -720,6 +756,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool CheckBluetoothTurnedOn
 		{
+			get => Get(ref _CheckBluetoothTurnedOn, nameof(CheckBluetoothTurnedOn), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -732,6 +769,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool RequestECUInfo
 		{
+			get => Get(ref _RequestECUInfo, nameof(RequestECUInfo), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -743,6 +781,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool DroidTryTurnOnBluetooth
 		{
+			get => Get(ref _DroidTryTurnOnBluetooth, nameof(DroidTryTurnOnBluetooth), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -755,6 +794,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool DroidAskForBluetoothPermissions
 		{
+			get => Get(ref _DroidAskForBluetoothPermissions, nameof(DroidAskForBluetoothPermissions), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -767,6 +807,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool AndroidStartBackgroundService
 		{
+			get => Get(ref _AndroidStartBackgroundService, nameof(AndroidStartBackgroundService), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -778,6 +819,7 @@ namespace CaltaZo.Settings
 		bool? _DroidDisplayConnectionStatusInStatusBar = null;
 		public bool DroidDisplayConnectionStatusInStatusBar
 		{
+			get => Get(ref _DroidDisplayConnectionStatusInStatusBar, nameof(DroidDisplayConnectionStatusInStatusBar), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -791,6 +833,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool SendDefaultFunctionalHeader
 		{
+			get => Get(ref _SendDefaultFunctionalHeader, nameof(SendDefaultFunctionalHeader), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -802,6 +845,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int AndroidBluetoothConnectionMethod
 		{
+			get => Get(ref _AndroidBluetoothConnectionMethod, nameof(AndroidBluetoothConnectionMethod), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -815,6 +859,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool NoDelayELM327Init
 		{
+			get => Get(ref _NoDelayELM327Init, nameof(NoDelayELM327Init), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -826,6 +871,7 @@ namespace CaltaZo.Settings
 		bool? _ToyotaJDMMode21 = null;
 		public bool ToyotaJDMMode21
 		{
+			get => Get(ref _ToyotaJDMMode21, nameof(ToyotaJDMMode21), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -838,6 +884,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool DaihatsuKLine
 		{
+			get => Get(ref _DaihatsuKLine, nameof(DaihatsuKLine), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -849,6 +896,7 @@ namespace CaltaZo.Settings
 		string _BTDeviceID = null;
 		public string BTDeviceID
 		{
+			get => Get(ref _BTDeviceID, nameof(BTDeviceID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -860,6 +908,7 @@ namespace CaltaZo.Settings
 		string _BTDeviceName = null;
 		public string BTDeviceName
 		{
+			get => Get(ref _BTDeviceName, nameof(BTDeviceName), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -873,6 +922,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int OptimizedRequestStuckCounter
 		{
+			get => Get(ref _OptimizedRequestStuckCounter, nameof(OptimizedRequestStuckCounter), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -885,6 +935,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool CANOptimizationWarningShowed
 		{
+			get => Get(ref _CANOptimizationWarningShowed, nameof(CANOptimizationWarningShowed), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -898,6 +949,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public int CANOptimizeMaxInRequest
 		{
+			get => Get(ref _CANOptimizeMaxInRequest, nameof(CANOptimizeMaxInRequest), 6);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -908,6 +960,7 @@ namespace CaltaZo.Settings
 		//PIDs per request
 		public int CANOptimizeMode22MaxInRequest
 		{
+			get => Get(ref _CANOptimizeMode22MaxInRequest, nameof(CANOptimizeMode22MaxInRequest), 6);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -920,6 +973,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool CANOptimizeRequests
 		{
+			get => Get(ref _CANOptimizeRequests, nameof(CANOptimizeRequests), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -931,6 +985,7 @@ namespace CaltaZo.Settings
 		bool? _CANOptimizeMode22 = null;
 		public bool CANOptimizeMode22
 		{
+			get => Get(ref _CANOptimizeMode22, nameof(CANOptimizeMode22), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -942,6 +997,7 @@ namespace CaltaZo.Settings
 		bool? _CANOptimizeMode22SelfLearningMode = null;
 		public bool CANOptimizeMode22SelfLearningMode
 		{
+			get => Get(ref _CANOptimizeMode22SelfLearningMode, nameof(CANOptimizeMode22SelfLearningMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -952,6 +1008,7 @@ namespace CaltaZo.Settings
 		//Used only when optimization mode 22 enabled to store PIDs length
 		public string CANOptimizeMode22DataLengthDictionary
 		{
+			get => Get<string>(nameof(CANOptimizeMode22DataLengthDictionary), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -964,6 +1021,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool ShouldCheckProfilePIDs
 		{
+			get => Get(ref _ShouldCheckProfilePIDs, nameof(ShouldCheckProfilePIDs), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -976,6 +1034,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool PerformSensorsScanByTesting
 		{
+			get => Get(ref _PerformSensorsScanByTesting, nameof(PerformSensorsScanByTesting), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -989,6 +1048,7 @@ namespace CaltaZo.Settings
 		string _BTLEDeviceID = null;
 		public string BTLEDeviceID
 		{
+			get => Get(ref _BTLEDeviceID, nameof(BTLEDeviceID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1000,6 +1060,7 @@ namespace CaltaZo.Settings
 		string _BTLEDeviceName = null;
 		public string BTLEDeviceName
 		{
+			get => Get(ref _BTLEDeviceName, nameof(BTLEDeviceName), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1011,6 +1072,7 @@ namespace CaltaZo.Settings
 		string _BTLEServiceID = null;
 		public string BTLEServiceID
 		{
+			get => Get(ref _BTLEServiceID, nameof(BTLEServiceID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1022,6 +1084,7 @@ namespace CaltaZo.Settings
 		string _BTLEOutputID = null;
 		public string BTLEOutputID
 		{
+			get => Get(ref _BTLEOutputID, nameof(BTLEOutputID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1033,6 +1096,7 @@ namespace CaltaZo.Settings
 		string _BTLEInputID = null;
 		public string BTLEInputID
 		{
+			get => Get(ref _BTLEInputID, nameof(BTLEInputID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1045,6 +1109,7 @@ namespace CaltaZo.Settings
 		ConnectionTypes? _ConnectionType = null;
 		public ConnectionTypes ConnectionType
 		{
+			get => Get(ref _ConnectionType, nameof(ConnectionType), ConnectionTypes.WiFi);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1058,6 +1123,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool FirstConnectionAttempted
 		{
+			get => Get(ref _FirstConnectionAttempted, nameof(FirstConnectionAttempted), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1070,6 +1136,7 @@ namespace CaltaZo.Settings
 		[Backupable]
 		public bool DecodeMUT2Compatible
 		{
+			get => Get(ref _DecodeMUT2Compatible, nameof(DecodeMUT2Compatible), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1082,6 +1149,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int FreePeriodGoodConnections
 		{
+			get => Get(ref _FreePeriodGoodConnections, nameof(FreePeriodGoodConnections), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1094,6 +1162,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int CodingsCounter
 		{
+			get => Get(ref _CodingsCounter, nameof(CodingsCounter), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1106,6 +1175,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool OpenDashboardOnLaunch
 		{
+			get => Get(ref _OpenDashboardOnLaunch, nameof(OpenDashboardOnLaunch), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1118,6 +1188,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ConnectOnLaunch
 		{
+			get => Get(ref _ConnectOnLaunch, nameof(ConnectOnLaunch), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1129,6 +1200,7 @@ namespace CaltaZo.Settings
 		string _SelectedProfileName = null;
 		public string SelectedProfileName
 		{
+			get => Get(ref _SelectedProfileName, nameof(SelectedProfileName), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1140,6 +1212,7 @@ namespace CaltaZo.Settings
 		bool? _UseDefaultInit = null;
 		public bool UseDefaultInit
 		{
+			get => Get(ref _UseDefaultInit, nameof(UseDefaultInit), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1152,6 +1225,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int IOTimeout
 		{
+			get => Get(ref _IOTimeout, nameof(IOTimeout), 3000);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1163,6 +1237,7 @@ namespace CaltaZo.Settings
 		bool? _UseOBD2 = null;
 		public bool UseOBD2
 		{
+			get => Get(ref _UseOBD2, nameof(UseOBD2), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1174,6 +1249,7 @@ namespace CaltaZo.Settings
 		string _DefaultFunctionalHeader = null;
 		public string DefaultFunctionalHeader
 		{
+			get => Get(ref _DefaultFunctionalHeader, nameof(DefaultFunctionalHeader), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1186,6 +1262,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int SendDelay
 		{
+			get => Get(ref _SendDelay, nameof(SendDelay), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1197,6 +1274,7 @@ namespace CaltaZo.Settings
 		string _TesterPresentCommand = null;
 		public string TesterPresentCommand
 		{
+			get => Get(ref _TesterPresentCommand, nameof(TesterPresentCommand), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1208,6 +1286,7 @@ namespace CaltaZo.Settings
 		bool? _AlwaysPingECU = null;
 		public bool AlwaysPingECU
 		{
+			get => Get(ref _AlwaysPingECU, nameof(AlwaysPingECU), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1219,6 +1298,7 @@ namespace CaltaZo.Settings
 		int? _ProtocolNumber = null;
 		public int ProtocolNumber
 		{
+			get => Get(ref _ProtocolNumber, nameof(ProtocolNumber), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1230,6 +1310,7 @@ namespace CaltaZo.Settings
 		string _CustomInitString = null;
 		public string CustomInitString
 		{
+			get => Get(ref _CustomInitString, nameof(CustomInitString), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1241,6 +1322,7 @@ namespace CaltaZo.Settings
 		string _DetectECUConnectionPID = null;
 		public string DetectECUConnectionPID
 		{
+			get => Get(ref _DetectECUConnectionPID, nameof(DetectECUConnectionPID), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1252,6 +1334,7 @@ namespace CaltaZo.Settings
 		int? _ATSTIdx = null;
 		public int ATSTIdx
 		{
+			get => Get(ref _ATSTIdx, nameof(ATSTIdx), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1263,6 +1346,7 @@ namespace CaltaZo.Settings
 		int? _AdaptiveTimings = null;
 		public int AdaptiveTimings
 		{
+			get => Get(ref _AdaptiveTimings, nameof(AdaptiveTimings), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1274,6 +1358,7 @@ namespace CaltaZo.Settings
 		DTCReadingMode? _DTCMode = null;
 		public DTCReadingMode DTCMode
 		{
+			get => Get(ref _DTCMode, nameof(DTCMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1287,6 +1372,7 @@ namespace CaltaZo.Settings
 		string _WiFiServer = null;
 		public string WiFiServer
 		{
+			get => Get(ref _WiFiServer, nameof(WiFiServer), OBDDataReader.DefaultWiFiServer);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1298,6 +1384,7 @@ namespace CaltaZo.Settings
 		string _WiFiPort = null;
 		public string WiFiPort
 		{
+			get => Get(ref _WiFiPort, nameof(WiFiPort), OBDDataReader.DefaultWiFiPort.ToString());
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1310,6 +1397,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ShowBadELMWarning
 		{
+			get => Get(ref _ShowBadELMWarning, nameof(ShowBadELMWarning), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1323,6 +1411,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public FuelConsumptionUnits FuelConsumptionUnit
 		{
+			get => Get(ref _FuelConsumptionUnit, nameof(FuelConsumptionUnit), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1335,6 +1424,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool UseLitersForVolume
 		{
+			get => Get(ref _UseLitersForVolume, nameof(UseLitersForVolume), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1358,6 +1448,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool UseL100ForFuel
 		{
+			get => Get(ref _UseL100ForFuel, nameof(UseL100ForFuel), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1370,6 +1461,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool UseHoursePower
 		{
+			get => Get(ref _UseHoursePower, nameof(UseHoursePower), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1382,6 +1474,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool UseNmForTorque
 		{
+			get => Get(ref _UseNmForTorque, nameof(UseNmForTorque), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1394,6 +1487,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool AccelerationUseG
 		{
+			get => Get(ref _AccelerationUseG, nameof(AccelerationUseG), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1406,6 +1500,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool Use_km
 		{
+			get => Get(ref _Use_km, nameof(Use_km), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1418,6 +1513,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool Pressure_use_kpa
 		{
+			get => Get(ref _Pressure_use_kpa, nameof(Pressure_use_kpa), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1430,6 +1526,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool Flow_use_grams_sec
 		{
+			get => Get(ref _Flow_use_grams_sec, nameof(Flow_use_grams_sec), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1442,6 +1539,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool Use_celcium
 		{
+			get => Get(ref _Use_celcium, nameof(Use_celcium), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1454,6 +1552,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool UseUSGallon
 		{
+			get => Get(ref _UseUSGallon, nameof(UseUSGallon), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1467,6 +1566,7 @@ namespace CaltaZo.Settings
 		bool? _ShowCodingAndService = null;
 		public bool ShowCodingAndService
 		{
+			get => Get(ref _ShowCodingAndService, nameof(ShowCodingAndService), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1478,6 +1578,7 @@ namespace CaltaZo.Settings
 		int? _AccelerationItems = null;
 		public int AccelerationItems
 		{
+			get => Get(ref _AccelerationItems, nameof(AccelerationItems), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1489,6 +1590,7 @@ namespace CaltaZo.Settings
 		bool? _SpeedPID2Bytes = null;
 		public bool SpeedPID2Bytes
 		{
+			get => Get(ref _SpeedPID2Bytes, nameof(SpeedPID2Bytes), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1500,6 +1602,7 @@ namespace CaltaZo.Settings
 		bool? _KWPConcatResponseLines = null;
 		public bool KWPConcatResponseLines
 		{
+			get => Get(ref _KWPConcatResponseLines, nameof(KWPConcatResponseLines), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1511,6 +1614,7 @@ namespace CaltaZo.Settings
 		double? _CustomFuelAF = null;
 		public double CustomFuelAF
 		{
+			get => Get(ref _CustomFuelAF, nameof(CustomFuelAF), 14.7);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1522,6 +1626,7 @@ namespace CaltaZo.Settings
 		double? _CustomFuelDensity = null;
 		public double CustomFuelDensity
 		{
+			get => Get(ref _CustomFuelDensity, nameof(CustomFuelDensity), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1533,6 +1638,7 @@ namespace CaltaZo.Settings
 		bool? _FilterRPM300 = null;
 		public bool FilterRPM300
 		{
+			get => Get(ref _FilterRPM300, nameof(FilterRPM300), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1544,6 +1650,7 @@ namespace CaltaZo.Settings
 		double? _SpeedCorrectionFactor = null;
 		public double SpeedCorrectionFactor
 		{
+			get => Get(ref _SpeedCorrectionFactor, nameof(SpeedCorrectionFactor), 100);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1555,6 +1662,7 @@ namespace CaltaZo.Settings
 		bool? _IgnoreSupportedFlagForPIDs0166_0183 = null;
 		public bool IgnoreSupportedFlagForPIDs0166_0183
 		{
+			get => Get(ref _IgnoreSupportedFlagForPIDs0166_0183, nameof(IgnoreSupportedFlagForPIDs0166_0183), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1565,6 +1673,7 @@ namespace CaltaZo.Settings
 		//whether correct boost calcuation or not
 		public int BoostCalculationMethodIdx
 		{
+			get => Get<int>(nameof(BoostCalculationMethodIdx), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1576,6 +1685,7 @@ namespace CaltaZo.Settings
 		BoostCalculationMethods? _BoostCalculationMethod = null;
 		public BoostCalculationMethods BoostCalculationMethod
 		{
+			get => Get(ref _BoostCalculationMethod, nameof(BoostCalculationMethod), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1587,6 +1697,7 @@ namespace CaltaZo.Settings
 		bool? _HideDTCWithUncomplitedTests = null;
 		public bool HideDTCWithUncomplitedTests
 		{
+			get => Get(ref _HideDTCWithUncomplitedTests, nameof(HideDTCWithUncomplitedTests), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1598,6 +1709,7 @@ namespace CaltaZo.Settings
 		string _SkipHeadersDTC = null;
 		public string SkipHeadersDTC
 		{
+			get => Get(ref _SkipHeadersDTC, nameof(SkipHeadersDTC), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1619,6 +1731,7 @@ namespace CaltaZo.Settings
 		DateTime? _CalibrationStartTime = null;
 		public DateTime CalibrationStartTime
 		{
+			get => Get(ref _CalibrationStartTime, nameof(CalibrationStartTime), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set 
 			{ 
@@ -1629,6 +1742,7 @@ namespace CaltaZo.Settings
 		double? _CalibrationStartOdometer = null;
 		public double CalibrationStartOdometer
 		{
+			get => Get(ref _CalibrationStartOdometer, nameof(CalibrationStartOdometer), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1641,6 +1755,7 @@ namespace CaltaZo.Settings
 		bool? _ZeroConsumptionWhenZero = null;
 		public bool ZeroConsumptionWhenZero
 		{
+			get => Get(ref _ZeroConsumptionWhenZero, nameof(ZeroConsumptionWhenZero), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1651,6 +1766,7 @@ namespace CaltaZo.Settings
 		int? _ZeroConsumptionPIDId = null;
 		public int ZeroConsumptionPIDId
 		{
+			get => Get(ref _ZeroConsumptionPIDId, nameof(ZeroConsumptionPIDId), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1675,6 +1791,7 @@ namespace CaltaZo.Settings
 		bool? _UseCustomPIDForZeroConsumption = null;
 		public bool UseCustomPIDForZeroConsumption
 		{
+			get => Get(ref _UseCustomPIDForZeroConsumption, nameof(UseCustomPIDForZeroConsumption), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1686,6 +1803,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public decimal FuelPriceForLitre
 		{
+			get => Get(ref _FuelPriceForLitre, nameof(FuelPriceForLitre), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1697,6 +1815,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string Currency
 		{
+			get => Get(ref _Currency, nameof(Currency), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1709,6 +1828,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool FilterWrongAFValues
 		{
+			get => Get(ref _FilterWrongAFValues, nameof(FilterWrongAFValues), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1721,6 +1841,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool AlwaysRecordFuelConsumption
 		{
+			get => Get(ref _AlwaysRecordFuelConsumption, nameof(AlwaysRecordFuelConsumption), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1732,6 +1853,7 @@ namespace CaltaZo.Settings
 		int? _MergeDriveCyclesTime = null;
 		public int MergeDriveCyclesTime
 		{
+			get => Get(ref _MergeDriveCyclesTime, nameof(MergeDriveCyclesTime), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1746,8 +1868,8 @@ namespace CaltaZo.Settings
 		{
 			if (IsLoading == false)
 			{
-				MIL4OBD.Current.MemorySpeedFactorMultiplicableHistory = null;
-				MIL4OBD.Current.MemoryAccelerationCalculationCache = null;
+				ScannerMemory.Current.MemorySpeedFactorMultiplicableHistory = null;
+				ScannerMemory.Current.MemoryAccelerationCalculationCache = null;
 				OBD2Helpers.Current.VE = null;
 			}
 		}
@@ -1784,6 +1906,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double CurbWeight
 		{
+			get => Get(ref _CurbWeight, nameof(CurbWeight), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1796,6 +1919,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double PassengersWeight
 		{
+			get => Get(ref _PassengersWeight, nameof(PassengersWeight), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1808,6 +1932,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double AdditionalWeight
 		{
+			get => Get(ref _AdditionalWeight, nameof(AdditionalWeight), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1820,6 +1945,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double DragCoefficient
 		{
+			get => Get(ref _DragCoefficient, nameof(DragCoefficient), 0.3);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1832,6 +1958,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double DragArea
 		{
+			get => Get(ref _DragArea, nameof(DragArea), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1844,6 +1971,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double TireResistance
 		{
+			get => Get(ref _TireResistance, nameof(TireResistance), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1856,6 +1984,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double AmbientTemperature
 		{
+			get => Get(ref _AmbientTemperature, nameof(AmbientTemperature), 25);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1868,6 +1997,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double BarometricPressure
 		{
+			get => Get(ref _BarometricPressure, nameof(BarometricPressure), 101.3);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1880,6 +2010,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double FuelInTankVolume
 		{
+			get => Get(ref _FuelInTankVolume, nameof(FuelInTankVolume), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1892,6 +2023,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public double DriverWeight
 		{
+			get => Get(ref _DriverWeight, nameof(DriverWeight), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1906,6 +2038,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ShowAirFuelBasedOnStoichiometric
 		{
+			get => Get(ref _ShowAirFuelBasedOnStoichiometric, nameof(ShowAirFuelBasedOnStoichiometric), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1921,6 +2054,7 @@ namespace CaltaZo.Settings
 		double? _InjectorFlow = null;
 		public double InjectorFlow
 		{
+			get => Get(ref _InjectorFlow, nameof(InjectorFlow), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1932,6 +2066,7 @@ namespace CaltaZo.Settings
 		double? _FuelFlowCorrectionFactor = null;
 		public double FuelFlowCorrectionFactor
 		{
+			get => Get(ref _FuelFlowCorrectionFactor, nameof(FuelFlowCorrectionFactor), 1);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1943,6 +2078,7 @@ namespace CaltaZo.Settings
 		int? _InjectorPid = null;
 		public int InjectorPid
 		{
+			get => Get(ref _InjectorPid, nameof(InjectorPid), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1953,6 +2089,7 @@ namespace CaltaZo.Settings
 		//Whether fuel flow should be calculated method by fixed AFR or dynamic ;AF
 		public int FuelFlowCalculationSchemeIdx
 		{
+			get => Get<int>(nameof(FuelFlowCalculationSchemeIdx), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1964,6 +2101,7 @@ namespace CaltaZo.Settings
 		bool? _FuelFlowUseFixedAFR = null;
 		public bool FuelFlowUseFixedAFR
 		{
+			get => Get(ref _FuelFlowUseFixedAFR, nameof(FuelFlowUseFixedAFR), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1975,6 +2113,7 @@ namespace CaltaZo.Settings
 		FuelFlowCalculationSchemes? _FuelFlowCalculationScheme = null;
 		public FuelFlowCalculationSchemes FuelFlowCalculationScheme
 		{
+			get => Get(ref _FuelFlowCalculationScheme, nameof(FuelFlowCalculationScheme), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -1985,6 +2124,7 @@ namespace CaltaZo.Settings
 		bool? _UseRPMFix = null;
 		public bool UseRPMFix
 		{
+			get => Get(ref _UseRPMFix, nameof(UseRPMFix), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2014,6 +2154,7 @@ namespace CaltaZo.Settings
 		double? _FuelTankCapacity = null;
 		public double FuelTankCapacity
 		{
+			get => Get(ref _FuelTankCapacity, nameof(FuelTankCapacity), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2024,6 +2165,7 @@ namespace CaltaZo.Settings
 		int? _VE1000 = null;
 		public int VE1000
 		{
+			get => Get(ref _VE1000, nameof(VE1000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2034,6 +2176,7 @@ namespace CaltaZo.Settings
 		int? _VE2000 = null;
 		public int VE2000
 		{
+			get => Get(ref _VE2000, nameof(VE2000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2044,6 +2187,7 @@ namespace CaltaZo.Settings
 		int? _VE3000 = null;
 		public int VE3000
 		{
+			get => Get(ref _VE3000, nameof(VE3000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2054,6 +2198,7 @@ namespace CaltaZo.Settings
 		int? _VE4000 = null;
 		public int VE4000
 		{
+			get => Get(ref _VE4000, nameof(VE4000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2064,6 +2209,7 @@ namespace CaltaZo.Settings
 		int? _VE5000 = null;
 		public int VE5000
 		{
+			get => Get(ref _VE5000, nameof(VE5000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2074,6 +2220,7 @@ namespace CaltaZo.Settings
 		int? _VE6000 = null;
 		public int VE6000
 		{
+			get => Get(ref _VE6000, nameof(VE6000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2084,6 +2231,7 @@ namespace CaltaZo.Settings
 		int? _VE7000 = null;
 		public int VE7000
 		{
+			get => Get(ref _VE7000, nameof(VE7000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2094,6 +2242,7 @@ namespace CaltaZo.Settings
 		int? _VE8000 = null;
 		public int VE8000
 		{
+			get => Get(ref _VE8000, nameof(VE8000), 85);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2105,6 +2254,7 @@ namespace CaltaZo.Settings
 		int? _EngineCylinders = null;
 		public int EngineCylinders
 		{
+			get => Get(ref _EngineCylinders, nameof(EngineCylinders), 4);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2115,6 +2265,7 @@ namespace CaltaZo.Settings
 		FuelTypes? _FuelType = null;
 		public int FuelTypeIdx
 		{
+			get => Get<int>(nameof(FuelTypeIdx), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2124,6 +2275,7 @@ namespace CaltaZo.Settings
 
 		public FuelTypes FuelType
 		{
+			get => (FuelTypes)FuelTypeIdx;
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2135,6 +2287,7 @@ namespace CaltaZo.Settings
 		double? _EngineDisplacement = null;
 		public double EngineDisplacement
 		{
+			get => Get(ref _EngineDisplacement, nameof(EngineDisplacement), 1.6);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2146,6 +2299,7 @@ namespace CaltaZo.Settings
 		bool? _DetectZeroFuelConsumption = null;
 		public bool DetectZeroFuelConsumption
 		{
+			get => Get(ref _DetectZeroFuelConsumption, nameof(DetectZeroFuelConsumption), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2159,6 +2313,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string MainPageButtonsConfiguration
 		{
+			get => Get<string>(nameof(MainPageButtonsConfiguration), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2171,6 +2326,7 @@ namespace CaltaZo.Settings
 		bool? _AndroidChartRenderingSafeMode = null;
 		public bool AndroidChartRenderingSafeMode
 		{
+			get => Get(ref _AndroidChartRenderingSafeMode, nameof(AndroidChartRenderingSafeMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2181,6 +2337,7 @@ namespace CaltaZo.Settings
 		bool? _DarkMode = null;
 		public bool DarkMode
 		{
+			get => Get(ref _DarkMode, nameof(DarkMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2205,6 +2362,7 @@ namespace CaltaZo.Settings
 		bool? _AutomaticallySwitchTheme = null;
 		public bool AutomaticallySwitchTheme
 		{
+			get => Get(ref _AutomaticallySwitchTheme, nameof(AutomaticallySwitchTheme), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2226,6 +2384,7 @@ namespace CaltaZo.Settings
 		bool? _AndroidRecolorNavBar = null;
 		public bool AndroidRecolorNavBar
 		{
+			get => Get(ref _AndroidRecolorNavBar, nameof(AndroidRecolorNavBar), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2237,6 +2396,7 @@ namespace CaltaZo.Settings
 		bool? _AndroidUseFullscreen = null;
 		public bool AndroidUseFullscreen
 		{
+			get => Get(ref _AndroidUseFullscreen, nameof(AndroidUseFullscreen), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2249,6 +2409,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int ChartsView
 		{
+			get => Get(ref _ChartsView, nameof(ChartsView), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2261,6 +2422,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool MultiChartPauseHidden
 		{
+			get => Get(ref _MultiChartPauseHidden, nameof(MultiChartPauseHidden), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2273,6 +2435,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string MultiPidsSelected
 		{
+			get => Get(ref _MultiPidsSelected, nameof(MultiPidsSelected), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2285,6 +2448,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public PIDSortingModes PIDSortingMode
 		{
+			get => Get(ref _PIDSortingMode, nameof(PIDSortingMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2297,6 +2461,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ShowPing
 		{
+			get => Get(ref _ShowPing, nameof(ShowPing), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2309,6 +2474,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool RecordData
 		{
+			get => Get(ref _RecordData, nameof(RecordData), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2321,6 +2487,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool LanguageChanged
 		{
+			get => _LanguageChanged;
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2333,6 +2500,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int Language
 		{
+			get => Get(ref _Language, nameof(Language), (int)DefaultLanguage);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2349,6 +2517,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int LiveDataShowTime
 		{
+			get => Get(ref _LiveDataShowTime, nameof(LiveDataShowTime), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { SettingsChanged(nameof(LiveDataShowTime), value); }
 		}
@@ -2358,6 +2527,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool ChartShowAverageValue
 		{
+			get => Get(ref _ChartShowAverageValue, nameof(ChartShowAverageValue), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2370,6 +2540,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool SetChartMinMaxOnlyVisibleArea
 		{
+			get => Get(ref _SetChartMinMaxOnlyVisibleArea, nameof(SetChartMinMaxOnlyVisibleArea), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2381,6 +2552,7 @@ namespace CaltaZo.Settings
 		bool? _ShowMinMaxValues = null;
 		public bool ShowMinMaxValues
 		{
+			get => Get(ref _ShowMinMaxValues, nameof(ShowMinMaxValues), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2393,6 +2565,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int ChartsVisible
 		{
+			get => Get(ref _ChartsVisible, nameof(ChartsVisible), 1);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2405,6 +2578,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int LiveDataPIDId0
 		{
+			get => Get(ref _LiveDataPIDId0, nameof(LiveDataPIDId0), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2416,6 +2590,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int LiveDataPIDId1
 		{
+			get => Get(ref _LiveDataPIDId1, nameof(LiveDataPIDId1), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2427,6 +2602,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int LiveDataPIDId2
 		{
+			get => Get(ref _LiveDataPIDId2, nameof(LiveDataPIDId2), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2438,6 +2614,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int LiveDataPIDId3
 		{
+			get => Get(ref _LiveDataPIDId3, nameof(LiveDataPIDId3), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2450,6 +2627,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool NoWiFiWarning
 		{
+			get => Get(ref _NoWiFiWarning, nameof(NoWiFiWarning), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2462,6 +2640,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool TryConnectToLastWiFiNetwork
 		{
+			get => Get(ref _TryConnectToLastWiFiNetwork, nameof(TryConnectToLastWiFiNetwork), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2474,6 +2653,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool RPMFixWarningShowed
 		{
+			get => Get(ref _RPMFixWarningShowed, nameof(RPMFixWarningShowed), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2486,6 +2666,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool FirstTimeLaunch
 		{
+			get => Get(ref _FirstTimeLaunch, nameof(FirstTimeLaunch), true);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2498,6 +2679,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_Dashboard
 		{
+			get => Get(ref _InfoShowed_Dashboard, nameof(InfoShowed_Dashboard), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2507,6 +2689,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_SpeedTest
 		{
+			get => Get(ref _InfoShowed_SpeedTest, nameof(InfoShowed_SpeedTest), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2516,6 +2699,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_Mode06
 		{
+			get => Get(ref _InfoShowed_Mode06, nameof(InfoShowed_Mode06), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2525,6 +2709,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_AllSensors
 		{
+			get => Get(ref _InfoShowed_AllSensors, nameof(InfoShowed_AllSensors), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2534,6 +2719,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_EcoTests
 		{
+			get => Get(ref _InfoShowed_EcoTests, nameof(InfoShowed_EcoTests), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2543,6 +2729,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_FreezeFrame
 		{
+			get => Get(ref _InfoShowed_FreezeFrame, nameof(InfoShowed_FreezeFrame), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2555,6 +2742,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore] //Deprecated field. Keep for backwards compatibility
 		public bool NissanWarningShowed
 		{
+			get => Get(ref _NissanWarningShowed, nameof(NissanWarningShowed), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2567,6 +2755,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool Mode06AttentionShow
 		{
+			get => Get(ref _Mode06AttentionShow, nameof(Mode06AttentionShow), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2579,6 +2768,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool LiveData_InfoShowed
 		{
+			get => Get(ref _LiveData_InfoShowed, nameof(LiveData_InfoShowed), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2591,6 +2781,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public bool InfoShowed_DTCPage
 		{
+			get => Get(ref _InfoShowed_DTCPage, nameof(InfoShowed_DTCPage), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2602,6 +2793,7 @@ namespace CaltaZo.Settings
 		bool? _DashboardRearrangeOnRotation = null;
 		public bool DashboardRearrangeOnRotation
 		{
+			get => Get(ref _DashboardRearrangeOnRotation, nameof(DashboardRearrangeOnRotation), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2613,6 +2805,7 @@ namespace CaltaZo.Settings
 		bool? _DashboardHUDMode = null;
 		public bool DashboardHUDMode
 		{
+			get => Get(ref _DashboardHUDMode, nameof(DashboardHUDMode), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2624,6 +2817,7 @@ namespace CaltaZo.Settings
 		int? _DashboardTheme = null;
 		public int DashboardTheme
 		{
+			get => Get(ref _DashboardTheme, nameof(DashboardTheme), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2634,6 +2828,7 @@ namespace CaltaZo.Settings
 		//Keep dashboard settings
 		public string Dashboard
 		{
+			get => Get<string>(nameof(Dashboard), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2646,6 +2841,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public int DashboardLastPage
 		{
+			get => Get(ref _DashboardLastPage, nameof(DashboardLastPage), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2657,6 +2853,7 @@ namespace CaltaZo.Settings
 		string _LastCarAvailableSensors = null;
 		public string LastCarAvailableSensors
 		{
+			get => Get(ref _LastCarAvailableSensors, nameof(LastCarAvailableSensors), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2669,6 +2866,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public long CurrentCarId
 		{
+			get => Get(ref _CurrentCarId, nameof(CurrentCarId), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2680,6 +2878,7 @@ namespace CaltaZo.Settings
 		string _CurrentCarName = null;
 		public string CurrentCarName
 		{
+			get => Get(ref _CurrentCarName, nameof(CurrentCarName), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2691,6 +2890,7 @@ namespace CaltaZo.Settings
 		DTCModeV2? _DTCReadingModeV2 = null;
 		public DTCModeV2 DTCReadingModeV2
 		{
+			get => Get(ref _DTCReadingModeV2, nameof(DTCReadingModeV2), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2701,6 +2901,7 @@ namespace CaltaZo.Settings
 		DTCModeV2? _DTCClearingModeV2 = null;
 		public DTCModeV2 DTCClearingModeV2
 		{
+			get => Get(ref _DTCClearingModeV2, nameof(DTCClearingModeV2), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2712,6 +2913,7 @@ namespace CaltaZo.Settings
 		string _DTCReadingSequence = null;
 		public string DTCReadingSequence
 		{
+			get => Get(ref _DTCReadingSequence, nameof(DTCReadingSequence), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2722,6 +2924,7 @@ namespace CaltaZo.Settings
 		string _DTCClearingSequence = null;
 		public string DTCClearingSequence
 		{
+			get => Get(ref _DTCClearingSequence, nameof(DTCClearingSequence), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2733,6 +2936,7 @@ namespace CaltaZo.Settings
 		bool? _ForceOnlyOneProtocol = null;
 		public bool ForceOnlyOneProtocol
 		{
+			get => Get(ref _ForceOnlyOneProtocol, nameof(ForceOnlyOneProtocol), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2744,6 +2948,7 @@ namespace CaltaZo.Settings
 		string _Mode01Prefix = null;
 		public string Mode01Prefix
 		{
+			get => Get(ref _Mode01Prefix, nameof(Mode01Prefix), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2755,6 +2960,7 @@ namespace CaltaZo.Settings
 		int? _ResponseMarkerLength = null;
 		public int ResponseMarkerLength
 		{
+			get => Get(ref _ResponseMarkerLength, nameof(ResponseMarkerLength), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2766,6 +2972,7 @@ namespace CaltaZo.Settings
 		string _LastWiFiName = null;
 		public string LastWiFiName
 		{
+			get => Get(ref _LastWiFiName, nameof(LastWiFiName), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2777,6 +2984,7 @@ namespace CaltaZo.Settings
 		int? _LastSuccessfulProtocol = null;
 		public int LastSuccessfulProtocol
 		{
+			get => Get(ref _LastSuccessfulProtocol, nameof(LastSuccessfulProtocol), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2788,6 +2996,7 @@ namespace CaltaZo.Settings
 		bool? _AndroidRequestedStoragePermission = null;
 		public bool AndroidRequestedStoragePermission
 		{
+			get => Get(ref _AndroidRequestedStoragePermission, nameof(AndroidRequestedStoragePermission), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2799,6 +3008,7 @@ namespace CaltaZo.Settings
 		bool? _AndroidRequestedLocationPermission = null;
 		public bool AndroidRequestedLocationPermission
 		{
+			get => Get(ref _AndroidRequestedLocationPermission, nameof(AndroidRequestedLocationPermission), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2810,6 +3020,7 @@ namespace CaltaZo.Settings
 		string _CodingLastPlatformSelected = null;
 		public string CodingLastPlatformSelected
 		{
+			get => Get(ref _CodingLastPlatformSelected, nameof(CodingLastPlatformSelected), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2821,6 +3032,7 @@ namespace CaltaZo.Settings
 		bool? _SendATZATE = null;
 		public bool SendATZATE
 		{
+			get => Get(ref _SendATZATE, nameof(SendATZATE), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2832,6 +3044,7 @@ namespace CaltaZo.Settings
 		bool? _HideArchiveDTC = null;
 		public bool HideArchiveDTC
 		{
+			get => Get(ref _HideArchiveDTC, nameof(HideArchiveDTC), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2843,6 +3056,7 @@ namespace CaltaZo.Settings
 		bool _IgnoreCodingErrors = false;
 		public bool IgnoreCodingErrors
 		{
+			get => Get(nameof(IgnoreCodingErrors), _IgnoreCodingErrors);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2853,6 +3067,7 @@ namespace CaltaZo.Settings
 		bool? _VWTP20OpenSessionForDTCOperations = null;
 		public bool VWTP20OpenSessionForDTCOperations
 		{
+			get => Get(ref _VWTP20OpenSessionForDTCOperations, nameof(VWTP20OpenSessionForDTCOperations), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2865,6 +3080,7 @@ namespace CaltaZo.Settings
 		[JsonIgnore]
 		public string PIDOverridesData
 		{
+			get => Get(ref _PIDOverridesData, nameof(PIDOverridesData), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2877,12 +3093,12 @@ namespace CaltaZo.Settings
 						var split = update.Split('|');
 						var id = split[0];
 						var data = split[1];
-						for (var i = MIL4OBD.Current.ScannerVoidValues.Length - 1; i >= 0; i--)
+						for (var i = ScannerMemory.Current.ScannerVoidValues.Length - 1; i >= 0; i--)
 						{
-							var VoidValue = MIL4OBD.Current.ScannerVoidValues[i];
+							var VoidValue = ScannerMemory.Current.ScannerVoidValues[i];
 							if (VoidValue.Split('|')[0] == id)
 							{
-								MIL4OBD.Current.ScannerVoidValues[i] = $"{id}|{data}";
+								ScannerMemory.Current.ScannerVoidValues[i] = $"{id}|{data}";
 							}
 						}
 					}
@@ -2894,6 +3110,7 @@ namespace CaltaZo.Settings
 		bool? _ExpectedResponseCountOptimization = null;
 		public bool ExpectedResponseCountOptimization
 		{
+			get => Get(ref _ExpectedResponseCountOptimization, nameof(ExpectedResponseCountOptimization), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2905,6 +3122,7 @@ namespace CaltaZo.Settings
 		bool? _ExpectedResponseCountOptimizationAlways1ForKWPMode01 = null;
 		public bool ExpectedResponseCountOptimizationAlways1ForKWPMode01
 		{
+			get => Get(ref _ExpectedResponseCountOptimizationAlways1ForKWPMode01, nameof(ExpectedResponseCountOptimizationAlways1ForKWPMode01), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2916,6 +3134,7 @@ namespace CaltaZo.Settings
 		PIDEditorListModel.ViewByType? _PidListLastViewByType = null;
 		internal PIDEditorListModel.ViewByType PidListLastViewByType
 		{
+			get => Get(ref _PidListLastViewByType, nameof(PidListLastViewByType), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2927,6 +3146,7 @@ namespace CaltaZo.Settings
 		ReadPartialErrorActions? _ReadPartialErrorAction = null;
 		public ReadPartialErrorActions ReadPartialErrorAction
 		{
+			get => Get(ref _ReadPartialErrorAction, nameof(ReadPartialErrorAction), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2937,6 +3157,7 @@ namespace CaltaZo.Settings
 		//Keep found ECU names (IDs from 7E8 - to save request and make operations faster)
 		public string DTCFoundECUs
 		{
+			get => Get<string>(nameof(DTCFoundECUs), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2948,6 +3169,7 @@ namespace CaltaZo.Settings
 		string _RecentColors = null;
 		public string RecentColors
 		{
+			get => Get(ref _RecentColors, nameof(RecentColors), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2959,6 +3181,7 @@ namespace CaltaZo.Settings
 		bool? _DashboardCircularGaugeAnimation = null;
 		public bool DashboardCircularGaugeAnimation
 		{
+			get => Get(ref _DashboardCircularGaugeAnimation, nameof(DashboardCircularGaugeAnimation), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2970,6 +3193,7 @@ namespace CaltaZo.Settings
 		bool? _ForceUseManualFlowControlForCodingOperations = null;
 		public bool ForceUseManualFlowControlForCodingOperations
 		{
+			get => Get(ref _ForceUseManualFlowControlForCodingOperations, nameof(ForceUseManualFlowControlForCodingOperations), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2981,6 +3205,7 @@ namespace CaltaZo.Settings
 		int? _DatasetUploadMaxBlockSize = null;
 		public int DatasetUploadMaxBlockSize
 		{
+			get => Get(ref _DatasetUploadMaxBlockSize, nameof(DatasetUploadMaxBlockSize), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -2992,6 +3217,7 @@ namespace CaltaZo.Settings
 		int? _SendTesterPresentWhileLongUploadTimeMs = null;
 		public int SendTesterPresentWhileLongUploadTimeMs
 		{
+			get => Get(ref _SendTesterPresentWhileLongUploadTimeMs, nameof(SendTesterPresentWhileLongUploadTimeMs), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -3003,6 +3229,7 @@ namespace CaltaZo.Settings
 		string _CustomCodings = null;
 		public string CustomCodings
 		{
+			get => Get(ref _CustomCodings, nameof(CustomCodings), default);
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
@@ -3013,6 +3240,7 @@ namespace CaltaZo.Settings
         bool? _AndroidRecolorStatusBarInDarkTheme = null;
         public bool AndroidRecolorStatusBarInDarkTheme
         {
+            get => Get(ref _AndroidRecolorStatusBarInDarkTheme, nameof(AndroidRecolorStatusBarInDarkTheme), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3026,6 +3254,7 @@ namespace CaltaZo.Settings
         bool? _TraceLogs = null;
         public bool TraceLogs
         {
+            get => Get(ref _TraceLogs, nameof(TraceLogs), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 AllowTraceLogs = value;
@@ -3099,6 +3328,7 @@ namespace CaltaZo.Settings
         bool? _DatasetAllowed = null;
         public bool DatasetAllowed
         {
+            get => Get(ref _DatasetAllowed, nameof(DatasetAllowed), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3109,6 +3339,7 @@ namespace CaltaZo.Settings
         
         bool? _SensorsSearchOrderDefault = null;
         public bool SensorsSearchOrderDefault {
+            get => Get(ref _SensorsSearchOrderDefault, nameof(SensorsSearchOrderDefault), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3118,6 +3349,7 @@ namespace CaltaZo.Settings
         
         bool? _ForceUseManualFlowControlWhileReadingData = null;
         public bool ForceUseManualFlowControlWhileReadingData {
+            get => Get(ref _ForceUseManualFlowControlWhileReadingData, nameof(ForceUseManualFlowControlWhileReadingData), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3128,6 +3360,7 @@ namespace CaltaZo.Settings
         bool? _DashboardAnimation = null;
         public bool DashboardAnimation
         {
+            get => Get(ref _DashboardAnimation, nameof(DashboardAnimation), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3137,6 +3370,7 @@ namespace CaltaZo.Settings
         
         bool? _DashboardHideTopControls = null;
         public bool DashboardHideTopControls {
+            get => Get(ref _DashboardHideTopControls, nameof(DashboardHideTopControls), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3146,6 +3380,7 @@ namespace CaltaZo.Settings
         
         bool? _DashboardAlignItemsToGrid = null;
         public bool DashboardAlignItemsToGrid {
+            get => Get(ref _DashboardAlignItemsToGrid, nameof(DashboardAlignItemsToGrid), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3155,6 +3390,7 @@ namespace CaltaZo.Settings
         
         bool? _DashboardResizeHintDisplayed = null;
         public bool DashboardResizeHintDisplayed {
+            get => Get(ref _DashboardResizeHintDisplayed, nameof(DashboardResizeHintDisplayed), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3165,6 +3401,7 @@ namespace CaltaZo.Settings
         bool? _FuelHybridCar = null;
         public bool FuelHybridCar
         {
+            get => Get(ref _FuelHybridCar, nameof(FuelHybridCar), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3174,6 +3411,7 @@ namespace CaltaZo.Settings
         
         bool? _VagSendRebootAfterClear = null;
         public bool VagSendRebootAfterClear {
+            get => Get(ref _VagSendRebootAfterClear, nameof(VagSendRebootAfterClear), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3184,6 +3422,7 @@ namespace CaltaZo.Settings
         bool? _SearchForBTLEIfConnectionFailed = null;
         public bool SearchForBTLEIfConnectionFailed
         {
+            get => Get(ref _SearchForBTLEIfConnectionFailed, nameof(SearchForBTLEIfConnectionFailed), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3193,6 +3432,7 @@ namespace CaltaZo.Settings
         
         bool? _SendTesterPresentWhileLongUploadTimeVag5f = null;
         public bool SendTesterPresentWhileLongUploadTimeVag5f {
+            get => Get(ref _SendTesterPresentWhileLongUploadTimeVag5f, nameof(SendTesterPresentWhileLongUploadTimeVag5f), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3202,6 +3442,7 @@ namespace CaltaZo.Settings
         
         bool? _RecordLocationData = null;
         public bool RecordLocationData {
+            get => Get(ref _RecordLocationData, nameof(RecordLocationData), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3211,6 +3452,7 @@ namespace CaltaZo.Settings
         
         bool? _CANRequestSegmentationSTNLevel = null;
         public bool CANRequestSegmentationSTNLevel {
+            get => Get(ref _CANRequestSegmentationSTNLevel, nameof(CANRequestSegmentationSTNLevel), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3220,6 +3462,7 @@ namespace CaltaZo.Settings
         
         bool? _CANResponseSegmentationSTNLevel = null;
         public bool CANResponseSegmentationSTNLevel {
+            get => Get(ref _CANResponseSegmentationSTNLevel, nameof(CANResponseSegmentationSTNLevel), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3229,6 +3472,7 @@ namespace CaltaZo.Settings
         
         bool? _ReplaceATTAWithATCER = null;
         public bool ReplaceATTAWithATCER {
+            get => Get(ref _ReplaceATTAWithATCER, nameof(ReplaceATTAWithATCER), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3238,6 +3482,7 @@ namespace CaltaZo.Settings
         
         CaltaZo.Dashboard.ChartItemTypes? _ChartDisplayStyle = null;
         public ChartItemTypes ChartDisplayStyle {
+            get => Get(ref _ChartDisplayStyle, nameof(ChartDisplayStyle), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3247,6 +3492,7 @@ namespace CaltaZo.Settings
         
         bool? _ATCommandStateOptimization = null;
         public bool ATCommandStateOptimization {
+            get => Get(ref _ATCommandStateOptimization, nameof(ATCommandStateOptimization), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3256,6 +3502,7 @@ namespace CaltaZo.Settings
         
         bool? _ATCRAOptimization = null;
         public bool ATCRAOptimization {
+            get => Get(ref _ATCRAOptimization, nameof(ATCRAOptimization), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3265,6 +3512,7 @@ namespace CaltaZo.Settings
         
         bool? _BluetoothLocationWarningShowed = null;
         public bool BluetoothLocationWarningShowed {
+            get => Get(ref _BluetoothLocationWarningShowed, nameof(BluetoothLocationWarningShowed), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3278,6 +3526,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public long LastTimePatchUpdateChecked
         {
+            get => Get(ref _LastTimePatchUpdateChecked, nameof(LastTimePatchUpdateChecked), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3290,6 +3539,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public long LastTimeNewVersionChecked
         {
+            get => Get(ref _LastTimeNewVersionChecked, nameof(LastTimeNewVersionChecked), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3302,6 +3552,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public long LastTimeDBUpdateChecked
         {
+            get => Get(ref _LastTimeDBUpdateChecked, nameof(LastTimeDBUpdateChecked), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3314,6 +3565,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public bool ForceProfileUpdateScheduled
         {
+            get => Get(ref _ForceProfileUpdateScheduled, nameof(ForceProfileUpdateScheduled), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3328,6 +3580,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public long LastTimeLicenceChecked
         {
+            get => Get(ref _LastTimeLicenceChecked, nameof(LastTimeLicenceChecked), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3343,6 +3596,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public bool IsRuIPCached
         {
+            get => isRuIPCached;
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3359,6 +3613,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public bool DisplayPriratra
         {
+            get => Get<bool>(nameof(DisplayPriratra), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3369,6 +3624,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public bool DisplayPriratraV2
         {
+            get => Get(ref _DisplayPriratraV2, nameof(DisplayPriratraV2), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 SettingsChanged(nameof(DisplayPriratraV2), value);
@@ -3379,6 +3635,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public string PriratraURL
         {
+            get => Get(ref _PriratraURL, nameof(PriratraURL), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3389,6 +3646,7 @@ namespace CaltaZo.Settings
         string _PurchaseResponseCached = null;
         public string PurchaseResponseCached
         {
+            get => Get(ref _PurchaseResponseCached, nameof(PurchaseResponseCached), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3402,6 +3660,7 @@ namespace CaltaZo.Settings
         bool? _UseServiceResponseForPositiveResponseMarker = null;
         public bool UseServiceResponseForPositiveResponseMarker
         {
+            get => Get(ref _UseServiceResponseForPositiveResponseMarker, nameof(UseServiceResponseForPositiveResponseMarker), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3412,6 +3671,7 @@ namespace CaltaZo.Settings
         bool? _BTLEShowDevicesWithoutName = null;
         public bool BTLEShowDevicesWithoutName
         {
+            get => Get(ref _BTLEShowDevicesWithoutName, nameof(BTLEShowDevicesWithoutName), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3423,6 +3683,7 @@ namespace CaltaZo.Settings
         bool? _AutomaticReoptimization = null; //automatically reoptimize CAN bus if it resulted with error
         public bool AutomaticReoptimization
         {
+            get => Get(ref _AutomaticReoptimization, nameof(AutomaticReoptimization), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3433,6 +3694,7 @@ namespace CaltaZo.Settings
         bool? _LiveDataListPageUpdateOnlyVisible = null; //should live data list page update only visible items
         public bool LiveDataListPageUpdateOnlyVisible
         {
+            get => Get(ref _LiveDataListPageUpdateOnlyVisible, nameof(LiveDataListPageUpdateOnlyVisible), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3445,6 +3707,7 @@ namespace CaltaZo.Settings
         string _VWTP_ChannelSetupATST = null; //Hex timeout for channel setup test (a3 ff) - decoded in ms, default = 25 (250ms)
         public string VWTP_ChannelSetupATST
         {
+            get => Get(ref _VWTP_ChannelSetupATST, nameof(VWTP_ChannelSetupATST), "25");
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3455,6 +3718,7 @@ namespace CaltaZo.Settings
         int? _VWTP_ActiveConnectionTestTimeout = null; //Timout to check whether WiFi adapter still connected to CAN bus via A3 command in ms; default = 3000ms
         public int VWTP_ActiveConnectionTestTimeout
         {
+            get => Get(ref _VWTP_ActiveConnectionTestTimeout, nameof(VWTP_ActiveConnectionTestTimeout), 3000);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3465,6 +3729,7 @@ namespace CaltaZo.Settings
         int? _VWTP_SendConnectionConfirmationPeriod = null; //Period in ms for sending A3 ff packets, default = 1000ms
         public int VWTP_SendConnectionConfirmationPeriod
         {
+            get => Get(ref _VWTP_SendConnectionConfirmationPeriod, nameof(VWTP_SendConnectionConfirmationPeriod), 1000);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3475,6 +3740,7 @@ namespace CaltaZo.Settings
         int? _DataRecordLineSplitterTime = null;
         public int DataRecordLineSplitterTime
         {
+            get => Get(ref _DataRecordLineSplitterTime, nameof(DataRecordLineSplitterTime), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3485,6 +3751,7 @@ namespace CaltaZo.Settings
         FlowControlOverrides? _FlowControlOverrideMode = null;
         public FlowControlOverrides FlowControlOverrideMode
         {
+            get => Get(ref _FlowControlOverrideMode, nameof(FlowControlOverrideMode), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3497,6 +3764,7 @@ namespace CaltaZo.Settings
         bool? _Hstld4Apl = null;
         public bool Hstld4Apl
         {
+            get => Get(ref _Hstld4Apl, nameof(Hstld4Apl), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3507,6 +3775,7 @@ namespace CaltaZo.Settings
         int? _ELM327ConnectionAttempts = null;
         public int ELM327ConnectionAttempts
         {
+            get => Get(ref _ELM327ConnectionAttempts, nameof(ELM327ConnectionAttempts), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3517,6 +3786,7 @@ namespace CaltaZo.Settings
         bool? _EV_Power_InvertValue = null;
         public bool EV_Power_InvertValue
         {
+            get => Get(ref _EV_Power_InvertValue, nameof(EV_Power_InvertValue), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3529,6 +3799,7 @@ namespace CaltaZo.Settings
         bool? _SpeedCalibrationTaskPending = null;
         public bool SpeedCalibrationTaskPending
         {
+            get => Get(ref _SpeedCalibrationTaskPending, nameof(SpeedCalibrationTaskPending), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3549,6 +3820,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public int FontSizePatch
         {
+            get => Get(ref _FontSizePatch, nameof(FontSizePatch), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3561,6 +3833,7 @@ namespace CaltaZo.Settings
         int? _AccelerationTestSpeedSourcePid = null;
         public int AccelerationTestSpeedSourcePid
         {
+            get => Get(ref _AccelerationTestSpeedSourcePid, nameof(AccelerationTestSpeedSourcePid), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set 
             { 
@@ -3573,6 +3846,7 @@ namespace CaltaZo.Settings
         bool? _CheckOnlyPositiveResponseMarker = null;
         public bool CheckOnlyPositiveResponseMarker
         {
+            get => Get(ref _CheckOnlyPositiveResponseMarker, nameof(CheckOnlyPositiveResponseMarker), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set { SettingsChanged(nameof(CheckOnlyPositiveResponseMarker), value); }
         }
@@ -3582,6 +3856,7 @@ namespace CaltaZo.Settings
         bool? _PIDSelectorWithValuePreview = null;
         public bool PIDSelectorWithValuePreview
         {
+            get => Get(ref _PIDSelectorWithValuePreview, nameof(PIDSelectorWithValuePreview), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3593,6 +3868,7 @@ namespace CaltaZo.Settings
         int? _StopConnectionAttemptsAfterFailsMinutes = null;
         public int StopConnectionAttemptsAfterFailsMinutes
         {
+            get => Get(ref _StopConnectionAttemptsAfterFailsMinutes, nameof(StopConnectionAttemptsAfterFailsMinutes), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3604,6 +3880,7 @@ namespace CaltaZo.Settings
         bool? _AllowProfilesBackgroundUpdate = null;
         public bool AllowProfilesBackgroundUpdate
         {
+            get => Get(ref _AllowProfilesBackgroundUpdate, nameof(AllowProfilesBackgroundUpdate), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3616,6 +3893,7 @@ namespace CaltaZo.Settings
         bool? _DashboardiOSUseFullscreen = null;
         public bool iOSDashboardUseFullscreen
         {
+            get => Get<bool>(nameof(iOSDashboardUseFullscreen), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3630,6 +3908,7 @@ namespace CaltaZo.Settings
         bool? _AddNissanConsult3Pids = null;
         public bool AddNissanConsult3Pids
         {
+            get => Get(ref _AddNissanConsult3Pids, nameof(AddNissanConsult3Pids), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3643,6 +3922,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public bool WhitelistDeviceActivated
         {
+            get => Get(ref _WhitelistDeviceActivated, nameof(WhitelistDeviceActivated), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3654,6 +3934,7 @@ namespace CaltaZo.Settings
         [JsonIgnore]
         public string WhitelistDeviceSN
         {
+            get => Get(ref _WhitelistDeviceSN, nameof(WhitelistDeviceSN), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3666,6 +3947,7 @@ namespace CaltaZo.Settings
         bool? _IgnoreProfilePidsTestScheduled = null;
         public bool IgnoreProfilePidsTestScheduled
         {
+            get => Get(ref _IgnoreProfilePidsTestScheduled, nameof(IgnoreProfilePidsTestScheduled), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3678,6 +3960,7 @@ namespace CaltaZo.Settings
         int? _CarPlayUpdateInterval = null;
         public int CarPlayUpdateInterval
         {
+            get => Get(ref _CarPlayUpdateInterval, nameof(CarPlayUpdateInterval), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3688,6 +3971,7 @@ namespace CaltaZo.Settings
         int? _CarPlayDashboardSelectedIndex = null;
         public int CarPlayDashboardSelectedIndex
         {
+            get => Get(ref _CarPlayDashboardSelectedIndex, nameof(CarPlayDashboardSelectedIndex), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3700,6 +3984,7 @@ namespace CaltaZo.Settings
         string _BannedVersions = null;
         public string BannedVersions
         {
+            get => Get(ref _BannedVersions, nameof(BannedVersions), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3712,6 +3997,7 @@ namespace CaltaZo.Settings
         bool? _NissanConsult3OpenCloseSession = null;
         public bool NissanConsult3OpenCloseSession
         {
+            get => Get(ref _NissanConsult3OpenCloseSession, nameof(NissanConsult3OpenCloseSession), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3724,6 +4010,7 @@ namespace CaltaZo.Settings
         bool? _ProfileHasPids = null;
         public bool ProfileHasPids
         {
+            get => Get(ref _ProfileHasPids, nameof(ProfileHasPids), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
@@ -3736,6 +4023,7 @@ namespace CaltaZo.Settings
         bool? _DroidGPCheckCurrencyR = null;
         public bool DroidGPCheckCurrencyR
         {
+            get => Get(ref _DroidGPCheckCurrencyR, nameof(DroidGPCheckCurrencyR), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set 
             { 
@@ -3749,6 +4037,7 @@ namespace CaltaZo.Settings
         bool? _ShowConnectionStatusOverlay = null;
         public bool ShowConnectionStatusOverlay
         {
+            get => Get(ref _ShowConnectionStatusOverlay, nameof(ShowConnectionStatusOverlay), default);
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {

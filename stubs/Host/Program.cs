@@ -30,6 +30,7 @@ namespace Host
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
+            CaltaZo.Settings.SharedSettings.Current.WiFiServer = Environment.GetEnvironmentVariable("ELM_HOST") ?? "127.0.0.1"; CaltaZo.Settings.SharedSettings.Current.WiFiPort = port > 0 ? port.ToString() : "35000";
             var app = new App();
             HostPlatform.Start(app);
             return app;
