@@ -2,19 +2,9 @@ using System;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using MoreLinq.Extensions;
-using ICSharpCode.SharpZipLib.Zip;
-using Plugin.Geolocator;
 using System.Net.NetworkInformation;
-using CaltaZo.Languages;
 using System.Diagnostics;
-using Syncfusion.SfListView.XForms;
-using CaltaZo.Renderers;
 using CaltaZo.Settings;
-using ObdAnalyzer;
-using LegacyUI.Pages;
-using CaltaZo.Commands;
-using CaltaZo.CarSettings;
 using Debug = System.Diagnostics.Debug;
 
 namespace CaltaZo

@@ -30,17 +30,17 @@ namespace CaltaZo
 
         internal void btnFuelStatistics_Clicked(System.Object sender, System.EventArgs e)
         {
-            Navigation.PushAsync(new FuelStatistics());
+            //PENDING area G: Navigation.PushAsync(new Pages.FuelStatisticsDatePeriodSelectorPage());
         }
 
         internal void btnPurchase_Clicked(System.Object sender, System.EventArgs e)
         {
-            Navigation.PushModalAsync(new NavigationPage(new ListPage()));
+            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new InAppPurchasePage()));
         }
 
         internal void btnGarage_Clicked(System.Object sender, System.EventArgs e)
         {
-            Navigation.PushModalAsync(new NavigationPage(new GaragePage()));
+            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new Settings.SettingsGarage()));
         }
 
         /// <summary>
@@ -135,15 +135,15 @@ namespace CaltaZo
 
         internal void btnVersions_Clicked(System.Object sender, System.EventArgs e)
         {
-            this.Navigation.PushAsync(new ModulVersions());
+            //PENDING area E: this.Navigation.PushAsync(new Pages.EcuInfoPageV2());
         }
 
         internal void btnCoding_Clicked(System.Object sender, System.EventArgs e)
         {
-            var page = new PageWrapper(new Coding());
+            //PENDING area F: var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
             // Dont show label in settings menu with same message
-            page.NeedToShowCaptionLabel = false;
-            App.Current.MainPage.ShowModalViewAsync(page);
+            //PENDING area F: page.NeedToShowCaptionLabel = false;
+            //PENDING area F: App.Current.MainPage.ShowModalViewAsync(page);
         }
 
         void AdsInitialize()
@@ -287,11 +287,11 @@ namespace CaltaZo
         {
             if (SingletonSettings.OBD_Reader != null)
             {
-                SingletonSettings.OBD_Reader.InitPIDLists();
-                SingletonSettings.OBD_Reader.FillCustomPIDS();
+                //PENDING area C: SingletonSettings.OBD_Reader.InitPIDLists();
+                //PENDING area C: SingletonSettings.OBD_Reader.FillCustomPIDS();
             }
 
-            PID.GetAllProtocolPIDS();
+            //PENDING area C: PID.GetAllProtocolPIDS();
 
             foreach (PageDisappearListener pageDisappeared in SingletonSettings.PageDisappearListeners)
                 pageDisappeared.PageDisappeared();
@@ -436,7 +436,7 @@ namespace CaltaZo
 
         internal void btnTerminal_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new OBDTerminal());
+            //PENDING area B: Navigation.PushAsync(new TerminalPage());
         }
 
         internal void btnLiveData_Clicked(object sender, EventArgs e)
@@ -448,17 +448,17 @@ namespace CaltaZo
 
         internal void btnLiveDataTable_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new LiveDataTablePage());
+            //PENDING area C: Navigation.PushAsync(new LiveDataListPage());
         }
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new ViewDTC());
+            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new ViewMode06());
+            //PENDING area E: Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)
@@ -472,7 +472,7 @@ namespace CaltaZo
                 }
             }
 
-            Navigation.PushAsync(new DashBoard());
+            //PENDING area D: Navigation.PushAsync(new DashboardXamlPage());
         }
 
         internal async void btnFreezeFrame_Clicked(object sender, EventArgs e)
@@ -487,14 +487,14 @@ namespace CaltaZo
             string ffAnswer = await DisplayActionSheet("Would you like to view current configuration(" + config + ") or edit them?", "Cancel", null, options.ToArray());
             if (ffAnswer == "Edit configurations")
             {
-                await Navigation.PushAsync(new EditFreezeFrame());
+                //PENDING area E: await Navigation.PushAsync(new FreezeFramePage());
             }
             else if (ffAnswer != "Cancel")
             {
                 // The chosen configuration is stored before the page is created, so
                 // ViewFreezeFrame opens with it.
                 SingletonSettings.SetCurrentFreezeFrameConfiguration(ffAnswer);
-                Navigation.PushAsync(new ViewFreezeFrame());
+                //PENDING area E: Navigation.PushAsync(new FreezeFramePage());
             }
             else
             {
@@ -504,17 +504,17 @@ namespace CaltaZo
 
         internal void btnSpeedTest_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new ButtonSpeedTest());
+            //PENDING area G: Navigation.PushAsync(new SpeedTestPage());
         }
 
         internal void btnRecords_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new ViewRecords());
+            //PENDING area G: Navigation.PushAsync(new Pages.DriveCyclesListPage());
         }
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new ViewSpecials());
+            //PENDING area G: Navigation.PushAsync(new EcoTestPage());
         }
         
         public void UpdateMainButtons()

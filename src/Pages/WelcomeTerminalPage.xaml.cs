@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 namespace CaltaZo.Pages
 {
-    /// <summary>The page the app lands on after its start and after a language change.</summary>
+    /// <summary>The page the app lands on after its start and after a language change; it leads on to the main menu.</summary>
     public partial class WelcomeTerminalPage : ContentPage
     {
         public WelcomeTerminalPage()
@@ -10,6 +10,12 @@ namespace CaltaZo.Pages
             InitializeComponent();
             Title = lblTitle.Text = App.AppTitle;
             lblVersion.Text = $"{App.Version} ({App.Build})";
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            RootNavigationPage.ChangeRootPage(new SimpleMainPage());
         }
     }
 }

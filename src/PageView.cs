@@ -1,0 +1,21 @@
+using Xamarin.Forms;
+
+namespace CaltaZo
+{
+    /// <summary>Shows a job's page inside a frame of the main page.</summary>
+    public partial class PageView
+    {
+        public const int LIVE_DATA = 0;
+
+        public void LaunchPage(int page, Frame host)
+        {
+            //PENDING area C: if (page == LIVE_DATA) host.Content = new LiveDataListPage().Content;
+        }
+    }
+
+    public partial class SingletonPageView
+    {
+        public static SingletonPageView INSTANCE { get; } = new SingletonPageView();
+        public PageView pageView { get; } = new PageView();
+    }
+}
