@@ -146,6 +146,7 @@ public static class HostPlatform
     }
 
     static bool Ticking;
+    static Page _lastMain;
 
     // The page chain on screen, root to leaf: the top modal's, else MainPage's (flyout when shown, if asked).
     public static List<Page> Chain(bool flyout = false)
@@ -171,6 +172,8 @@ public static class HostPlatform
     {
         var app = Application.Current;
         if (app?.MainPage == null) return;
+        // A new MainPage replaces the window's content, modal pages included, as on a phone.
+        if (_lastMain != app.MainPage) { if (_lastMain != null) lock (_nav.Modals) _nav.Modals.Clear(); _lastMain = app.MainPage; }
         var chain = Chain();
         foreach (var p in chain.Concat(_nav.Modals).Append(app.MainPage))
             foreach (var e in new Element[] { p }.Concat(p.Descendants()))
