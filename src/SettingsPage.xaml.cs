@@ -61,6 +61,7 @@ namespace CaltaZo
 
 		private void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
 		{
+			Navigation.PushAsync((Page)Activator.CreateInstance(((SettingsPageElement)e.Item).PageType));
 		}
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace CaltaZo
 {
-    public class SettingsPageElement
+    public partial class SettingsPageElement
     {
         private string text;
         private string image;

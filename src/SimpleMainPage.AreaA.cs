@@ -19,5 +19,8 @@ namespace CaltaZo
             if (p != null)
                 Application.Current.MainPage.Navigation.ModalStack[^1].Navigation.PushAsync(p);
         }
+    
+        /// <summary>Rebuilds the menus in the language just chosen.</summary>
+        public void InitializeLeftMenuWithTabBarMenus() => App.Instance.ChangeLanguage();
     }
 }

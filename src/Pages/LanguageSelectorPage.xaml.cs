@@ -1,5 +1,4 @@
 using CaltaZo.Common;
-using CaltaZo.OBD2.Services;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -29,7 +28,7 @@ namespace CaltaZo.Pages
             {
                 // Picking the language already in use does nothing: no navigation and no menu
                 // rebuild.
-                if (valueItem.Value == PreferencesHandling.GetConvertSetting(Settings.SelectedLanguageCode, LocalizationManager.SelectedCultureCode))
+                if (Equals(valueItem.Value, PreferencesHandling.GetConvertSetting(Settings.SelectedLanguageCode, LocalizationManager.SelectedCultureCode)))
                     return;
                 else
                 {

@@ -1,5 +1,4 @@
 using CaltaZo.Common;
-using CaltaZo.OBD2.Services;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -20,7 +19,7 @@ namespace CaltaZo.Pages
 			if (LanguageSelectorPicker.SelectedItem is ValueItemWithTranslation valueItem)
 			{
 				// Reselecting the current language returns early, so nothing is popped or rebuilt.
-				if (valueItem.Value == PreferencesHandling.GetConvertSetting(Settings.SelectedLanguageCode, LocalizationManager.SelectedCultureCode))
+				if (Equals(valueItem.Value, PreferencesHandling.GetConvertSetting(Settings.SelectedLanguageCode, LocalizationManager.SelectedCultureCode)))
 					return;
 				else
 				{

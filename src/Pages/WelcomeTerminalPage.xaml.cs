@@ -8,6 +8,7 @@ namespace CaltaZo.Pages
         public WelcomeTerminalPage()
         {
             InitializeComponent();
+            _ = AppLanguageSwitcher.LoadLanguage();
             Title = lblTitle.Text = App.AppTitle;
             lblVersion.Text = $"{App.Version} ({App.Build})";
         }

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using CaltaZo.Pages;
+
+namespace CaltaZo
+{
+    public partial class SettingsPage
+    {
+        /// <summary>The settings sections that the list opens.</summary>
+        public static List<SettingsPageElement> Elements { get; } = new List<SettingsPageElement>
+        {
+            new SettingsPageElement("Settings_Control_tbLanguage_Text", null, typeof(LanguageSelectorPageV2)),
+            new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
+        };
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            lvSettings.ItemsSource ??= Elements;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CaltaZo
+{
+    public partial class SettingsPageElement
+    {
+        public override string ToString() => text;
+    }
+}
