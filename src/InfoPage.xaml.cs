@@ -4,11 +4,9 @@ using Xamarin.Forms.Xaml;
 using System.Linq;
 using FFImageLoading.Forms;
 using MR.Gestures;
-using CaltaZo.Resources;
 using Microsoft.AppCenter.Crashes;
 using System.IO;
 using System.Threading.Tasks;
-using CaltaZo.ui_pages;
 using Xamarin.Essentials;
 
 namespace CaltaZo

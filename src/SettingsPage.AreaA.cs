@@ -10,6 +10,8 @@ namespace CaltaZo
         {
             new SettingsPageElement("Settings_Control_tbLanguage_Text", null, typeof(LanguageSelectorPageV2)),
             new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
+            new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
+            new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
         };
 
         protected override void OnAppearing()
