@@ -1,4 +1,3 @@
-using CaltaZo.commMethods;
 using CaltaZo.OBD2;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions.Contracts;
