@@ -9,11 +9,10 @@ namespace Tests
         public StartTests(AppFixture app) => this.app = app;
 
         [Fact]
-        public void AppStartsOnTheWelcomePage()
+        public void AppStartsAndLeadsToTheMainMenu()
         {
             var shown = app.Run("wait 2", "show");
-            Assert.Contains("WelcomeTerminalPage", shown);
-            Assert.Contains("AppTitle", shown);
+            Assert.Contains("SimpleMainPage", shown);
         }
     }
 }

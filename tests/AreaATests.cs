@@ -1,0 +1,81 @@
+using System;
+using System.Globalization;
+using CaltaZo;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaATests
+    {
+        readonly AppFixture app;
+        public AreaATests(AppFixture app) => this.app = app;
+
+        string ToMainMenu() => app.Run("wait 2", "back", "back", "back", "wait 1", "show");
+
+        [Fact]
+        public void StartLeadsToMainMenuWhichOpensSettings()
+        {
+            Assert.Contains("PAGE SimpleMainPage", ToMainMenu());
+            var shown = app.Run("tap Settings", "show");
+            Assert.Contains("PAGE SettingsPage", shown);
+            Assert.Contains("Row \"S_String_Info\"", shown);
+        }
+
+        [Fact]
+        public void LanguageSelectorSwitchesAndKeepsTheLanguage()
+        {
+            ToMainMenu();
+            var shown = app.Run("tap Settings", "tap Settings_Control_tbLanguage_Text", "pick 1 de", "tap Apply", "wait 2", "show");
+            Assert.Contains("PAGE SimpleMainPage", shown);
+            Assert.Equal("de", Session.Settings.LanguageCode);
+            Assert.Equal("de", App.CurrentLanguageCode);
+            Assert.Equal("de", CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
+            // The language in use again: the selector stays open, nothing is rebuilt.
+            shown = app.Run("tap Settings", "tap welcome_ChooseLanguage", "pick 1 de", "tap Apply", "wait 1", "show");
+            Assert.Contains("PAGE LanguageSelectorPage", shown);
+            app.Run("pick 1 en", "tap Apply", "wait 2");
+            Assert.Equal("en", Session.Settings.LanguageCode);
+        }
+
+        [Fact]
+        public void InfoPageShowsItsContentAndThePopup()
+        {
+            ToMainMenu();
+            var shown = app.Run("tap Settings", "tap S_String_Info", "show", "tap KeyActivation", "wait 1", "show");
+            Assert.Contains("PAGE InfoPage", shown);
+            Assert.Contains("OPEN mailto:support@mail.example", shown);
+            Assert.Contains("PAGE PopupInfoPage", shown);
+            Assert.Contains("S_String_ActivationRequested", app.Run("show"));
+            Assert.Contains("PAGE InfoPage", app.Run("tap OK", "show"));
+        }
+
+        [Fact]
+        public void ContactPageSendsTheQuestion()
+        {
+            ToMainMenu();
+            var shown = app.Run("tap Settings", "tap ContactDeveloper", "tap ProblemNotSolved", "answer mes_yes", "show");
+            Assert.Contains("Editor entrySubjectText", shown);
+            shown = app.Run("toggle cbContainsCodeID", "show");
+            Assert.Contains("CodeIDHint", shown);
+            shown = app.Run("type entrySubjectText Engine light", "tap Send", "answer mes_ok", "wait 1", "show");
+            Assert.Contains("subject=%5BSUPPORT%5D%20User%20Question&body=Engine%20light", shown);
+            Assert.Contains("PAGE SettingsPage", shown);
+        }
+
+        [Fact]
+        public void ConvertersConvertBothWays()
+        {
+            var c = CultureInfo.InvariantCulture;
+            Assert.Equal(false, new BoolToNegativeConverter().Convert(true, typeof(bool), null, c));
+            Assert.Equal("#FFFF0000", new ColorToHexStringConverter().Convert(Color.Red, typeof(string), null, c));
+            Assert.Equal(Color.Red, new ColorToHexStringConverter().ConvertBack("#FFFF0000", typeof(Color), null, c));
+            Assert.Equal(DayOfWeek.Friday, new EnumToIntConverter().ConvertBack(5, typeof(DayOfWeek), null, c));
+            Assert.Equal("3.14", new DoubleToStringConverter().Convert(3.14159, typeof(string), "0.00", c));
+            Assert.Equal(0d, new ExcludeInfinityFromDoubleConverter().Convert(double.PositiveInfinity, typeof(double), null, c));
+            Assert.Equal("Noname", new EmptyStringToNonameConverter().Convert("", typeof(string), null, c));
+            Assert.Equal("a\nb", new CarretReturnToNewLineConverter().Convert("a\rb", typeof(string), null, c));
+        }
+    }
+}
