@@ -27,6 +27,8 @@ namespace Host
         {
             Environment.SetEnvironmentVariable("APP_HOME", Path.GetFullPath(Environment.GetEnvironmentVariable("APP_HOME") ?? "app-home"));
             HostPlatform.Init();
+            // As on a phone, the thread's principal is an unauthenticated one, not null.
+            AppDomain.CurrentDomain.SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.UnauthenticatedPrincipal);
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
