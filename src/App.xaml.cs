@@ -102,6 +102,7 @@ namespace CaltaZo
                     Session.OBDParameterChanged += Instance.Session_OBDParameterChanged;
                     Session.PropertyChanged += Instance.OnPropertyChanged;
                     BaseModel.PropertyChanged += Instance.OnPropertyChanged;
+                    Session.Settings.PropertyChanged += Instance.OnSettingsChanged;
 
                     Session.DefaultBackgroundColorListener = null;
                     Session.DefaultForegroundColorListener = null;

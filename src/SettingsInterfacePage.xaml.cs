@@ -5,11 +5,9 @@ using Syncfusion.SfChart.XForms;
 using Xamarin.Forms;
 
 using Xamarin.Essentials;
-using CaltaZo.Renderers;
 using System.Globalization;
 using System.Threading;
 using CaltaZo.Settings;
-using CaltaZo.Languages;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.EventArgs;
@@ -18,29 +16,16 @@ using Plugin.BLE.Abstractions.Exceptions;
 using System.Net.Http;
 using System.Dynamic;
 using Plugin.Geolocator;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json.Linq;
-using CaltaZo.Commands;
 using Syncfusion.SfListView.XForms;
 using DLToolkit.Forms.Controls;
 using FFImageLoading.Forms;
-using CaltaZo.CarSettings;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Syncfusion.SfPopupLayout.XForms;
 using Newtonsoft.Json;
-using CaltaZo.Charts;
-using CaltaZo.MathSurfacePlotting;
-using ObdAnalyzer.Analyzers;
-using CaltaZo.Legal;
-using CaltaZo.PageGestures;
 using CaltaZo.Dashboard;
-using CaltaZo.Sessions;
-using CaltaZo.CarSettings.ManufacturerSpecific.RenaultKangoo24kwh;
-using CaltaZo.CarSettings.ManufacturerSpecific.FordSync3;
-using CaltaZo.MultiSectionsListView;
-using CaltaZo.MultiselectComboBox;
 using Syncfusion.Data.Extensions;
 
 namespace CaltaZo
@@ -74,7 +59,7 @@ namespace CaltaZo
 				// Detach this page from the settings before replacing the main page, so the old
 				// page stops reacting to their changes.
 				BindingContext = null;
-				App.Current.MainPage = new MainPage(" ", false);
+				App.Current.MainPage = new NavigationPage(new SimpleMainPage());
 			}
 
 		}
@@ -159,7 +144,7 @@ namespace CaltaZo
 			SharedSettings.Instance.skipeDashboardMultiItemsCreationAtProgramStart = false;
 			Singleton.Instance.DashboardItems = null;
 			SharedSettings.Instance.needToReloadCustomDashboardMetaData = true;
-			App.Current.MainPage = new MainPage(" ", false);
+			App.Current.MainPage = new NavigationPage(new SimpleMainPage());
 		}
 
 		private void btnFontSizePlus_Tapped(object sender, EventArgs e)

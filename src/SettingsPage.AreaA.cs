@@ -8,6 +8,7 @@ namespace CaltaZo
         /// <summary>The settings sections that the list opens.</summary>
         public static List<SettingsPageElement> Elements { get; } = new List<SettingsPageElement>
         {
+            new SettingsPageElement("InterfaceSettings", null, typeof(SettingsInterfacePage)),
             new SettingsPageElement("Settings_Control_tbLanguage_Text", null, typeof(LanguageSelectorPageV2)),
             new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),

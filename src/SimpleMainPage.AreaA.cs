@@ -11,7 +11,7 @@ namespace CaltaZo
             {
                 //PENDING area B: CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
-                //PENDING area A: CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
+                CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 //PENDING area G: CurrentPage.FuelRateCalculationOptionsPage => new SettingsFuelRatePage(),
                 //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
@@ -20,6 +20,9 @@ namespace CaltaZo
                 Application.Current.MainPage.Navigation.ModalStack[^1].Navigation.PushAsync(p);
         }
     
+        /// <summary>Lays the app out again at the font size now set.</summary>
+        public void pageWidthOrHeigthChanged(bool fontChanged) => App.ApplyFontSizePatch();
+
         /// <summary>Rebuilds the menus in the language just chosen.</summary>
         public void InitializeLeftMenuWithTabBarMenus() => App.Instance.ChangeLanguage();
     }

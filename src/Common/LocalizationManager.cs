@@ -9,7 +9,8 @@ namespace CaltaZo.Common
     {
         public static string SelectedCultureCode => CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
 
-        public static List<ValueItemWithTranslation> Languages { get; } = new[] { "en", "de", "es", "fr", "pt", "ru" }
-            .Select(code => new ValueItemWithTranslation { Value = code, DisplayValue = new TranslatedText { Key = code } }).ToList();
+        public static List<string> LanguageCodes { get; } = new List<string> { "en", "de", "es", "fr", "pt", "ru" };
+
+        public static List<ValueItemWithTranslation> Languages { get; } = LanguageCodes.Select(code => new ValueItemWithTranslation { Value = code, DisplayValue = new TranslatedText { Key = code } }).ToList();
     }
 }
