@@ -1,7 +1,3 @@
-using CaltaZo.Customization;
-using CaltaZo.Data;
-using CaltaZo.ReadingProfiles;
-using CaltaZo.Norvirio;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
