@@ -1,9 +1,7 @@
 using System;
 using CaltaZo.Settings;
 using CaltaZo.Bluetooth2;
-using CaltaZo.Resources;
 using System.Net.NetworkInformation;
-using CaltaZo.View;
 using Xamarin.Forms;
 using Plugin.BLE.Abstractions.Contracts;
 using Plugin.BLE.Abstractions.EventArgs;

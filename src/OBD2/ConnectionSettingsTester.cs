@@ -1,7 +1,5 @@
 using CaltaZo.Bluetooth2;
-using CaltaZo.Resources;
 using CaltaZo.Settings;
-using CaltaZo.View;
 using Plugin.BLE.Abstractions.Contracts;
 using Plugin.BLE.Abstractions.EventArgs;
 using System.Net.NetworkInformation;

@@ -127,9 +127,10 @@ namespace CaltaZo.OBD2
 							port = p;
 					}
 					return new WiFiConnection(host, port);
+				case ConnectionTypes.BluetoothLE:
+					return new Bluetooth.BTLEComm(deviceId);
 				default:
-					// Bluetooth classic and BLE links come from the platform's connection service.
-					return Xamarin.Forms.DependencyService.Get<IOBDConnection>();
+					return new Bluetooth.ELMComm(deviceId);
 			}
 		}
 

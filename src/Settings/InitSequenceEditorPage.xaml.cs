@@ -1,4 +1,3 @@
-using CaltaZo.Coding;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

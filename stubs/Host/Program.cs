@@ -29,6 +29,7 @@ namespace Host
             HostPlatform.Init();
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
+            DependencyService.Register<CaltaZo.Bluetooth2.IBluetooth2Manager, Bluetooth2Manager>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
             var app = new App();
             HostPlatform.Start(app);
