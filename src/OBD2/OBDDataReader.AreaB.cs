@@ -7,6 +7,9 @@ namespace CaltaZo.OBD2
 {
 	public partial class OBDDataReader
 	{
+		/// <summary>The init sequence editor's commands, sent after the reader's own init commands.</summary>
+		public string[] CustomInit = new string[0];
+
 		internal IEnumerable<IDevice> BTLEDevices => btle_devices;
 
 		/// <summary>Scans for BLE adapters for the given time; OnDeviceDiscovered collects them.</summary>

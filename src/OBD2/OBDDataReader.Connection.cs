@@ -212,7 +212,7 @@ namespace CaltaZo.OBD2
 
 		bool SendInitCommands()
 		{
-			foreach (var cmd in Command.INIT)
+			foreach (var cmd in Command.INIT.Concat(CustomInit))
 				if (SendAndReceive(cmd, DefaultTimeout) == null)
 					return false;
 			SettingsContainer.HeadersOn = true;
