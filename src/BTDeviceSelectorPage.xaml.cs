@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using CaltaZo.OBD2;
+using CaltaZo.Settings;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -24,7 +25,7 @@ namespace CaltaZo
         /// </summary>
         private async void BTDeviceSelectorPage_Appearing(object sender, EventArgs e)
         {
-            this.lvDevices.ItemsSource = Settings.LastKnownBTDevices;
+            this.lvDevices.ItemsSource = SharedSettings.Current.LastKnownBTDevices;
             try
             {
                 UpdateAndroid12BluetoothPermissionStatus();
@@ -40,18 +41,18 @@ namespace CaltaZo
                 // Preselects the saved adapter only if it is still paired. The comparison uses the
                 // device name against OBD2AdapterAddress, so the address setting holds a name
                 // here.
-                bool devicesStillThere = ELMComm.PairedDevices.Any(device => device.Name == Settings.Current.OBD2AdapterAddress);
+                bool devicesStillThere = ELMComm.PairedDevices.Any(device => device.Name == SharedSettings.Current.OBD2AdapterAddress);
                 if (this.lvDevices.SelectedItem as SettingsDevice == null)
                 {
                     if (devicesStillThere)
-                        this.lvDevices.SelectedItem = Settings.LastKnownBTDevices.Where(device => device.Name == Settings.Current.OBD2AdapterAddress).FirstOrDefault();
+                        this.lvDevices.SelectedItem = SharedSettings.Current.LastKnownBTDevices.Where(device => device.Name == SharedSettings.Current.OBD2AdapterAddress).FirstOrDefault();
                 }
                 this.lvDevices.IsVisible = true;
             }
             catch { }
             // Rebuilding the list runs only when nothing is remembered and location is granted, so
             // a non-empty saved list is never refreshed from the paired devices here.
-            if (Settings.LastKnownBTDevices.Length == 0 && HasGPSPermission == PermissionStatus.Granted)
+            if (SharedSettings.Current.LastKnownBTDevices.Length == 0 && HasGPSPermission == PermissionStatus.Granted)
             {
                 App.IsBusy.Show();
                 Task.Run(delegate
@@ -61,10 +62,10 @@ namespace CaltaZo
                         var returnModel = ELMComm.PairedDevices;
                         // Restores the last used adapter from its saved MAC, but only if that MAC
                         // is still among the paired devices.
-                        if (Settings.LastKnownBTDevices.Length == 0 && Settings.LastBTMACAddress != null)
+                        if (SharedSettings.Current.LastKnownBTDevices.Length == 0 && SharedSettings.Current.LastBTMACAddress != null)
                         {
-                            if (returnModel.Any(device => device.Mac == Settings.LastBTMACAddress))
-                                Settings.LastKnownBTDevice = new SettingsDevice() { Mac = Settings.LastBTMACAddress, Name = Settings.Current.OBD2AdapterAddress };
+                            if (returnModel.Any(device => device.Mac == SharedSettings.Current.LastBTMACAddress))
+                                SharedSettings.Current.LastKnownBTDevice = new SettingsDevice() { Mac = SharedSettings.Current.LastBTMACAddress, Name = SharedSettings.Current.OBD2AdapterAddress };
                         }
                         // With nothing selected, or a selection that differs from the saved
                         // adapter, an active Wi-Fi or USB connection is shown as a pseudo entry
@@ -74,12 +75,12 @@ namespace CaltaZo
                             if (Connected.WifiAddress != null || Connected.USBSerialDevice != null)
                                 this.lvDevices.SelectedItem = new SettingsDevice() { Mac = "NONE", Name = Connected.WifiAddress ?? Connected.USBSerialDevice + " / " + Connected.USBUsbDevice };
                         }
-                        else if (Settings.Current.OBD2AdapterAddress != this.lvDevices.SelectedItem.ToString())
+                        else if (SharedSettings.Current.OBD2AdapterAddress != this.lvDevices.SelectedItem.ToString())
                         {
                             if (Connected.WifiAddress != null || Connected.USBSerialDevice != null)
                                 this.lvDevices.SelectedItem = new SettingsDevice() { Mac = "NONE", Name = Connected.WifiAddress ?? Connected.USBSerialDevice + " / " + Connected.USBUsbDevice };
                         }
-                        this.lvDevices.ItemsSource = Settings.LastKnownBTDevices;
+                        this.lvDevices.ItemsSource = SharedSettings.Current.LastKnownBTDevices;
                         this.lvDevices.IsVisible = true;
                     }
                     catch { }
@@ -103,12 +104,12 @@ namespace CaltaZo
         void Page_Disappearing(object sender, System.EventArgs e)
         {
             if (this.lvDevices.ItemsSource.OfType<SettingsDevice>().Any())
-                Settings.LastKnownBTDevices = this.lvDevices.ItemsSource as SettingsDevice[] ?? this.lvDevices.ItemsSource.OfType<SettingsDevice>().ToArray();
+                SharedSettings.Current.LastKnownBTDevices = this.lvDevices.ItemsSource as SettingsDevice[] ?? this.lvDevices.ItemsSource.OfType<SettingsDevice>().ToArray();
             else if (ELMComm.PairedDevices?.Any() ?? false)
             {
                 try
                 {
-                    Settings.LastKnownBTDevice = ELMComm.PairedDevices.First();
+                    SharedSettings.Current.LastKnownBTDevice = ELMComm.PairedDevices.First();
                 }
                 catch { }
             }
@@ -142,12 +143,12 @@ namespace CaltaZo
         {
             if (this.lvDevices.SelectedItem as SettingsDevice == null)
             {
-                await MainPage.DisplayMessage(Localization.Get("NoObdSelected"));
+                await MainPage.DisplayMessage(TranslateExtension.GetValueFromDictionaryAsync("NoObdSelected"));
                 return;
             }
             if (Android12HasBluetoothPermission != PermissionStatus.Granted)
             {
-                await UserDialogs.Instance.ConfirmAsync(Localization.Get("Android12NearbyDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
+                await UserDialogs.Instance.ConfirmAsync(TranslateExtension.GetValueFromDictionaryAsync("Android12NearbyDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
                 return;
             }
             App.IsBusy.Show();
@@ -157,9 +158,9 @@ namespace CaltaZo
             {
                 try
                 {
-                    Settings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
-                    Settings.LastKnownBTDevice = this.lvDevices.SelectedItem as SettingsDevice;
-                    Settings.Save();
+                    SharedSettings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
+                    SharedSettings.Current.LastKnownBTDevice = this.lvDevices.SelectedItem as SettingsDevice;
+                    SharedSettings.Current.Save();
                     MainPage.OBD2DeviceSelected = this.lvDevices.SelectedItem.ToString();
                     MainPage.MScreens.GraphingScreen.AlwaysRefreshPlotter = true;
                     MainPage.MScreens.LightGraphingScreen.AlwaysRefreshPlotter = true;
@@ -192,7 +193,7 @@ namespace CaltaZo
         {
             if (this.lvDevices.SelectedItem as SettingsDevice == null)
             {
-                await MainPage.DisplayMessage(Localization.Get("NoObdSelected"));
+                await MainPage.DisplayMessage(TranslateExtension.GetValueFromDictionaryAsync("NoObdSelected"));
                 return;
             }
 			App.IsBusy.Show();
@@ -200,9 +201,9 @@ namespace CaltaZo
             {
                 try
                 {
-                    Settings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
-                    Settings.LastKnownBTDevice = this.lvDevices.SelectedItem as SettingsDevice;
-                    Settings.Save();
+                    SharedSettings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
+                    SharedSettings.Current.LastKnownBTDevice = this.lvDevices.SelectedItem as SettingsDevice;
+                    SharedSettings.Current.Save();
                     MainPage.OBD2DeviceSelected = this.lvDevices.SelectedItem.ToString();
                     MainPage.MScreens.GraphingScreen.AlwaysRefreshPlotter = true;
                     MainPage.MScreens.LightGraphingScreen.AlwaysRefreshPlotter = true;
@@ -248,11 +249,11 @@ namespace CaltaZo
                 UpdateAndroid12BluetoothPermissionStatus();
                 if (Android12HasBluetoothPermission != PermissionStatus.Granted)
                 {
-                    await UserDialogs.Instance.ConfirmAsync(Localization.Get("BluetoothPairedDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
+                    await UserDialogs.Instance.ConfirmAsync(TranslateExtension.GetValueFromDictionaryAsync("BluetoothPairedDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
                     return;
                 }
             }
-            HasGPSPermission = await CrossAppPermissions.Current.Request<CrossAppPermissions.Permissions.LocationWhenInUse>();
+            HasGPSPermission = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
             if (HasGPSPermission == PermissionStatus.Granted)
                 BTDeviceSelectorPage_Appearing(null, null);
         }

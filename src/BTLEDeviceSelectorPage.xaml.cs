@@ -2,6 +2,7 @@ using CaltaZo.OBD2.Bluetooth;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using CaltaZo.Settings;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -20,7 +21,7 @@ namespace CaltaZo
         /// </summary>
         private async void BTLEDeviceSelectorPage_Appearing(object sender, EventArgs e)
         {
-            this.lvDevices.ItemsSource = Settings.Current.LastKnownBTLEDevices;
+            this.lvDevices.ItemsSource = SharedSettings.Current.LastKnownBTLEDevices;
             try
             {
                 UpdateAndroid12BluetoothPermissionStatus();
@@ -33,12 +34,12 @@ namespace CaltaZo
             {
                 // The discovery match uses Id, but the saved-list match uses Name. Both are
                 // compared against OBD2AdapterAddress.
-                if (this.lvDevices.SelectedItem as SettingsDevice == null && BTLEComm.DiscoveredDevices.Any(device => device.Id == Settings.Current.OBD2AdapterAddress))
-                    this.lvDevices.SelectedItem = Settings.LastKnownBTLEDevices.Where(device => device.Name == Settings.Current.OBD2AdapterAddress).FirstOrDefault();
+                if (this.lvDevices.SelectedItem as SettingsDevice == null && BTLEComm.DiscoveredDevices.Any(device => device.Id == SharedSettings.Current.OBD2AdapterAddress))
+                    this.lvDevices.SelectedItem = SharedSettings.Current.LastKnownBTLEDevices.Where(device => device.Name == SharedSettings.Current.OBD2AdapterAddress).FirstOrDefault();
                 this.lvDevices.IsVisible = true;
             }
             catch { }
-            if (Settings.Current.LastKnownBTLEDevices.Length == 0 && HasGPSPermission == PermissionStatus.Granted)
+            if (SharedSettings.Current.LastKnownBTLEDevices.Length == 0 && HasGPSPermission == PermissionStatus.Granted)
             {
                 App.IsBusy.Show();
                 Task.Run(delegate
@@ -48,19 +49,19 @@ namespace CaltaZo
                         var returnModel = BTLEComm.DiscoveredDevices;
                         // Rebuilds the saved entry from the last MAC if a discovered device has
                         // that Id. The device's own name is used, not the saved address.
-                        if (Settings.Current.LastKnownBTLEDevices.Length == 0 && Settings.LastBTMACAddress != null)
+                        if (SharedSettings.Current.LastKnownBTLEDevices.Length == 0 && SharedSettings.Current.LastBTMACAddress != null)
                         {
                             // The discovered devices are copied once into an array, so Any and
                             // First below search the same set.
                             var devicesRetrieved = returnModel.ToArray();
-                            if (devicesRetrieved.Any(device => device.Id == Settings.LastBTMACAddress))
+                            if (devicesRetrieved.Any(device => device.Id == SharedSettings.Current.LastBTMACAddress))
                             {
                                 var settingsDevice = new SettingsDevice()
                                 {
-                                    Mac = (string)Settings.LastBTMACAddress.Clone(),
-                                    Name = devicesRetrieved.First(device => device.Id == Settings.LastBTMACAddress).Name
+                                    Mac = (string)SharedSettings.Current.LastBTMACAddress.Clone(),
+                                    Name = devicesRetrieved.First(device => device.Id == SharedSettings.Current.LastBTMACAddress).Name
                                 };
-                                Settings.Current.LastKnownBTLEDevice = settingsDevice;
+                                SharedSettings.Current.LastKnownBTLEDevice = settingsDevice;
                             }
                         }
                         if (this.lvDevices.SelectedItem as SettingsDevice == null)
@@ -68,12 +69,12 @@ namespace CaltaZo
                             if (Connected.BluetoothLEDevice != null)
                                 this.lvDevices.SelectedItem = new SettingsDevice() { Mac = "NONE", Name = Connected.BluetoothLEDevice.Id };
                         }
-                        else if (Settings.Current.OBD2AdapterAddress != this.lvDevices.SelectedItem.ToString())
+                        else if (SharedSettings.Current.OBD2AdapterAddress != this.lvDevices.SelectedItem.ToString())
                         {
                             if (Connected.BluetoothLEDevice != null)
                                 this.lvDevices.SelectedItem = new SettingsDevice() { Mac = "NONE", Name = Connected.BluetoothLEDevice.Id };
                         }
-                        this.lvDevices.ItemsSource = Settings.LastKnownBTLEDevices;
+                        this.lvDevices.ItemsSource = SharedSettings.Current.LastKnownBTLEDevices;
                         this.lvDevices.IsVisible = true;
                     }
                     catch { }
@@ -97,12 +98,12 @@ namespace CaltaZo
         void Page_Disappearing(object sender, System.EventArgs e)
         {
             if (this.lvDevices?.ItemsSource?.OfType<SettingsDevice>().Any() ?? false)
-                Settings.LastKnownBTLEDevices = this.lvDevices.ItemsSource as SettingsDevice[] ?? this.lvDevices.ItemsSource.OfType<SettingsDevice>().ToArray();
-            else if (Settings.Current.LastKnownBTLEDevice == null)
+                SharedSettings.Current.LastKnownBTLEDevices = this.lvDevices.ItemsSource as SettingsDevice[] ?? this.lvDevices.ItemsSource.OfType<SettingsDevice>().ToArray();
+            else if (SharedSettings.Current.LastKnownBTLEDevice == null)
             {
                 try
                 {
-                    Settings.Current.LastKnownBTLEDevice = new SettingsDevice() { Mac = (string)Settings.LastBTMACAddress.Clone(), Name = Settings.Current.OBD2AdapterAddress };
+                    SharedSettings.Current.LastKnownBTLEDevice = new SettingsDevice() { Mac = (string)SharedSettings.Current.LastBTMACAddress.Clone(), Name = SharedSettings.Current.OBD2AdapterAddress };
                 }
                 catch { }
             }
@@ -136,8 +137,8 @@ namespace CaltaZo
             {
                 try
                 {
-                    Settings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
-                    Settings.Save();
+                    SharedSettings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
+                    SharedSettings.Current.Save();
                     MainPage.OBD2DeviceSelected = this.lvDevices.SelectedItem.ToString();
                     MainPage.MScreens.GraphingScreen.AlwaysRefreshPlotter = true;
                     MainPage.MScreens.LightGraphingScreen.AlwaysRefreshPlotter = true;
@@ -179,7 +180,7 @@ namespace CaltaZo
 					{
 						// Each missing information field is shown as "None". The localized format
 						// string must take one placeholder per argument, in this exact order.
-						DisplayAlert(selectedBTLEDevice.Name, string.Format(Localization.Get("CSS_BluetoothDeviceInformation"), Environment.NewLine,
+						DisplayAlert(selectedBTLEDevice.Name, string.Format(TranslateExtension.GetValueFromDictionaryAsync("CSS_BluetoothDeviceInformation"), Environment.NewLine,
 																	   Environment.NewLine, deviceInformation.ManufacturerName ?? "None",
 																   Environment.NewLine, deviceInformation.PnPIDBTSIG ?? "None",
 																   Environment.NewLine, deviceInformation.UsbDeviceID ?? "None",
@@ -238,11 +239,11 @@ namespace CaltaZo
                 UpdateAndroid12BluetoothPermissionStatus();
                 if (Android12HasBluetoothPermission != PermissionStatus.Granted)
                 {
-                    await UserDialogs.Instance.ConfirmAsync(Localization.Get("BluetoothPairedDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
+                    await UserDialogs.Instance.ConfirmAsync(TranslateExtension.GetValueFromDictionaryAsync("BluetoothPairedDevicesPermissionDenied"), "CSX_Uyarı".T(), "CSX_Onayla".T(), null);
                     return;
                 }
             }
-            HasGPSPermission = await CrossAppPermissions.Current.Request<CrossAppPermissions.Permissions.LocationWhenInUse>();
+            HasGPSPermission = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
             if (HasGPSPermission == PermissionStatus.Granted)
                 BTLEDeviceSelectorPage_Appearing(null, null);
         }

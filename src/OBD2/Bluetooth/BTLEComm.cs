@@ -16,8 +16,16 @@ namespace CaltaZo.OBD2.Bluetooth
     /// </summary>
     public partial class BTLEComm : IOBDConnection
     {
-        /// <summary>The BLE devices the reader's last scan found.</summary>
-        public static IEnumerable<BluetoothDevice> DiscoveredDevices => Session.OBDReader.BTLEDevices.Select(d => new BluetoothDevice(d));
+        /// <summary>The BLE devices the reader's scans found; a scan starts when none is known yet.</summary>
+        public static IEnumerable<BluetoothDevice> DiscoveredDevices
+        {
+            get
+            {
+                if (!Session.OBDReader.BTLEDevices.Any())
+                    _ = Session.OBDReader.ScanBTLE();
+                return Session.OBDReader.BTLEDevices.Select(d => new BluetoothDevice(d)).ToList();
+            }
+        }
 
         readonly string deviceId;
         readonly ConcurrentQueue<byte> received = new ConcurrentQueue<byte>();

@@ -7,8 +7,17 @@ namespace CaltaZo.DebugPage
 	{
 		public static DebugInfoWriter Writer { get; } = new DebugInfoWriter();
 
+		/// <summary>The latest lines written, for the exported log.</summary>
+		public readonly System.Collections.Generic.List<string> Lines = new System.Collections.Generic.List<string>();
+
 		public void Write(string text)
 		{
+			lock (Lines)
+			{
+				Lines.Add(text);
+				if (Lines.Count > 1000)
+					Lines.RemoveAt(0);
+			}
 			System.Diagnostics.Debug.WriteLine(text);
 		}
 

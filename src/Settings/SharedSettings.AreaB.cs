@@ -1,0 +1,45 @@
+using System.Linq;
+using CaltaZo.OBD2.Bluetooth;
+
+namespace CaltaZo.Settings
+{
+	/// <summary>The adapters the device selector pages remember and the one chosen.</summary>
+	public partial class SharedSettings
+	{
+		/// <summary>The remembered Bluetooth adapters, else the phone's paired ones.</summary>
+		public SettingsDevice[] LastKnownBTDevices
+		{
+			get { var saved = Get(nameof(LastKnownBTDevices), new SettingsDevice[0]); return saved.Length > 0 ? saved : ELMComm.PairedDevices; }
+			set => SettingsChanged(nameof(LastKnownBTDevices), value);
+		}
+
+		/// <summary>The last chosen Bluetooth adapter; it goes first in the remembered ones and its address is kept.</summary>
+		public SettingsDevice LastKnownBTDevice
+		{
+			get => LastKnownBTDevices.FirstOrDefault();
+			set { LastKnownBTDevices = new[] { value }.Concat(LastKnownBTDevices.Where(d => !d.Equals(value))).ToArray(); LastBTMACAddress = value?.Mac; }
+		}
+
+		/// <summary>The remembered BLE adapters, else the ones a scan finds.</summary>
+		public SettingsDevice[] LastKnownBTLEDevices
+		{
+			get { var saved = Get(nameof(LastKnownBTLEDevices), new SettingsDevice[0]); return saved.Length > 0 ? saved : BTLEComm.DiscoveredDevices.ToArray(); }
+			set => SettingsChanged(nameof(LastKnownBTLEDevices), value);
+		}
+
+		public SettingsDevice LastKnownBTLEDevice
+		{
+			get => LastKnownBTLEDevices.FirstOrDefault();
+			set => LastKnownBTLEDevices = new[] { value }.Concat(LastKnownBTLEDevices.Where(d => !d.Equals(value))).ToArray();
+		}
+
+		public string LastBTMACAddress { get => BTDeviceID; set => BTDeviceID = value; }
+
+		/// <summary>The adapter of the current connection type: the Bluetooth device's name or the BLE device's id.</summary>
+		public string OBD2AdapterAddress
+		{
+			get => ConnectionType == ConnectionTypes.BluetoothLE ? BTLEDeviceID : BTDeviceName;
+			set { if (ConnectionType == ConnectionTypes.BluetoothLE) BTLEDeviceID = value; else BTDeviceName = value; }
+		}
+	}
+}
