@@ -38,24 +38,24 @@ namespace CaltaZo
 
         private void btnBack_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PopAsync();
+            Navigation.PopModalAsync();
         }
 
         private void btnDelPage_Clicked(object sender, EventArgs e)
         {
             // The page is removed from the library after navigation back has started, while this
             // editor's BindingContext is still set.
-            Shell.Current.Navigation.PopAsync();
+            Navigation.PopModalAsync();
             ((DashboardPage)BindingContext).RemoveFromLibrary();
         }
 
         private void btnEdit_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PopAsync();
+            Navigation.PopModalAsync();
             if (!(BindingContext is DashboardPage))
                 return;
             var dashPage = (DashboardPage)BindingContext;
-            Shell.Current.Navigation.PushAsync(new DashboardPageAdder() { BindingContext = dashPage });
+            Navigation.PushAsync(new DashboardPageAdder() { BindingContext = dashPage });
         }
 
 
@@ -137,9 +137,7 @@ namespace CaltaZo
         }
         private void Handle_Appearing(object sender, EventArgs e)
         {
-            // Repeats InitializeComponent and reloads the views so the canvas matches the saved
-            // controls.
-            InitializeComponent();
+            // Reloads the views so the canvas matches the saved controls.
             listviewControls.BackgroundColor = Colors.BackColorWhite;
             canvas.BackgroundColor = Colors.BackColorWhite;
             grid.BindingContext = null;

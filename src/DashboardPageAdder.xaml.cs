@@ -37,7 +37,7 @@ namespace CaltaZo
 
         private void btnBack_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PopAsync();
+            Navigation.PopAsync();
         }
 
         private void btnDel_Clicked(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace CaltaZo
         }
         private void btnInfo_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PushAsync(new DashboardPageInfo(((Button)sender).ClassId));
+            Navigation.PushAsync(new DashboardPageInfo(((Button)sender).ClassId));
         }
 
         private void btnSkip_Clicked(object sender, EventArgs e)

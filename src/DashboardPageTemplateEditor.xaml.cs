@@ -25,7 +25,7 @@ namespace CaltaZo
 
         private void btnBack_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PopModalAsync();
+            Navigation.PopModalAsync();
         }
 
         private async void Handle_ItemTapped(object sender, ItemTappedEventArgs e)
@@ -49,7 +49,7 @@ namespace CaltaZo
 
             // Saved only after a template was applied; other taps return before this point.
             Page.Save();
-            await Shell.Current.Navigation.PopModalAsync();
+            await Navigation.PopModalAsync();
         }
 
         private void btnInfo_Clicked(object sender, EventArgs e)

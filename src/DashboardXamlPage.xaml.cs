@@ -13,9 +13,7 @@ namespace CaltaZo
     using System.Net.Http;
     using Plugin.BLE.Abstractions.Contracts;
     using System.Timers;
-    using static EcoTestPage;
     using CaltaZo.ViewSelectors;
-    using SettingsView;
     using Plugin.BLE;
 
     public partial class DashboardXamlPage : ContentPage, INotifyPropertyChanged
@@ -34,10 +32,8 @@ namespace CaltaZo
         {
             if (timer == null)
             {
-                // The selected index of YSpeedControl is used directly as the interval in
-                // milliseconds, so index 0 gives a zero interval, which System.Timers.Timer
-                // rejects.
-                timer = new Timer(YSpeedControl.SelectedIndex);
+                // The selected item of YSpeedControl is the interval in milliseconds.
+                timer = new Timer(int.Parse(YSpeedControl.ItemsSource[YSpeedControl.SelectedIndex]));
                 timer.Elapsed += Timer_Elapsed;
                 timer.AutoReset = true;
             }
@@ -46,7 +42,7 @@ namespace CaltaZo
             timer.Stop();
             if (AutoUpdate)
             {
-                timer.Interval = YSpeedControl.SelectedIndex;
+                timer.Interval = int.Parse(YSpeedControl.ItemsSource[YSpeedControl.SelectedIndex]);
                 CaltaZo.Dashboard.Dashboard.ConfigurateDashboard(EditMode);
                 timer.Start();
             }
@@ -223,7 +219,7 @@ namespace CaltaZo
             if (Navigation.NavigationStack.Count > 0)
                 Navigation.PopAsync();
             else
-                Navigation.PushAsync(new MainPage());
+                Navigation.PushAsync(new SimpleMainPage());
         }
 
         public async void btnPrevPage_Clicked(object sender, EventArgs e)
@@ -242,7 +238,7 @@ namespace CaltaZo
         {
             if (EditMode == false)
             {
-                var popup = new SettingsTable();
+                var popup = new Settings.SettingsV3.SettingsDashboardV3();
                 Navigation.PushModalAsync(popup);
             }
         }
@@ -313,7 +309,7 @@ namespace CaltaZo
 
         private void btnEditPage_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushModalAsync(new DashboardPageEdit());
+            Navigation.PushModalAsync(new DashboardEditorPage { BindingContext = Dashboard.Dashboard.CurrentView });
         }
 
         private void btnAddItem_Clicked(object sender, EventArgs e)
@@ -327,7 +323,7 @@ namespace CaltaZo
             Dashboard.Dashboard.ViewList.Add(Dashboard.Dashboard.ViewList[0].InitView());
             Dashboard.Dashboard.CurrentView = Dashboard.Dashboard.ViewList[Dashboard.Dashboard.ViewList.Count - 1];
             Device.BeginInvokeOnMainThread(() => lvPages.ScrollTo(Dashboard.Dashboard.CurrentView));
-            Navigation.PushModalAsync(new DashboardPageEdit());
+            Navigation.PushModalAsync(new DashboardPageTemplateEditor(Dashboard.Dashboard.CurrentView));
         }
         
         private void BackgroundGrid_Tapped(object sender, MR.Gestures.TapEventArgs e)

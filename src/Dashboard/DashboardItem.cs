@@ -3,9 +3,7 @@ using CaltaZo.Services;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using CaltaZo.Dashboard.DashboardPages;
-using CaltaZo.Languages;
 using CaltaZo.Services.Views;
-using CaltaZo.Effects;
 using Syncfusion.SfGauge.XForms;
 using System.ComponentModel;
 using Xamarin.Essentials;
@@ -16,7 +14,6 @@ using Xamarin.Forms.Shapes;
 using Plugin.BLE.Abstractions.EventArgs;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
-using CaltaZo.Prefs;
 using Syncfusion.XForms.Border;
 
 namespace CaltaZo.Dashboard

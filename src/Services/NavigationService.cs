@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace CaltaZo.Services
 {
     /// <summary>Builds the app's navigation: a navigation page whose root shows the splash, then the welcome page.</summary>
-    public static class NavigationService
+    public static partial class NavigationService
     {
         public static void CreateNavigationStructure()
         {

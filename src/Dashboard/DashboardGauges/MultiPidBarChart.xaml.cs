@@ -1,5 +1,4 @@
 using System;
-using CaltaZo.Common;
 using MR.Gestures;
 using Syncfusion.SfChart.XForms;
 

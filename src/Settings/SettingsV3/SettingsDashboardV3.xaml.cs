@@ -1,15 +1,10 @@
 using System;
 using CaltaZo;
-using CaltaZo.DescPage;
 using CaltaZo.Settings;
-using CaltaZo.MultiLang;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CaltaZo.adpt.UIElements;
-using CaltaZo.OBD.Device;
-using CaltaZo.DescPage.TS;
 
 namespace CaltaZo.Settings.SettingsV3
 {

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CaltaZo.ViewModels;
+using Xamarin.Forms;
+
+namespace CaltaZo.Dashboard
+{
+    /// <summary>
+    /// One page of the dashboard: its tiles (Controls, which it saves) and the views built from them,
+    /// laid out freely on AbsLayout or, in the template pages, on the Layout grid.
+    /// </summary>
+    public partial class DashboardPage : ContentView
+    {
+        public string Name { get; set; }
+        public string TemplateName { get; set; }
+        public List<DashboardControl> Controls { get; set; } = new List<DashboardControl>();
+        public DashAbsoluteLayout AbsLayout { get; } = new DashAbsoluteLayout();
+        public DashboardGrid Layout { get; } = new DashboardGrid();
+        public List<View> ItemViews { get; } = new List<View>();
+        public bool EditMode { get; set; }
+        public bool IsDashboardItemAdderPageShown { get; set; }
+
+        public DashboardPage() { Content = Layout; }
+
+        /// <summary>Builds a tile for each control, fed by a live model of its PID, and lays them out.</summary>
+        public void BuildViews()
+        {
+            foreach (var v in ItemViews) (v.Parent as Layout<View>)?.Children.Remove(v);
+            ItemViews.Clear();
+            foreach (var c in Controls ?? new List<DashboardControl>())
+                ItemViews.Add(DashboardItem.Create(c, c.PID_Id >= 0 ? LiveDataPIDModel.ForPid(c.PID_Id) : null));
+            Rotate();
+            // The shown page's tiles start polling their PIDs.
+            if (this == Dashboard.CurrentView && DashboardXamlPage.Instance != null)
+                foreach (var item in ItemViews.OfType<DashboardItem>()) item.Start();
+        }
+
+        /// <summary>Free placement first (every tile at its saved position), then the page kind's own layout.</summary>
+        public void Rotate()
+        {
+            Layout.Children.Clear();
+            Layout.RowDefinitions.Clear();
+            Layout.ColumnDefinitions.Clear();
+            Layout.Children.Add(AbsLayout);
+            foreach (var v in ItemViews)
+            {
+                if (v.Parent == AbsLayout) continue;
+                (v.Parent as Layout<View>)?.Children.Remove(v);
+                AbsLayout.Children.Add(v);
+            }
+            AbsLayout.ReloadPositions();
+            if (Width > Height) RotateHorizontal(); else RotateVertical();
+        }
+
+        protected virtual void RotateVertical() { }
+
+        protected virtual void RotateHorizontal() { }
+
+        protected void ClearLayoutStructureToOneRowRows(int rows)
+        {
+            Layout.Children.Clear();
+            foreach (var v in ItemViews) AbsLayout.Children.Remove(v);
+            Layout.RowDefinitions.Clear();
+            for (int i = 0; i < rows; i++) Layout.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+        }
+
+        protected void ClearLayoutStructureToOneColumnRows(int rows)
+        {
+            ClearLayoutStructureToOneRowRows(rows);
+            if (Layout.ColumnDefinitions.Count == 0) Layout.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+        }
+
+        bool wide;
+        protected override void OnSizeAllocated(double width, double height)
+        {
+            base.OnSizeAllocated(width, height);
+            if (wide != width > height) { wide = width > height; Rotate(); }
+        }
+
+        public void Save() => Dashboard.Save();
+
+        public void RemoveFromLibrary()
+        {
+            Dashboard.ViewList.Remove(this);
+            if (Dashboard.CurrentView == this && Dashboard.ViewList.Count > 0) Dashboard.CurrentView = Dashboard.ViewList[0];
+            Dashboard.Save();
+        }
+
+        public void Add(DashboardControl control)
+        {
+            if (control == null) return;
+            AddPIDDashboardControl(control);
+            Save();
+        }
+
+        public void AddPIDDashboardControl(DashboardControl control)
+        {
+            (Controls ??= new List<DashboardControl>()).Add(control);
+            control.Page = this;
+            BuildViews();
+        }
+
+        /// <summary>A tile for the PID where the page was touched, shown the way its kind is shown best.</summary>
+        public void AddDashboardItem(OBD2.PIDS.IPID pid, Point touchPoint)
+        {
+            Add(new DashboardControl { PID_Id = pid.Id, PositionX = touchPoint.X, PositionY = touchPoint.Y, Minimum = pid.MinValue, Maximum = pid.MaxValue, ChartItemType = NewItemType });
+            NewItemType = ChartItemTypes.Gauge;
+        }
+
+        /// <summary>The display of the next tile added (set by the item type selector).</summary>
+        public static ChartItemTypes NewItemType = ChartItemTypes.Gauge;
+
+        /// <summary>A new, empty page of this page's kind.</summary>
+        public DashboardPage InitView() => Dashboard.CreatePage(TemplateName, "View" + Dashboard.ViewList.Count);
+
+        /// <summary>Takes the template's tiles (in the given text colour) and its layout.</summary>
+        public void LoadControls(DashboardState template, object color)
+        {
+            Controls = template.Controls.Select(c => c.Clone(color)).ToList();
+            TemplateName = template.TemplateName;
+            Dashboard.Reload(this);
+        }
+
+        public static List<DashboardState> Templates => DashboardState.All;
+    }
+
+    /// <summary>The page grid; sets spans on its children like the Grid statics do.</summary>
+    public class DashboardGrid : Grid
+    {
+        public new void SetRowSpan(BindableObject view, int span) => Grid.SetRowSpan(view, span);
+        public new void InvalidateMeasure() => base.InvalidateMeasure();
+    }
+}
+
+namespace CaltaZo.Dashboard
+{
+    public partial class DashboardPage
+    {
+        /// <summary>The car this page reads: the connected reader, or null.</summary>
+        public OBD2.OBDDataReader OBDInfo => App.bleCar;
+    }
+}

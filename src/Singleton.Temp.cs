@@ -1,0 +1,1 @@
+namespace CaltaZo { public partial class Singleton { public static Singleton Instance { get; } = new Singleton(); } }
