@@ -2,19 +2,9 @@ using System;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using MoreLinq.Extensions;
-using ICSharpCode.SharpZipLib.Zip;
-using Plugin.Geolocator;
 using System.Net.NetworkInformation;
-using CaltaZo.Languages;
 using System.Diagnostics;
-using Syncfusion.SfListView.XForms;
-using CaltaZo.Renderers;
 using CaltaZo.Settings;
-using ObdAnalyzer;
-using LegacyUI.Pages;
-using CaltaZo.Commands;
-using CaltaZo.CarSettings;
 using Debug = System.Diagnostics.Debug;
 
 namespace CaltaZo
@@ -71,6 +61,7 @@ namespace CaltaZo
 
 		private void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
 		{
+			Navigation.PushAsync((Page)Activator.CreateInstance(((SettingsPageElement)e.Item).PageType));
 		}
 	}
 }
