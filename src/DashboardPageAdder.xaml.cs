@@ -60,7 +60,7 @@ namespace CaltaZo
             {
                 lvAvailablePids.SelectedItem = null;
 
-                imgView.Source = CarScannerResManager.GetIconFromKey(control.Icon);
+                imgView.Source = Tools.MyResManager.GetIconFromKey(control.Icon);
 
                 var binding = new Xamarin.Forms.Binding("ColodedValue");
                 labelValue.SetBinding(Label.TextProperty, binding);
@@ -128,7 +128,7 @@ namespace CaltaZo
             for (int i = 0; i < ((System.Collections.IList)lvSelectedPids.ItemsSource).Count; i++)
             {
                 // Each selected PID becomes a control stacked 25 units below the previous one.
-                Dashboard.DashboardControl dash = new Dashboard.DashboardControl(i * 25, 0, true, ((AcquiredData.PIDData.PIDBasic)((AcquiredData.PIDData.PIDHolder)((System.Collections.IList)lvSelectedPids.ItemsSource)[i]).PIDBasic), dashPage);
+                Dashboard.DashboardControl dash = new Dashboard.DashboardControl(i * 25, 0, true, ((OBD2.PIDS.IPID)((Dashboard.DashboardControl)((System.Collections.IList)lvSelectedPids.ItemsSource)[i]).PIDBasic), dashPage);
 
                 if (dash.ComboSelect)
                     dash.ValueColor = cboColorPicker.SelectedItem;
@@ -146,7 +146,7 @@ namespace CaltaZo
         }
         private void btnInfo_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new DashboardPageInfo(((Button)sender).ClassId));
+            Navigation.PushAsync(new PopupInfoPage(((Button)sender).ClassId, ((Button)sender).ClassId));
         }
 
         private void btnSkip_Clicked(object sender, EventArgs e)

@@ -472,7 +472,7 @@ namespace CaltaZo
                 }
             }
 
-            //PENDING area D: Navigation.PushAsync(new DashboardXamlPage());
+            Navigation.PushAsync(new DashboardXamlPage());
         }
 
         internal async void btnFreezeFrame_Clicked(object sender, EventArgs e)

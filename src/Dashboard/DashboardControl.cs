@@ -9,7 +9,7 @@ namespace CaltaZo.Dashboard
         public DashboardControl() { }
 
         /// <summary>A text tile for a PID, one row of the page: Y is its row, X runs from minX to 10.</summary>
-        public DashboardControl(double minY, double minX, bool comboSelect, AcquiredData.PIDData.PIDBasic pid, DashboardPage page)
+        public DashboardControl(double minY, double minX, bool comboSelect, OBD2.PIDS.IPID pid, DashboardPage page)
         {
             MinY = PositionY = minY; MinX = PositionX = minX; MaxX = 10;
             ComboSelect = comboSelect;
@@ -30,6 +30,8 @@ namespace CaltaZo.Dashboard
         public double FontSize { get => ValueFontSize; set => ValueFontSize = value; }
         public TextAlignment VerticalTextAlignment { get; set; } = TextAlignment.End;
         [JsonIgnore] public DashboardPage Page { get; set; }
+        [JsonIgnore] public OBD2.PIDS.IPID PIDBasic => ViewModels.LiveDataPIDModel.ForPid(PID_Id).PID;
+        [JsonIgnore] public string Name => Label ?? ViewModels.LiveDataPIDModel.ForPid(PID_Id).Name;
 
         public void UpdateColorValue(object color) { if (ComboSelect) ValueColor = color; else TextColor = color; }
 

@@ -141,3 +141,14 @@ namespace CaltaZo.Dashboard
         public OBD2.OBDDataReader OBDInfo => App.bleCar;
     }
 }
+
+namespace CaltaZo.Dashboard
+{
+    public partial class DashboardPage
+    {
+        /// <summary>The PIDs of the selected profile and the user's own PIDs.</summary>
+        public List<LiveDataPIDModel> AvailablePids
+            => (ProfilesV2.Profiles.Current.SelectedProfileV2?.PIDCollection ?? Enumerable.Empty<OBD2.PIDS.IPID>()).Concat(ProfilesV2.Profiles.Current.CustomPIDs)
+                .Select(p => LiveDataPIDModel.ForPid(p.Id)).ToList();
+    }
+}

@@ -18,8 +18,3 @@ namespace CaltaZo.OBD2
 {
 	public enum FuelTypes { Gasoline, Electricity }
 }
-
-namespace CaltaZo.Dashboard
-{
-	public enum ChartItemTypes { PidDashboardChart, HORSEDYNO }
-}
