@@ -1,4 +1,3 @@
-using CaltaZo.ControlReader;
 using Syncfusion.SfPopupLayout.XForms;
 using System;
 using System.ComponentModel;

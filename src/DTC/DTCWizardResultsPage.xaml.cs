@@ -1,8 +1,3 @@
-using CaltaZo.BLE;
-using CaltaZo.Core.Environment.IO;
-using CaltaZo.DbModels;
-using CaltaZo.DbModels.ModelsList;
-using CaltaZo.DTC.DiagnosticTroubleCodes.GenericPids;
 using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Syncfusion.ListView.XForms;
@@ -14,8 +9,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static CaltaZo.DTC.DTCWizardSetupPage;
-using CaltaZo.Report.Create;
-using CaltaZo.DbModels.ModelsType;
 
 namespace CaltaZo.DTC
 {

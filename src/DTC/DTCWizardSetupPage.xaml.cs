@@ -1,7 +1,4 @@
-using CaltaZo.BLE;
-using CaltaZo.Core.Environment.IO;
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.Bus;
 using CaltaZo.Settings;
 using Plugin.BLE.Abstractions.Contracts;
 using System;

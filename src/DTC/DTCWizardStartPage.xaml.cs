@@ -1,8 +1,4 @@
-using CaltaZo.BLE;
-using CaltaZo.Core.Environment.IO;
-using CaltaZo.Menu;
 using CaltaZo.Settings;
-using CaltaZo.Toolkit;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

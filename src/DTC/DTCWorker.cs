@@ -1,9 +1,5 @@
-using CaltaZo.Analytics;
-using CaltaZo.Helpers;
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.ECUInfo;
 using CaltaZo.OBD2.PIDS;
-using CaltaZo.Resx;
 using System;
 using System.Collections.Generic;
 using System.Linq;

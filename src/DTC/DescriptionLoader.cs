@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using CaltaZo.Services.Odx;
-using CaltaZo.ViewModels;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
-using CaltaZo.OBD2.Services;
+using CaltaZo.Services;
 using System.Linq;
 using System.IO.Compression;
 using System.Diagnostics.CodeAnalysis;
@@ -18,7 +16,7 @@ namespace CaltaZo.DTC
     /// <summary>
     /// Loads fault-code descriptions per make from JSON files in the app cache directory.
     /// </summary>
-    public static class DescriptionLoader
+    public static partial class DescriptionLoader
     {       
         static string dir;
 
@@ -80,13 +78,21 @@ namespace CaltaZo.DTC
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private static void LoadDescriptionsFromFile(string file)
         {
-            // The dictionary is created here but nothing is added to it in this method.
             if (CacheDictionary == null)
             {
                 CacheDictionary = new Dictionary<string, Dictionary<string, string>>();
             }
+            try
+            {
+                // {code, description}; the file's name is the brand
+                CacheDictionary[Path.GetFileNameWithoutExtension(file).ToLowerInvariant()] = JsonConvert.DeserializeObject<Dictionary<string, string>>(System.IO.File.ReadAllText(file));
+                return;
+            }
+            catch (Exception)
+            {
+            }
 
-            // Logging runs on the UI thread and is not awaited, so the caller returns before it
+            // A file that can't be read is logged. Logging runs on the UI thread and is not awaited, so the caller returns before it
             // finishes.
             Device.BeginInvokeOnMainThread(async () =>
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using CaltaZo.OBD2;
-using CaltaZo.Helpers;
 
 namespace CaltaZo.DTC
 {

@@ -1,4 +1,3 @@
-using CaltaZo.Helpers;
 using CaltaZo.OBD2;
 using System;
 using System.Threading;

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using CaltaZo.Data;
-using CaltaZo.DiagnosticServices.ELMProtocols.Model;
 using CaltaZo.DTC;
 using CaltaZo.ECUModels;
 using Plugin.BLE.Abstractions.Contracts;

@@ -1,18 +1,11 @@
-using CaltaZo.BLE;
-using CaltaZo.DbModels;
-using CaltaZo.DbModels.ModelsList;
 using CaltaZo.DTC;
-using CaltaZo.DTC.DiagnosticTroubleCodes.GenericPids;
-using CaltaZo.DTCv2.Datamonitor;
 using CaltaZo.ECUModels;
 using CaltaZo.OBD2;
-using CaltaZo.Report.Create;
 using CaltaZo.Settings;
 using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CaltaZo.ComponentExtensions.Modals;
 
 
 namespace CaltaZo.DTCv2

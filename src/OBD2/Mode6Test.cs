@@ -1,4 +1,3 @@
-using CaltaZo.Core;
 using CaltaZo.OBD2.PIDS;
 using System;
 using System.Collections.Generic;

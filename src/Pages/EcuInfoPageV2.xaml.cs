@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using CaltaZo.OBD2.DTC;
-using CaltaZo.OBD2.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using CaltaZo.File;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.IO;
@@ -8,7 +7,7 @@ using Xamarin.Essentials;
 
 namespace CaltaZo.DTC.VagDTC
 {
-    class VagDTCDecoder
+    partial class VagDTCDecoder
     {
         /// <summary>
         /// Not read by any code in this class.
