@@ -182,6 +182,8 @@ namespace CaltaZo.ECUModels
         protected virtual void DtcReadRequest_ResponseDecoded(OBDRequest request, byte[] data, bool decodeResult,
     string responseHeader)
         {
+            if (decodeResult)
+                DTCDecoder.Decode(data, DTCCollection, request, responseHeader);
         }
 
         public List<string> DefaultTestEcuExistsCommands

@@ -1,7 +1,7 @@
 namespace CaltaZo.Settings
 {
     /// <summary>The app-wide settings object; its theme is the one the user chose in Session.Settings.</summary>
-    public class GlobalSettings
+    public partial class GlobalSettings
     {
         public static GlobalSettings Instance { get; private set; }
 
