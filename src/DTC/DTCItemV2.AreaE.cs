@@ -1,7 +1,11 @@
 namespace CaltaZo.DTC
 {
-	public partial class DTCItemV2
+	public partial class DTCItemV2 : CaltaZo.DbModels.ModelsType.ModelsTypeDbModel
 	{
+		public DTCItemV2()
+		{
+		}
+
 		public DTCItemV2(string code, string type, string description, string ecu)
 		{
 			Code = code;

@@ -1,3 +1,8 @@
+using CaltaZo.Core.Environment.IO;
+using CaltaZo.DbModels;
+using CaltaZo.DbModels.ModelsList;
+using CaltaZo.DbModels.ModelsType;
+using CaltaZo.Report.Create;
 using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Syncfusion.ListView.XForms;
@@ -68,7 +73,7 @@ namespace CaltaZo.DTC
 
         private void ContentPage_Appearing(object sender, EventArgs e)
         {
-            DependencyService.Get<ISleepModeService>().KeepAwake(true);
+            DependencyService.Get<IScreenKeeper>().KeepScreenOn();
 
             viewAppBar.SetPaddingForStatusBar();
 
@@ -144,7 +149,7 @@ namespace CaltaZo.DTC
 
         private void ContentPage_Disappearing(object sender, EventArgs e)
         {
-            DependencyService.Get<ISleepModeService>().KeepAwake(false);
+            DependencyService.Get<IScreenKeeper>().LetScreenOff();
             // Unhooks the queue handler and stops the reader when the page goes away, so a running
             // read does not keep updating this page.
             _reader.DTCReadingQueueProgress -= OBDReader_DTCReadingQueueProgress;
@@ -178,7 +183,7 @@ namespace CaltaZo.DTC
 
         private void lv_ItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
         {
-            var dtcItem = (DTCItem)e.ItemData;
+            var dtcItem = (DTCItemV2)e.ItemData;
             Device.BeginInvokeOnMainThread((() =>
             {
                 Navigation.PushAsync(new DTCItemPage(dtcItem, _contentType));
@@ -235,7 +240,7 @@ namespace CaltaZo.DTC
         {
             // This is the same collection the list shows, so the report holds whatever codes are
             // on screen right now.
-            ObservableCollection<DTCItem> dataItems = _dtcItems;
+            ObservableCollection<DTCItemV2> dataItems = _dtcItems;
             DataDbModel data = new DataDbModel()
             {
                 Date = DateTime.Now,

@@ -1,3 +1,4 @@
+using CaltaZo.Core.Environment.IO;
 using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Plugin.BLE.Abstractions.Contracts;
@@ -70,7 +71,7 @@ namespace CaltaZo.DTC
             else if (_mode == DTCMode.Clear)
                 StartClear();
 
-            DependencyService.Get<ISleepModeService>().KeepAwake(true);
+            DependencyService.Get<IScreenKeeper>().KeepScreenOn();
         }
 
         private void StartRead()

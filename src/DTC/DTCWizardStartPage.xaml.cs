@@ -1,3 +1,5 @@
+using CaltaZo.Core.Environment.IO;
+using CaltaZo.Menu;
 using CaltaZo.Settings;
 using System;
 using Xamarin.Forms;

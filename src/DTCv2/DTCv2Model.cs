@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using CaltaZo.DTC;
 using CaltaZo.ECUModels;
+using CaltaZo.Settings;
 using Plugin.BLE.Abstractions.Contracts;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -135,8 +136,9 @@ namespace CaltaZo.DTCv2
 
         public bool IsCancelButtonEnabled
         {
-            // Write-only properties such as this one exist only to raise PropertyChanged for
-            // bindings; the view model itself never reads the value back.
+            // Properties such as this one exist to raise PropertyChanged for bindings; the view
+            // model itself never reads the value back.
+            get => _IsCancelButtonEnabled;
             set
             {
                 if (_IsCancelButtonEnabled != value)
@@ -327,6 +329,7 @@ namespace CaltaZo.DTCv2
         string _StatusText;
         public string StatusText
         {
+            get => _StatusText;
             set
             {
                 if (_StatusText != value)
@@ -340,6 +343,7 @@ namespace CaltaZo.DTCv2
         bool _IsBusy;
         public bool IsBusy
         {
+            get => _IsBusy;
             set
             {
                 if (_IsBusy != value)
@@ -353,6 +357,7 @@ namespace CaltaZo.DTCv2
         bool _HasDTCToDisplay;
         public bool HasDTCToDisplay
         {
+            get => _HasDTCToDisplay;
             set
             {
                 if (_HasDTCToDisplay != value)

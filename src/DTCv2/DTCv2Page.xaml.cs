@@ -1,4 +1,7 @@
 using CaltaZo.DTC;
+using CaltaZo.DTCv2.Datamonitor;
+using CaltaZo.DbModels;
+using CaltaZo.ComponentExtensions.Modals;
 using CaltaZo.ECUModels;
 using CaltaZo.OBD2;
 using CaltaZo.Settings;
@@ -44,7 +47,7 @@ namespace CaltaZo.DTCv2
             if (e.SelectedItem == null)
                 return;
 
-            DatamonitorPage.Request = new DtcMonitoringRequest((DTCItem)e.SelectedItem, _contentType,
+            DatamonitorPage.Request = new DtcMonitoringRequest((DTCItemV2)e.SelectedItem, _contentType,
                 _vehicleDbModel.ListItems.AsEnumerable().Cast<PidDbModel>());
             Navigation.PushAsync(new DatamonitorPage());
             lvDTCs.SelectedItem = null; // Desect the item to be able to select it again

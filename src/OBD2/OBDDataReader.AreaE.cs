@@ -22,5 +22,14 @@ namespace CaltaZo.OBD2
 			AddRequestToQueue(request);
 			return done.Task;
 		}
+
+		/// <summary>Drops the queued one-off requests (a trouble-code run that stops); each gets an empty reply.</summary>
+		public void StopRead()
+		{
+			var dropped = CommandQueue.Where(r => !r.Repeat).ToList();
+			RemoveFromQueue(r => !r.Repeat);
+			foreach (var r in dropped)
+				r.OnResponse(string.Empty, new OBDErrors.OBDError("STOPPED"), null);
+		}
 	}
 }
