@@ -29,6 +29,7 @@ namespace Host
             HostPlatform.Init();
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
+            DependencyService.Register<IScreenKeeper, ScreenKeeper>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
             var app = new App();
             HostPlatform.Start(app);
@@ -40,5 +41,13 @@ namespace Host
     public class BackgroundService : Droid_IBackgroundService, ILToolsBackgroundService
     {
         public void StartService() => HostPlatform.Out.WriteLine("SERVICE started");
+    }
+
+    /// <summary>The phone's keep-screen-on switch: on this machine it only remembers its state.</summary>
+    public class ScreenKeeper : IScreenKeeper
+    {
+        public bool IsScreenForcedOn { get; private set; }
+        public void KeepScreenOn() => IsScreenForcedOn = true;
+        public void LetScreenOff() => IsScreenForcedOn = false;
     }
 }
