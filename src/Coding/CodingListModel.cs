@@ -2,6 +2,7 @@ using CaltaZo.Common;
 using CaltaZo.OBD2;
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -13,7 +14,7 @@ namespace CaltaZo.Coding
     /// <summary>
     /// PropertyChanged is the only way bound views learn that a property changed.
     /// </summary>
-    public class CodingListModel : INotifyPropertyChanged
+    public partial class CodingListModel : INotifyPropertyChanged
     {
         private string _WarningSpecific;
 
@@ -40,6 +41,14 @@ namespace CaltaZo.Coding
         }
         public CodingListModel()
         {
+            LoadedCollection = new List<ICodingContainer>();
+            LoadVAG_MQB();
+            var custom = new CustomCodingsListViewModel();
+            custom.Load();
+            LoadedCollection.AddRange(custom);
+            CodingCollection = LoadedCollection;
+            CreateGroupCollections(CodingCollection);
+            SetFilteredCollection(CodingCollection);
         }
         /// <summary>
         /// Write-only like WarningSpecific: no get accessor exists.
@@ -87,6 +96,8 @@ namespace CaltaZo.Coding
             }
             private set
             {
+                _FilteredCollection = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(FilteredCollection)));
             }
         }
         /// <summary>
@@ -97,11 +108,14 @@ namespace CaltaZo.Coding
         {
             set
             {
+                _Filter = value;
+                SetFilteredCollection(CodingCollection.Where(c => string.IsNullOrEmpty(value) || c.Name?.Contains(value, System.StringComparison.OrdinalIgnoreCase) == true));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
         private void SetFilteredCollection(IEnumerable<ICodingContainer> input)
         {
+            FilteredCollection = new ObservableCollection<ICodingContainer>(input);
         }
         /// <summary>
         /// Callers get the live group collection; only this class can replace it.
@@ -114,6 +128,8 @@ namespace CaltaZo.Coding
             }
             private set
             {
+                _Groups = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Groups)));
             }
         }
         private void LoadVAG_MLB_A4B9()
@@ -121,6 +137,7 @@ namespace CaltaZo.Coding
         }
         private void LoadVAG_MQB()
         {
+            LoadedCollection.Add(new DB.MQB.DPFServiceRegenerationWhileDriving());
         }
         private void LoadVAG_MEB()
         {
@@ -148,9 +165,11 @@ namespace CaltaZo.Coding
         }
         public void SetGroup(CodingGroup group)
         {
+            SetFilteredCollection(CodingCollection.Where(c => c.Group == group));
         }
         public void CreateGroupCollections(IEnumerable<ICodingContainer> codings)
         {
+            Groups = new ObservableCollection<CodingGroupCollection>(codings.GroupBy(c => c.Group).Select(g => new CodingGroupCollection(g.Key, g)));
         }
     }
 }

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using CaltaZo.Services;
-using CaltaZo.Models;
 
 using SimpleToast = CaltaZo.Services.SimpleToast;
 using CaltaZo.Common;
@@ -27,10 +26,26 @@ namespace CaltaZo.Coding
 
         void CodingModeSelection_Appearing(object sender, EventArgs e)
         {
+            if (BindingContext == null)
+                BindingContext = new CodingListModel();
         }
 
-        void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        /// <summary>A group lists its codings and reads their values from the car; a coding opens its page.</summary>
+        async void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
+            if (e.SelectedItem == null)
+                return;
+            Lv.SelectedItem = null;
+            var model = (CodingListModel)BindingContext;
+            if (e.SelectedItem is CodingGroupCollection group)
+            {
+                model.SetGroup(group.Group);
+                Lv.ItemsSource = model.FilteredCollection;
+                foreach (var coding in model.FilteredCollection)
+                    await coding.ReadState();
+            }
+            else if (e.SelectedItem is ICodingContainer coding)
+                await Navigation.PushAsync(CodingPages.Create(coding));
         }
 
         void btnBackup_Clicked(object sender, EventArgs e)

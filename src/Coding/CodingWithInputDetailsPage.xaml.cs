@@ -1,7 +1,6 @@
 using System;
 
 using CaltaZo.Common;
-using CaltaZo.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SimpleToast = CaltaZo.Services.SimpleToast;
@@ -45,19 +44,19 @@ namespace CaltaZo.Coding
         {
         }
 
-        void BtnUpdateState_Clicked(object sender, EventArgs e)
+        async void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
+            await ((Coding)BindingContext).ReadState();
         }
         /// <summary>
-        /// Saves the state under the coding's address, then shows the toast once the save
-        /// completes.
+        /// Saves the state under the coding's address, then shows the toast (or the refusal) once
+        /// the save completes.
         /// </summary>
         async void btnSaveState_Clicked(object sender, EventArgs e)
         {
             var coding = (Coding)BindingContext;
             var state = ((StateCoding)coding).State;
-            await StateService.SaveState(coding.Address, state);
-            SimpleToast.DisplayText("State saved");
+            SimpleToast.DisplayText(await StateService.SaveState(coding.Address, state) ?? "State saved");
         }
     }
 }

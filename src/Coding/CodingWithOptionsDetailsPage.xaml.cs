@@ -3,7 +3,6 @@ using System.Linq;
 
 using CaltaZo.Common;
 using CaltaZo.Coding.Pages;
-using CaltaZo.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SimpleToast = CaltaZo.Services.SimpleToast;
@@ -35,8 +34,15 @@ namespace CaltaZo.Coding
             }
         }
 
-        void BtnUpdateState_Clicked(object sender, EventArgs e)
+        /// <summary>Writes the chosen value to the unit and reads it back.</summary>
+        async void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
+            if (!(BindingContext is StateCoding coding) || coding.CurrentValueItemWithTranslation == null)
+                return;
+            coding.State.Coding = Convert.ToInt64(coding.CurrentValueItemWithTranslation.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var refusal = await StateService.SaveState(coding.Address, coding.State);
+            await coding.ReadState();
+            SimpleToast.DisplayText(refusal ?? "State saved");
         }
 
         void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)

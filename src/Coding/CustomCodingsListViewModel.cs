@@ -12,7 +12,7 @@ namespace CaltaZo.Coding
     /// <summary>
     /// Custom templates are kept as one JSON string in app preferences under "customcodings".
     /// </summary>
-    public class CustomCodingsListViewModel : ObservableCollection<CustomizableCodingTemplate>
+    public partial class CustomCodingsListViewModel : ObservableCollection<CustomizableCodingTemplate>
     {
         public void Load()
         {

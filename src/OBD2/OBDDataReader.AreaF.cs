@@ -15,5 +15,8 @@ namespace CaltaZo.OBD2
 			// no reply while the adapter is not connected
 			return await Task.WhenAny(done.Task, Task.Delay(10000)) == done.Task ? done.Task.Result : (null, request);
 		}
+
+		/// <summary>Runs a task of the pages on the main thread.</summary>
+		public Task DoBusyTaskAsync(System.Func<Task> task) => Xamarin.Forms.Device.InvokeOnMainThreadAsync(task);
 	}
 }

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using CaltaZo.Services;
-using CaltaZo.Models;
 using CaltaZo.Common;
 
 using SimpleToast = CaltaZo.Services.SimpleToast;
@@ -26,12 +25,18 @@ namespace CaltaZo.Coding.Pages
         {
         }
 
-        void BtnUpdateState_Clicked(object sender, EventArgs e)
+        async void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
+            await ((ICodingContainer)BindingContext).ReadState();
         }
 
-        void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        /// <summary>Runs the chosen step.</summary>
+        async void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
+            if (e.SelectedItem == null)
+                return;
+            Lv.SelectedItem = null;
+            await ((DB.MQB.MQBServiceProcedure)BindingContext).RunStep((DB.MQB.MQBAdaptationOption)e.SelectedItem);
         }
     }
 }

@@ -1,0 +1,17 @@
+using System.Threading.Tasks;
+
+namespace CaltaZo.Coding
+{
+    /// <summary>A coding, adaptation or service procedure of a unit, as the coding pages show and change it.</summary>
+    public partial interface ICodingContainer
+    {
+        string Name { get; }
+        CodingGroup Group { get; }
+        AdaptationValueTypes ValueType { get; }
+        /// <summary>CAN id of the unit the requests go to (714 for the cluster).</summary>
+        string RequestHeader { get; }
+        /// <summary>The current value as last read from the unit.</summary>
+        string StateText { get; }
+        Task ReadState();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace CaltaZo.Coding
+{
+    /// <summary>Writes coding states to their units.</summary>
+    public static partial class StateService
+    {
+        /// <summary>Writes the state's value at the address (2E), in as many bytes as were read;
+        /// null when the unit took it, else its refusal.</summary>
+        public static async Task<string> SaveState(string address, CodingState state)
+        {
+            if (state?.Length > 0 != true || !long.TryParse(state.Coding, NumberStyles.Integer, CultureInfo.InvariantCulture, out var value))
+                return CodingRequestResult.InitialDataEmpty.ToString();
+            var hex = value.ToString("X" + state.Length * 2);
+            if (hex.Length > state.Length * 2)
+                return CodingRequestResult.WrongInputValue.ToString();
+            var (data, request) = await Session.OBDReader.RequestAsync(state.RequestHeader, "2E" + address + hex);
+            if (data != null && data[0] == 0x6E)
+                return null;
+            return request.CANResponseHasNegativeResponse(request.Response)?.Message ?? CodingRequestResult.NoData.ToString();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Linq;
+using CaltaZo;
+using CaltaZo.Coding;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaFCodingTests
+    {
+        readonly AppFixture app;
+        public AreaFCodingTests(AppFixture app) => this.app = app;
+
+        // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
+        string OpenCoding(params string[] commands)
+        {
+            if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+            app.Run("wait 2");
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CodingModeSelection()));
+            return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
+        }
+
+        [Fact]
+        public void ServiceProcedureRunsItsStepsOnTheEngine()
+        {
+            var shown = OpenCoding("show", "tap ServiceProcedures", "wait 2", "show", "tap DPFServiceRegenerationWhileDriving", "wait 1", "tap Start", "wait 2", "show", "tap Status", "wait 2", "show");
+            System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
+            Assert.Contains("Start: 71 01 F0 0B", shown);
+        }
+    }
+}
