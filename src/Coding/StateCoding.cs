@@ -28,7 +28,7 @@ namespace CaltaZo.Coding
         public ValueItemWithTranslation GetItemWithTranslationForValue(double value) =>
             AllValuesWithTranslation.FirstOrDefault(x => Convert.ToDouble(x.Value, CultureInfo.InvariantCulture) == value);
 
-        /// <summary>Reads the address; StateText shows the matching option, else the value, else why nothing came.</summary>
+        /// <summary>Reads the address; StateText shows the value and its option, else why nothing came.</summary>
         public override async Task ReadState()
         {
             var (data, request) = await Session.OBDReader.RequestAsync(RequestHeader, "22" + Address);
@@ -41,7 +41,7 @@ namespace CaltaZo.Coding
             foreach (var b in data.Skip(3))
                 value = value << 8 | b;
             State = new CodingState { RequestHeader = RequestHeader, Coding = value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3 };
-            StateText = GetItemWithTranslationForValue(value)?.DisplayValue ?? State.Coding;
+            StateText = State.Coding + " " + GetItemWithTranslationForValue(value)?.DisplayValue;
         }
     }
 }

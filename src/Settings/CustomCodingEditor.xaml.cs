@@ -22,6 +22,7 @@ namespace CaltaZo.Settings
         public CustomCodingEditor(CustomCodingsListViewModel codingsList, CustomizableCodingTemplate coding)
         {
             InitializeComponent();
+            this.codingsList = codingsList;
 
             if (coding == null)
             {
