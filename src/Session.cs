@@ -47,11 +47,12 @@ namespace CaltaZo
             Settings.Save();
         }
 
-        /// <summary>Starts a new run: the trip trackers are loaded from their saved state.</summary>
+        /// <summary>Starts a new run: the trip trackers are loaded from their saved state and the data recorder starts.</summary>
         public static void Reset()
         {
             Ft1 = FuelTracker.Load(1);
             Ft2 = FuelTracker.Load(2);
+            DataRecorder.DataRecorderContainer.Current.Start();
         }
 
         public static void PersistFt1() => Ft1?.Save();

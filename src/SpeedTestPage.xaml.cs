@@ -1,5 +1,4 @@
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.HexCoders;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -61,7 +60,7 @@ namespace CaltaZo
                 {
                     await Task.Run(() =>
                     {
-                        var data = SendDataAndWaitResponse(req.requestFrame);
+                        var data = SendDataAndWaitResponse(req);
                     });
                 }
             };
@@ -70,6 +69,7 @@ namespace CaltaZo
             // The adder is built once per page and bound to this page's model, so both pages see
             // the same test state.
             newTestAdder = new SpeedTestAdder(model);
+            newTestAdder.AddClicked += newTestAdder_AddClicked;
         }
         private async void btnBack_Clicked(object sender, EventArgs e)
         {

@@ -1,4 +1,3 @@
-using CaltaZo.SpeedTest;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using CaltaZo.DataRecorder;
+
+namespace CaltaZo.ViewModels
+{
+    /// <summary>The recorded drive cycles (one folder a trip) and the fuel they used in a chosen period.</summary>
+    public partial class DriveCycleViewModel : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        public IDataRecordContainer Recorder { get; }
+
+        public DriveCycleViewModel(IDataRecordContainer recorder) => Recorder = recorder;
+
+        /// <summary>The names of the recorded cycles, newest first.</summary>
+        public static List<string> UpdateDriveCyclesSource()
+        {
+            var dir = DataRecorderContainer.DriveCyclesDirectory;
+            return Directory.Exists(dir) ? Directory.GetDirectories(dir).Select(Path.GetFileName).OrderByDescending(n => n).ToList() : new List<string>();
+        }
+
+        public void RemoveDirectory(string cycle) => Directory.Delete(Path.Combine(DataRecorderContainer.DriveCyclesDirectory, cycle), true);
+
+        DateTime start = DateTime.Today.AddMonths(-1), end = DateTime.Today;
+        public DateTime FuelStartDatePeriod { get => start; set { start = value; Update(); } }
+        public DateTime FuelEndDatePeriod { get => end; set { end = value; Update(); } }
+
+        /// <summary>Fuel used (L), distance (km) and cost of the cycles that started in the period, both days included.</summary>
+        public double FuelUsed { get; private set; }
+        public double Distance { get; private set; }
+        public decimal FuelCost { get; private set; }
+        public string FuelUsedText => $"{FuelUsed:0.00} L / {Distance:0.0} km";
+        public string FuelCostText => $"{FuelCost:0.00} {FuelCalibration.Currency}";
+
+        public void Update()
+        {
+            FuelUsed = Distance = 0;
+            foreach (var name in UpdateDriveCyclesSource())
+            {
+                var c = DataRecorderContainer.Load(name);
+                if (c == null || c.RecordedDataRows.Count == 0) continue;
+                var day = c.RecordedDataRows[0].Time.Date;
+                if (day < start.Date || day > end.Date) continue;
+                DataRecorderContainer.TripTotals(c.RecordedDataRows, out var km, out var litres);
+                FuelUsed += litres;
+                Distance += km;
+            }
+            FuelCost = (decimal)FuelUsed * FuelCalibration.FuelPrice;
+            foreach (var p in new[] { nameof(FuelStartDatePeriod), nameof(FuelEndDatePeriod), nameof(FuelUsedText), nameof(FuelCostText) })
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(p));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CaltaZo.ViewModels
+{
+    public partial class ViewModelBase
+    {
+        public static void WriteTraceMessage(Exception ex) => System.Diagnostics.Trace.WriteLine(ex);
+    }
+}
