@@ -104,15 +104,15 @@ namespace CaltaZo
 
         DateTime last;
         bool busy, started;
+        int ticks;
         readonly OBDRequest speedRequest = new OBDRequest("010D");
 
         public SpeedTestViewModel()
         {
-            speedRequest.ResponseReceived += (r, raw) =>
+            speedRequest.ResponseDecoded += (r, data, ok, header) =>
             {
-                var line = raw.Split('\r').Select(l => l.Replace(" ", "")).FirstOrDefault(l => l.StartsWith("410D") && l.Length >= 6);
-                if (line != null)
-                    Device.BeginInvokeOnMainThread(() => OnSpeed(Convert.ToInt32(line.Substring(4, 2), 16), DateTime.Now));
+                if (ok && data.Length >= 3 && data[0] == 0x41 && data[1] == 0x0D)
+                    Device.BeginInvokeOnMainThread(() => OnSpeed(data[2], DateTime.Now));
             };
             updateSpeedTest();
             Device.StartTimer(TimeSpan.FromMilliseconds(250), Poll);
@@ -123,7 +123,7 @@ namespace CaltaZo
         {
             var nav = Application.Current?.MainPage?.Navigation;
             bool shown = nav != null && nav.NavigationStack.Concat(nav.ModalStack).Any(p => p.BindingContext == this);
-            if (started && !shown) return false;
+            if (!shown && (started || ++ticks > 8)) return false;
             started |= shown;
             var reader = App.OBDReader;
             if (shown && !busy && reader != null && (reader.CurrentStatus == OBDDataReaderStatus.Connected || reader.CurrentStatus == OBDDataReaderStatus.DataReceiving) && sendRequests != null)

@@ -104,6 +104,9 @@ namespace CaltaZo.DataRecorder
                 return null;
             var c = JsonConvert.DeserializeObject<DataRecorderContainer>(File.ReadAllText(file));
             c.VisibleFeed.Owner = c;
+            if (cycle != null)
+                foreach (var r in c.VisibleFeed.DataRecords.Where(r => !c.VisibleFeed.DataIndexes.Contains(r.DataIndex)).ToList())
+                    c.VisibleFeed.DataRecords.Remove(r);
             c.VisibleFeed.Sync();
             c.Folder = cycle;
             return c;
@@ -160,25 +163,24 @@ namespace CaltaZo.DataRecorder
             foreach (var ch in kept)
             {
                 var req = new OBDRequest(ch.DataIndex == DtcIndex ? "03" : "01" + ch.Pid);
-                req.ResponseReceived += (r, raw) =>
+                req.ResponseDecoded += (r, data, ok, header) =>
                 {
-                    if (r.Error == null)
-                        Decode(row, ch, raw);
-                    if (--left == 0) busy = false;
+                    if (ok)
+                        Decode(row, ch, data);
                 };
+                req.ResponseReceived += (r, raw) => { if (--left == 0) busy = false; };
                 reader.AddRequestToQueue(req);
             }
         }
 
-        static void Decode(RecordedDataRow row, DataRecord ch, string raw)
+        static void Decode(RecordedDataRow row, DataRecord ch, byte[] b)
         {
-            var bytes = raw.Split('\r').Select(l => l.Replace(" ", "")).FirstOrDefault(l => l.StartsWith(ch.DataIndex == DtcIndex ? "43" : "41" + ch.Pid));
-            if (bytes == null) return;
-            var b = Enumerable.Range(0, bytes.Length / 2).Select(i => Convert.ToInt32(bytes.Substring(i * 2, 2), 16)).ToArray();
+            if (b.Length < 2 || b[0] != (ch.DataIndex == DtcIndex ? 0x43 : 0x41) || ch.DataIndex != DtcIndex && (b.Length < 3 || b[1] != Convert.ToInt32(ch.Pid, 16)))
+                return;
             if (ch.DataIndex == DtcIndex)
             {
-                row.DTCs = new List<string>();
-                for (int i = 1; i + 1 < b.Length; i += 2)
+                row.DTCs ??= new List<string>();
+                for (int i = b.Length % 2 == 0 ? 2 : 1; i + 1 < b.Length; i += 2)
                     if (b[i] != 0 || b[i + 1] != 0)
                         row.DTCs.Add("PCBU"[b[i] >> 6] + ((b[i] >> 4) & 3).ToString() + (b[i] & 15).ToString("X") + b[i + 1].ToString("X2"));
                 row.Values[DtcIndex] = row.DTCs.Count;

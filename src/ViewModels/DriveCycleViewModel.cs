@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using CaltaZo.DataRecorder;
+using CaltaZo.Pages;
+using Xamarin.Forms;
 
 namespace CaltaZo.ViewModels
 {
@@ -20,6 +22,27 @@ namespace CaltaZo.ViewModels
         {
             var dir = DataRecorderContainer.DriveCyclesDirectory;
             return Directory.Exists(dir) ? Directory.GetDirectories(dir).Select(Path.GetFileName).OrderByDescending(n => n).ToList() : new List<string>();
+        }
+
+        /// <summary>The drive cycles list as the main menu opens it: a tapped cycle opens where the user picks; the toolbar opens the recorder's settings.</summary>
+        public static Page CreateListPage()
+        {
+            var model = new DriveCycleViewModel(DataRecorderContainer.Current);
+            var page = new DriveCyclesListPage(model);
+            page.OnSelected = cycle => model.OpenCycle(page, cycle);
+            page.ToolbarItems.Add(new ToolbarItem(CaltaZo.Resources.ResourceManager.GetString("Settings_Control_DataRecording_Content"), null,
+                () => page.Navigation.PushModalAsync(new DataRecorderSettingsPage { BindingContext = new DataRecorderViewModel(DataRecorderContainer.Current) })));
+            return page;
+        }
+
+        /// <summary>Opens a recorded cycle on its map, its chart, its trouble codes or its speed test passes.</summary>
+        public async void OpenCycle(Page page, string cycle)
+        {
+            var c = DataRecorderContainer.Load(cycle);
+            string chart = "Chart", dtc = "DTC", speed = "SpeedTest";
+            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, chart, speed);
+            if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
+            else if (choice == speed) await page.Navigation.PushAsync(new DataRecorderSpeedTestPage(c));
         }
 
         public void RemoveDirectory(string cycle) => Directory.Delete(Path.Combine(DataRecorderContainer.DriveCyclesDirectory, cycle), true);
