@@ -10,6 +10,7 @@ namespace CaltaZo.Pages
             InitializeComponent();
             Title = lblTitle.Text = App.AppTitle;
             lblVersion.Text = $"{App.Version} ({App.Build})";
+            DevMenu.Add(this);
         }
     }
 }

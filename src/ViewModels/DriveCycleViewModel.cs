@@ -55,7 +55,7 @@ namespace CaltaZo.ViewModels
         public double FuelUsed { get; private set; }
         public double Distance { get; private set; }
         public decimal FuelCost { get; private set; }
-        public string FuelUsedText => $"{FuelUsed:0.00} L / {Distance:0.0} km";
+        public string FuelUsedText => $"{FuelUsed:0.000} L / {Distance:0.0} km";
         public string FuelCostText => $"{FuelCost:0.00} {FuelCalibration.Currency}";
 
         public void Update()
