@@ -1,0 +1,28 @@
+using Plugin.BLE;
+using Plugin.BLE.Abstractions.Contracts;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace CaltaZo.OBD2
+{
+	public partial class OBDDataReader
+	{
+		/// <summary>The init sequence editor's commands, sent after the reader's own init commands.</summary>
+		public string[] CustomInit = new string[0];
+
+		internal IEnumerable<IDevice> BTLEDevices => btle_devices;
+
+		/// <summary>The device id of the open link when it is of this type, else null.</summary>
+		public string ConnectedVia(Settings.ConnectionTypes type) => Connection != null && LastUsedConnectionType == type ? LastDeviceID : null;
+
+		/// <summary>Scans for BLE adapters for the given time; OnDeviceDiscovered collects them.</summary>
+		public async Task ScanBTLE(int milliseconds = 3000)
+		{
+			var adapter = CrossBluetoothLE.Current.Adapter;
+			adapter.DeviceDiscovered -= OnDeviceDiscovered;
+			adapter.DeviceDiscovered += OnDeviceDiscovered;
+			adapter.ScanTimeout = milliseconds;
+			await adapter.StartScanningForDevicesAsync();
+		}
+	}
+}
