@@ -40,6 +40,22 @@ namespace Tests
         }
 
         [Fact]
+        public void InterfaceSettingsApplyAndStoreThemeAndFontSize()
+        {
+            ToMainMenu();
+            var size = (double)Application.Current.Resources["FontSizeTitle"];
+            var shown = app.Run("tap Settings", "tap InterfaceSettings", "pick pickTheme Gold", "tap Settings_IncreaseFont", "show");
+            Assert.Contains("Label \"110 %\"", shown);
+            Assert.Equal(new GoldTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            Assert.Equal(size * 1.1, (double)Application.Current.Resources["FontSizeTitle"], 3);
+            Assert.Equal("2", Xamarin.Essentials.Preferences.Get("SelectedTheme", ""));
+            Assert.Equal("110.0", Xamarin.Essentials.Preferences.Get("FontScaleModifierPercent", ""));
+            app.Run("pick pickTheme Dark", "tap Settings_DecreaseFont");
+            Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            Assert.Equal(size, (double)Application.Current.Resources["FontSizeTitle"], 3);
+        }
+
+        [Fact]
         public void InfoPageShowsItsContentAndThePopup()
         {
             ToMainMenu();
