@@ -1,4 +1,3 @@
-using CaltaZo.SystemIntegration;
 using CaltaZo.ViewModels;
 using System;
 using System.Runtime.CompilerServices;
@@ -6,7 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using CaltaZo.Dashboard;
 using Xamarin.Forms.Xaml;
-using CaltaZo.Pages.Settings;
 
 namespace CaltaZo.Pages
 {
