@@ -1,19 +1,19 @@
 namespace CaltaZo.Backup
 {
-    using CaltaZo.BBCodes;
     using CaltaZo.Common;
     using CaltaZo.OBD2;
     using ICSharpCode.SharpZipLib.Zip;
     using MoreLinq.Extensions;
-    using MvvmHelpers;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Text;
+    using CaltaZo.Dashboard;
+    using Xamarin.Essentials;
 
-    internal class BackupManager
+    internal partial class BackupManager
     {
         /// <summary>
         /// Only these keys are written or restored. Any other key is skipped on both sides.

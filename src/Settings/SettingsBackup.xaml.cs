@@ -1,7 +1,9 @@
 using CaltaZo.Common;
-using CaltaZo.Exceptions;
+using CaltaZo.Backup;
 using DLToolkit.Forms.Controls;
 using System;
+using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -22,7 +24,7 @@ namespace CaltaZo.Settings
         }
         private void InitModel()
         {
-
+            lv.ItemsSource = Directory.GetFiles(BackupManager.BackupDir, "*.zip").OrderByDescending(x => x).Select(x => new FileSystemElement(x)).ToList();
         }
         void lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
@@ -53,12 +55,15 @@ namespace CaltaZo.Settings
         }
         void btnCreateBackup_Clicked(object sender, EventArgs e)
         {
-            
+            DisplayAlert(CaltaZo.Resources.dashboard_Backup, string.Format(CaltaZo.Resources.droid_BackupSavedTo, BackupManager.CreateBackup()), "OK");
+            InitModel();
         }
         
         void btnRestoreFromBackup_Clicked(object sender, EventArgs e)
         {
-           
+            if (!(lv.SelectedItem is FileSystemElement file)) return;
+            BackupManager.Restore(file.FullPath);
+            DisplayAlert(CaltaZo.Resources.ios_RestoreFinishedTitle, CaltaZo.Resources.ios_RestoreFinishedText, "OK");
         }
         /// <summary>
         /// Appearing and Disappearing are paired page-lifecycle hooks; work started in one is
@@ -71,7 +76,7 @@ namespace CaltaZo.Settings
 
         void ContentPage_Appearing(object sender, EventArgs e)
         {
-           
+            InitModel();
         }
 
         void ContentPage_SizeChanged(object sender, EventArgs e)
@@ -100,9 +105,13 @@ namespace CaltaZo.Settings
         }
 
 
-        void btnImportDroid_Clicked(object sender, EventArgs e)
+        async void btnImportDroid_Clicked(object sender, EventArgs e)
         {
-          
+            var picked = await FilePicker.PickAsync();
+            if (picked == null) return;
+            File.Copy(picked.FullPath, Path.Combine(BackupManager.BackupDir, picked.FileName), true);
+            InitModel();
+            await DisplayAlert(CaltaZo.Resources.dashboard_Backup, CaltaZo.Resources.droid_BackupImported, "OK");
         }
     }
 }
