@@ -5,7 +5,7 @@ namespace CaltaZo
     /// <summary>
     /// A store product as shown to the user.
     /// </summary>
-    public interface IProduct
+    public partial interface IProduct
     {
         string ProductID
         {

@@ -36,13 +36,13 @@ namespace CaltaZo
 
             InAppPurchaseModuleManager.Instance().Error += Manager_Error;
             InAppPurchaseModuleManager.Instance().ActionFinished += Manager_ActionFinished;
+            InAppPurchaseModuleManager.Instance().ProductsReceived += OnProductsReceived;
 
             // Not awaited: products arrive later, and the constructor returns while the store is
             // still starting.
             InAppPurchaseModuleManager.Instance().InitializeStoreAsync();
 
-            CarScannerSettingsDispatcher disp = CarScannerSettingsDispatcher.Instance();
-            disp.PropertyChanged += Settings_PropertyChanged;
+            Session.PropertyChanged += Settings_PropertyChanged;
         }
 
         private void Manager_ActionFinished(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace CaltaZo
 
         private void btnBack_Clicked(object sender, EventArgs e)
         {
-            Shell.Current.Navigation.PopAsync();
+            Navigation.PopAsync();
         }
 
         /// <summary>
@@ -96,13 +96,13 @@ namespace CaltaZo
                 // A restore product gets no button; it removes the grid's last child and puts its
                 // price on the Restore button. The index is not advanced, so the next product
                 // reuses the slot.
-                if (_product.ProductId.Contains("restore"))
+                if (_product.ProductID.Contains("restore"))
                 {
                     innerGrid.Children.Remove(innerGrid.Children.Last());
-                    btnRestore.Text = _product.LocalizedPrice.Trim();
+                    btnRestore.Text = _product.LocalizedPriceString.Trim();
                     continue;
                 }
-                else if (_product.ProductId.Contains("premium"))
+                else if (_product.ProductID.Contains("premium"))
                 {
                     // A premium product gets only one thin separator row. Other products get a
                     // spacer row and a star row whose weight grows with index: 3, 5, 7 and so on.
@@ -125,10 +125,10 @@ namespace CaltaZo
                     UncheckedColor = (Color)Application.Current.Resources["ImageBorderColor"],
                     CheckedColor = Colors.MainColor,
                     FontAttributes = FontAttributes.Bold,
-                    Text = (IsPirate.Check() ? "$$$$$ " : "") + _product.LocalizedDescription + "\n\t\t" + _product.LocalizedPrice.Trim(),
+                    Text = (IsPirate.Check() ? "$$$$$ " : "") + _product.ProductDescription + "\n\t\t" + _product.LocalizedPriceString.Trim(),
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     VerticalOptions = LayoutOptions.FillAndExpand,
-                    ClassId = _product.ProductId
+                    ClassId = _product.ProductID
                 };
                 // Each button's text is description, a tab-indented price, then the price suffix
                 // and a trailing newline.
@@ -155,7 +155,7 @@ namespace CaltaZo
             // Toggles the purchase panel; the caret arrows in the button text point in the
             // direction the panel will move.
             purchase.IsVisible = !purchase.IsVisible;
-            (sender as Button).Text = purchase.IsVisible ? "^\n" + (CarScannerResManager.Instance.GetString("searchHide")) + "\n^" : "v\n" + (CarScannerResManager.Instance.GetString("purchaseButton")) + "\nv";
+            (sender as Button).Text = purchase.IsVisible ? "^\n" + (CaltaZo.Resources.ResourceManager.GetString("searchHide")) + "\n^" : "v\n" + (CaltaZo.Resources.ResourceManager.GetString("purchaseButton")) + "\nv";
         }
 
         private void OnProductsReceived(List<IProduct> _products, string DebugString)
@@ -180,8 +180,8 @@ namespace CaltaZo
             productSlider_ValueChanged(null, new ValueChangedEventArgs(0, productSlider.Value));
 
             purchase.IsVisible = false;
-            btnShow.Text = (CarScannerResManager.Instance.GetString("purchaseButton"));
-            if (App.Settings.IsDarkTheme)
+            btnShow.Text = (CaltaZo.Resources.ResourceManager.GetString("purchaseButton"));
+            if (Session.SelectedTheme is DarkTheme)
             {
                 main.BackgroundColor = Colors.BackColorDark;
             }
@@ -243,12 +243,12 @@ namespace CaltaZo
         }
         private void productSlider_ValueChanged(object sender, ValueChangedEventArgs e)
         {
-            currSelLabel.Text = CarScannerResManager.Instance.GetString("selVPText") + productSlider.Value + " " + CarScannerResManager.Instance.GetString("sizesofthe") + productSlider.Maximum;
+            currSelLabel.Text = CaltaZo.Resources.ResourceManager.GetString("selVPText") + productSlider.Value + " " + CaltaZo.Resources.ResourceManager.GetString("sizesofthe") + productSlider.Maximum;
 
             // Uses the same skip and index as the restore path, so both always point at the same
             // button.
             Syncfusion.XForms.Buttons.SfRadioButton radioButton = ((Grid)innerGrid.Children.Last()).Children.Where(x => x is Syncfusion.XForms.Buttons.SfRadioButton).Skip((int)radioSlider.Value).Cast<Syncfusion.XForms.Buttons.SfRadioButton>().ToArray()[(int)productSlider.Value];
-            if (!App.Settings.IsDarkTheme)
+            if (!(Session.SelectedTheme is DarkTheme))
             {
                 radioButton.TextColor = Colors.BackColorDarkWhite;
                 radioButton.BackgroundColor = Colors.BackColorWhite;
@@ -318,12 +318,12 @@ namespace CaltaZo
             }
             else if (pResult == InAppPurchaseResult.PURCHASE_CANCELLED)
             {
-                StatusMessage.Text = CarScannerResManager.Instance.GetString("cancelledPurchase");
+                StatusMessage.Text = CaltaZo.Resources.ResourceManager.GetString("cancelledPurchase");
                 innerBusyIndicator.IsVisible = false;
             }
             else
             {
-                StatusMessage.Text = CarScannerResManager.Instance.GetString("failedPurchase");
+                StatusMessage.Text = CaltaZo.Resources.ResourceManager.GetString("failedPurchase");
                 innerBusyIndicator.IsVisible = false;
             }
         }

@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
 using Xamarin.Essentials;
-using static CaltaZo.View.SettingsView;
 
 namespace CaltaZo.Garage
 {
-  public class MyCar : INotifyPropertyChanged
+  public partial class MyCar : INotifyPropertyChanged
   {
     long _Id;
     public long Id {
+      get => _Id;
       set {
         if (_Id != value) {
           _Id = value;
@@ -22,6 +22,7 @@ namespace CaltaZo.Garage
 
     string _Name;
     public string Name {
+      get => _Name;
       set {
         if (_Name != value) {
           _Name = value;
@@ -32,6 +33,7 @@ namespace CaltaZo.Garage
 
     int _Year;
     public int Year {
+      get => _Year;
       set {
         if (_Year != value) {
           _Year = value;
@@ -42,6 +44,7 @@ namespace CaltaZo.Garage
 
     string _SettingsString;
     public string SettingsString {
+      get => _SettingsString;
       set {
         if (_SettingsString != value) {
           _SettingsString = value;
@@ -61,7 +64,7 @@ namespace CaltaZo.Garage
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void LoadFromCurrentSettings()
     {
-      foreach (var car in MyCars.GarageCarsList)
+      foreach (var car in App.MyGarage)
       {
         if (car.ECUName == App.SelectedECU.Name && (!car.AutoBrandSelect || (car.Make == App.SelectedManufacturer.Name && car.Model == App.SelectedCarModel.Name)))
         {

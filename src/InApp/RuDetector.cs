@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace CaltaZo.InApp
 {
-  public class RuDetector
+  public partial class RuDetector
   {
     public static bool? PrecachedIsRuIP = null;
 
@@ -34,8 +34,8 @@ namespace CaltaZo.InApp
               DebugString = "";
               foreach (var item in products)
               {
-                DebugString += item.IsoCurrencyCodes + ",";
-                if (item.IsoCurrencyCodes == "RUB")
+                DebugString += item.CurrencyCode + ",";
+                if (item.CurrencyCode == "RUB")
                   isCurrencyRub = true;
               }
               DebugString = DebugString.Trim(',');

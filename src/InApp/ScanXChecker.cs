@@ -4,7 +4,7 @@ using Xamarin.Essentials;
 
 namespace CaltaZo.InApp
 {
-  static class ScanXChecker
+  static partial class ScanXChecker
   {
     private enum OnlineResult{
       Valid,

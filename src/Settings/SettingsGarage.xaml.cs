@@ -229,8 +229,9 @@ namespace CaltaZo.Settings
                 {
                     if ((Data.Tracer.CurrentElm == 1) && (Data.Tracer.statwriting == true))
                     {
-                        if (!Data.Tracer.SelectDevice(car.CarID)) await DisplayAlert(Strings.Get("error"), Strings.Get("text_error_conn_proceed"), Strings.Get("button_ok"));
+                        if (!Data.Tracer.SelectDevice(car.Id))
                         {
+                            await DisplayAlert(Strings.Get("error"), Strings.Get("text_error_conn_proceed"), Strings.Get("button_ok"));
                             if (Data.Tracer.ConnectedDevice != null)  Data.Tracer.Print(Strings.Get("error_support_stop"));
                             Data.Tracer.ConnectedDevice = null;
                             Data.Tracer.DropConnection();
@@ -260,8 +261,9 @@ namespace CaltaZo.Settings
                 {
                     if ((Data.Tracer.CurrentElm == 1) && (Data.Tracer.statwriting == true))
                     {
-                        if (!Data.Tracer.SelectDevice(car.CarID)) await DisplayAlert(Strings.Get("error"), Strings.Get("text_error_conn_proceed"), Strings.Get("button_ok")); 
+                        if (!Data.Tracer.SelectDevice(car.Id))
                         {
+                            await DisplayAlert(Strings.Get("error"), Strings.Get("text_error_conn_proceed"), Strings.Get("button_ok"));
                             if (Data.Tracer.ConnectedDevice!= null) Data.Tracer.Print(Strings.Get("error_support_stop"));
                             Data.Tracer.ConnectedDevice = null;
                             Data.Tracer.DropConnection();

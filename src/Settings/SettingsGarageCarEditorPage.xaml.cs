@@ -10,11 +10,13 @@ namespace CaltaZo.Settings
     public partial class SettingsGarageCarEditorPage : ContentPage
     {
         /// <summary>
-        /// The car and model arguments are not stored. OK and Cancel go through Garage instead.
+        /// The car is edited through the bindings; OK and Cancel go through the garage model.
         /// </summary>
         public SettingsGarageCarEditorPage(MyCar car, GarageModel model)
         {
             InitializeComponent();
+            BindingContext = model.Car = car;
+            Garage = model;
         }
 
         void Handle_SizeChanged(object sender, EventArgs e)

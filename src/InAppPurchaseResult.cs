@@ -1,0 +1,4 @@
+namespace CaltaZo
+{
+    public enum InAppPurchaseResult { PURCHASE_SUCCESSFUL, PURCHASE_CANCELLED, PURCHASE_FAILED }
+}

@@ -1,0 +1,7 @@
+namespace CaltaZo.Settings
+{
+    public partial class SettingsGarageCarEditorPage
+    {
+        GarageModel Garage;
+    }
+}
