@@ -96,6 +96,8 @@ namespace Syncfusion.SfRangeSlider.XForms
         public bool ShowRange { get; set; }
         public double StrokeWidth { get; set; }
         public double FontIconFontSize { get; set; }
+        public double ThumbHeight { get; set; }
+        public double ThumbWidth { get; set; }
         public Color FontIconColor { get; set; } = Color.Default;
 
         public event EventHandler<ValueEventArgs> ValueChanging;
