@@ -11,6 +11,7 @@ namespace CaltaZo
             new SettingsPageElement("InterfaceSettings", null, typeof(SettingsInterfacePage)),
             new SettingsPageElement("Settings_Control_tbLanguage_Text", null, typeof(LanguageSelectorPageV2)),
             new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
+            new SettingsPageElement("welcome_InitialSetup", null, typeof(WelcomePage1V3)),
             new SettingsPageElement("settings_Optimizations", null, typeof(Settings.SettingsOptimizations)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),

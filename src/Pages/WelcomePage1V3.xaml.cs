@@ -1,4 +1,3 @@
-using CaltaZo.SystemIntegration;
 using CaltaZo.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -81,7 +80,7 @@ namespace CaltaZo.Pages
                 new List<ContentView> { viewHome }.ForEach(x => x.Padding = 10);
                 new List<Label> { lblHomeProperties, lblHomeRating, lblHomePropertiesTitle, lblHomeRatingTitle }.ForEach(x => x.FontSize = 13.5);
                 labelTopMonths.FontSize = 11;
-                labelTopMonths.LineHeightMultiplier = 0.9;
+                labelTopMonths.LineHeight = 0.9;
                 imgPro.WidthRequest = 22;
                 lblPro.FontSize = 13;
                 
@@ -178,10 +177,10 @@ namespace CaltaZo.Pages
         private void RbTheme_StateChanged(object sender, Syncfusion.XForms.Buttons.StateChangedEventArgs e)
         {
             var rb = (SfRadioButton)sender;
-            // The twin button is looked up by XAML name "rl" + ClassId. ClassId must therefore
+            // The twin button is looked up by XAML name "rlTheme" + ClassId. ClassId must therefore
             // match both an rl element name and a ThemeManager.Theme member, or FindByName returns
             // null or Enum.Parse throws.
-            var rl = this.FindByName<SfRadioButton>("rl" + rb.ClassId);
+            var rl = this.FindByName<SfRadioButton>("rlTheme" + rb.ClassId);
             if (rb.IsChecked)
             {
                 rl.IsChecked = true;

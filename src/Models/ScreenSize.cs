@@ -1,0 +1,4 @@
+namespace CaltaZo.Models
+{
+    public enum ScreenSize { Small, Medium, Large }
+}
