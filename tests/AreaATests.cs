@@ -56,6 +56,18 @@ namespace Tests
         }
 
         [Fact]
+        public void WelcomePageThemeStepSetsTheAppTheme()
+        {
+            ToMainMenu();
+            var shown = app.Run("tap Settings", "tap welcome_InitialSetup", "tap Agree", "tap Next", "tap LightStrong", "show");
+            Assert.Contains("rbThemeLightStrong \"LightStrong\" on", shown);
+            Assert.Equal(1, Session.Settings.SelectedTheme);
+            Assert.Equal(new LightTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            app.Run("tap Dark");
+            Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+        }
+
+        [Fact]
         public void InfoPageShowsItsContentAndThePopup()
         {
             ToMainMenu();
