@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using CaltaZo.OBD2;
+using CaltaZo.OBD2.PIDS;
+using CaltaZo.ProfilesV2;
 using CaltaZo.Settings;
 using Syncfusion.SfGauge.XForms;
 using Xamarin.Forms;
@@ -199,10 +201,11 @@ namespace CaltaZo
         public object ConvertBack(object v, Type t, object p, CultureInfo c) => Guid.TryParse(v as string, out var g) ? g : Guid.Empty;
     }
 
+    /// <summary>A PID id to the PID of the selected profile or of the custom PIDs, and back.</summary>
     public partial class InjectorPidIdToPIDConverter
     {
-        public object Convert(object v, Type t, object p, CultureInfo c) => v;
-        public object ConvertBack(object v, Type t, object p, CultureInfo c) => v;
+        public object Convert(object v, Type t, object p, CultureInfo c) => v is int id ? Profiles.Current.SelectedProfileV2?.PIDs[id] ?? Profiles.Current.CustomPIDs[id] : null;
+        public object ConvertBack(object v, Type t, object p, CultureInfo c) => v is IPID pid ? pid.Id : -1;
     }
 
     public partial class ItemTypeToIndexConverter
