@@ -7,11 +7,17 @@ namespace Tests
     /// <summary>Starts the app once per test run, the way the host does, in a fresh APP_HOME.</summary>
     public class AppFixture
     {
+        /// <summary>The adapter stand-in's address for a Wi-Fi connection.</summary>
+        public static string Adapter => "127.0.0.1:" + Environment.GetEnvironmentVariable("ELM_PORT");
+
         public AppFixture()
         {
             var home = Path.Combine(Path.GetTempPath(), "app-home-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("APP_HOME", home);
-            Environment.SetEnvironmentVariable("ELM_PORT", "35123");
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            Environment.SetEnvironmentVariable("ELM_PORT", ((System.Net.IPEndPoint)free.LocalEndpoint).Port.ToString());
+            free.Stop();
             Host.Program.Start();
         }
 

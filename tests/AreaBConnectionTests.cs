@@ -13,13 +13,13 @@ namespace Tests
         public AreaBConnectionTests(AppFixture app) => this.app = app;
 
         [Theory]
-        [InlineData(ConnectionTypes.WiFi, "127.0.0.1:35123")]
+        [InlineData(ConnectionTypes.WiFi, null)]
         [InlineData(ConnectionTypes.Bluetooth, "OBDII")]
         [InlineData(ConnectionTypes.BluetoothLE, "00000000-0000-0000-0000-8cde52a0b1e7")]
         public async System.Threading.Tasks.Task ConnectsInitialisesAndFindsTheEcus(ConnectionTypes type, string device)
         {
             var reader = Session.OBDReader;
-            Assert.Equal(OBDDataReaderStatus.Connected, await reader.Connect(type, device));
+            Assert.Equal(OBDDataReaderStatus.Connected, await reader.Connect(type, device ?? AppFixture.Adapter));
             Assert.Equal(6, reader.CurrentProtocolNumber);
             Assert.Contains("7E8", reader.ECUHeaders.Select(h => h.Header));
             reader.Disconnect();

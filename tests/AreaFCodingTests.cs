@@ -20,7 +20,7 @@ namespace Tests
         string Open(System.Func<Page> page, params string[] commands)
         {
             if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
             app.Run("wait 2");
             HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
             return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
@@ -42,7 +42,6 @@ namespace Tests
                 "tap AddOption", "tap AddOption", "tap 17", "wait 1");
             shown = OpenCoding("tap Other", "wait 2", "show", "tap Needle sweep", "wait 1", "show", "tap 2", "tap Update", "wait 2", "show", "back", "back", "wait 1");
             shown += OpenCoding("tap Other", "wait 2", "show");
-            System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
             Assert.Contains("Needle sweep / 1 mes_new", shown);
             Assert.Contains("Needle sweep / 0 mes_new", shown);
         }

@@ -13,5 +13,6 @@ namespace CaltaZo.Common
     {
         public string Key { get; set; }
         public string AppTranslation => TranslateExtension.GetValueFromDictionaryAsync(Key);
+        public override string ToString() => AppTranslation;
     }
 }

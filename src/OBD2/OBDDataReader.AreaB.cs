@@ -13,7 +13,7 @@ namespace CaltaZo.OBD2
 		internal IEnumerable<IDevice> BTLEDevices => btle_devices;
 
 		/// <summary>The device id of the open link when it is of this type, else null.</summary>
-		public string ConnectedVia(Settings.ConnectionTypes type) => Connection != null && LastUsedConnectionType == type ? LastDeviceID : null;
+		public string ConnectedVia(Settings.ConnectionTypes type) => Connection?.State == System.Net.Sockets.SocketError.Success && LastUsedConnectionType == type ? LastDeviceID : null;
 
 		/// <summary>Scans for BLE adapters for the given time; OnDeviceDiscovered collects them.</summary>
 		public async Task ScanBTLE(int milliseconds = 3000)

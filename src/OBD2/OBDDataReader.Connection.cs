@@ -146,7 +146,6 @@ namespace CaltaZo.OBD2
 			{
 				DebugInfoWriter.WriteDebug("CLOSE FAILED", e);
 			}
-			Connection = null;
 		}
 
 		#region Init
