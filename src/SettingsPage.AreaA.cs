@@ -13,6 +13,10 @@ namespace CaltaZo
             new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
             new SettingsPageElement("welcome_InitialSetup", null, typeof(WelcomePage1V3)),
             new SettingsPageElement("settings_Optimizations", null, typeof(Settings.SettingsOptimizations)),
+            new SettingsPageElement("DashboardSettings", null, typeof(Settings.SettingsV3.SettingsDashboardV3)),
+            new SettingsPageElement("FuelCalibration", null, typeof(SettingsFuelCalibrationPage)),
+            new SettingsPageElement("InitSequence", null, typeof(Settings.InitSequenceEditorPage)),
+            new SettingsPageElement("Backup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
         };
