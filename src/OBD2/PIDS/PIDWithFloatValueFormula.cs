@@ -12,7 +12,7 @@ namespace CaltaZo.OBD2.PIDS
 	/// Numeric reading decoded through Formula. All scaling values and the O2 formulas are static,
 	/// so changing one affects every instance.
 	/// </summary>
-	public class PIDWithFloatValueFormula : PID, IPIDFloatValue
+	public partial class PIDWithFloatValueFormula : PID, IPIDFloatValue
 	{
 
 		protected Func<byte[], double> Formula;
@@ -191,9 +191,8 @@ namespace CaltaZo.OBD2.PIDS
 
 		public override void Decode(byte[] data, TimeSpan timeStamp, string response_header)
 		{
-
-
-
+			if (Formula != null)
+				SetValue(Formula(data));
 		}
 
 		/// <summary>

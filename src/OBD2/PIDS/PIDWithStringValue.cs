@@ -6,7 +6,7 @@ namespace CaltaZo.OBD2.PIDS
 	/// <summary>
 	/// Text reading produced by Formula from the raw response.
 	/// </summary>
-	public class PIDWithStringValue : PID, IPIDWithStringValue
+	public partial class PIDWithStringValue : PID, IPIDWithStringValue
 	{
 
 		private int _IntValue = 0;
