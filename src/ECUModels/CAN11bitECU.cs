@@ -84,7 +84,7 @@ namespace CaltaZo.ECUModels
             {
                 // Values above int.MaxValue wrap to negative through the unchecked cast, for
                 // example "FFFFFFFF" gives -1.
-                extendedAddress = (int)Convert.ToUInt32(value, 16);
+                extendedAddress = (int)System.Convert.ToUInt32(value, 16);
             }
         }
         string testerAddress;

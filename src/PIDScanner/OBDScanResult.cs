@@ -5,7 +5,7 @@ namespace CaltaZo.PIDScanner
     /// <summary>
     /// Class used to hold single scan results
     /// </summary>
-    public class OBDScanResult
+    public partial class OBDScanResult
     {
         /// <summary>
         /// The properties have setters only. The values go to private fields that no code in this

@@ -1,0 +1,51 @@
+using System.Threading.Tasks;
+using CaltaZo;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaCTests
+    {
+        readonly AppFixture app;
+        public AreaCTests(AppFixture app) => this.app = app;
+
+        void Connect()
+        {
+            if (Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+            {
+                var st = Session.OBDReader.Connect(ConnectionTypes.WiFi, SharedSettings.Current.WiFiServer + ":" + SharedSettings.Current.WiFiPort).Result;
+                Assert.True(st != OBDDataReaderStatus.Disconnected, SharedSettings.Current.WiFiServer + ":" + SharedSettings.Current.WiFiPort + " " + Session.OBDReader.CurrentStatus);
+            }
+        }
+
+        void Open(Page page) => HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page));
+
+        [Fact]
+        public void PIDScannerScansMode01AndSavesWhatAnswered()
+        {
+            Connect();
+            Open(new PIDScannerPage());
+            var shown = app.Run("tap Start", "wait 8", "show");
+            Assert.Contains("256 / 256", shown);
+            var lines = System.IO.File.ReadAllLines(DataStore.savePath);
+            Assert.Contains(lines, l => l.Contains(";0100;") || l.Contains(";010C;"));
+            Assert.Contains("SHARE", app.Run("tap Export").ToUpperInvariant());
+            app.Run("back");
+        }
+
+        [Fact]
+        public void SettingsAreStoredInThePreferences()
+        {
+            SharedSettings.Current.EngineCylinders = 6;
+            Assert.Equal(6, new SharedSettings().EngineCylinders);
+            Assert.Equal("127.0.0.1", new SharedSettings().WiFiServer);
+            Session.Settings.LanguageCode = "de";
+            Assert.Equal("de", new SharedSettings().LanguageCode);
+            Session.Settings.LanguageCode = "en";
+        }
+    }
+}
