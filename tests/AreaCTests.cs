@@ -22,7 +22,7 @@ namespace Tests
             }
         }
 
-        void Open(Page page) => HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page));
+        void Open(Page page) { app.Run("wait 3"); HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page)); }
 
         [Fact]
         public void PIDScannerScansMode01AndSavesWhatAnswered()
@@ -46,6 +46,26 @@ namespace Tests
             Session.Settings.LanguageCode = "de";
             Assert.Equal("de", new SharedSettings().LanguageCode);
             Session.Settings.LanguageCode = "en";
+        }
+
+        [Fact]
+        public void CustomPidIdsStayOutOfTheStandardRange()
+        {
+            var s = SharedSettings.Current;
+            s.CustomPidLastId = 300;
+            s.CustomPidLastId = 12;
+            s.CustomPidLastId = -20000;
+            Assert.Equal(300, s.CustomPidLastId);
+            s.CustomPidLastId = -5;
+            Assert.Equal(-5, s.CustomPidLastId);
+        }
+
+        [Fact]
+        public void PidOverrideReplacesOnlyTheKnownPidsDecoding()
+        {
+            ScannerMemory.Current.ScannerVoidValues = new[] { "0C|A*256+B", "0D|A" };
+            SharedSettings.Current.PIDOverridesData = "0D|A*2>><<33|B";
+            Assert.Equal(new[] { "0C|A*256+B", "0D|A*2" }, ScannerMemory.Current.ScannerVoidValues);
         }
     }
 }
