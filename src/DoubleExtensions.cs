@@ -2,7 +2,7 @@ namespace CaltaZo
 {
     public delegate void DebugEvent(string message, string data);
 
-    public static class DoubleExtensions
+    public static partial class DoubleExtensions
     {
         
         /// <summary>
