@@ -43,7 +43,7 @@ namespace CaltaZo.CarPlay
             if (!await TryConnect())
             {
                 // With auto-connect off, a failed first attempt ends here with no retries.
-                if (Preferences.Get(MvvmHelpers.SettingsViewModel.PREFERENCE_TRYTOCONNECTATSTART, (bool)MvvmHelpers.SettingsViewModel.PREFERENCES_DEFAULTS["PREFERENCE_TRYTOCONNECTATSTART"], "OBD2") == false) return;
+                if (Settings.SharedSettings.Current.ConnectOnLaunch == false) return;
 
                 bool connected = false;
                 while (true)

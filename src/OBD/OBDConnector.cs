@@ -12,6 +12,15 @@ namespace CaltaZo.OBD
     {
         public async Task<OBDDataReaderStatus> TryConnectTask()
         {
+            var status = await Connect();
+            if (status != OBDDataReaderStatus.Connected)
+                await Device.InvokeOnMainThreadAsync(() => Application.Current.MainPage.Navigation.PushAsync(new ELMFailPage()));
+            return status;
+        }
+
+        /// <summary>Connects without showing anything.</summary>
+        public Task<OBDDataReaderStatus> Connect()
+        {
             var s = SharedSettings.Current;
             var reader = Session.OBDReader;
             reader.DefaultTimeout = s.IOTimeout;
@@ -22,10 +31,7 @@ namespace CaltaZo.OBD
                 : s.CustomInitString.Split(new[] { ';', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).Where(c => c.Length > 0).ToArray();
             var device = s.ConnectionType == ConnectionTypes.WiFi ? s.WiFiServer + ":" + s.WiFiPort
                 : s.ConnectionType == ConnectionTypes.BluetoothLE ? s.BTLEDeviceID : s.BTDeviceID ?? s.BTDeviceName;
-            var status = await reader.Connect(s.ConnectionType, device);
-            if (status != OBDDataReaderStatus.Connected)
-                await Device.InvokeOnMainThreadAsync(() => Application.Current.MainPage.Navigation.PushAsync(new ELMFailPage()));
-            return status;
+            return reader.Connect(s.ConnectionType, device);
         }
     }
 }

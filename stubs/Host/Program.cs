@@ -41,6 +41,12 @@ namespace Host
     /// <summary>The phone's background service: on this machine the host process itself stays alive.</summary>
     public class BackgroundService : Droid_IBackgroundService, ILToolsBackgroundService
     {
-        public void StartService() => HostPlatform.Out.WriteLine("SERVICE started");
+        public void StartService()
+        {
+            HostPlatform.Out.WriteLine("SERVICE started");
+            // The service connects to the adapter at start when the app's auto-connect setting is on.
+            if (CaltaZo.Settings.SharedSettings.Current.ConnectOnLaunch)
+                CaltaZo.CarPlay.CarPlayOBDHelper.Initialize();
+        }
     }
 }
