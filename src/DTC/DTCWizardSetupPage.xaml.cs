@@ -1,7 +1,5 @@
-using CaltaZo.BLE;
 using CaltaZo.Core.Environment.IO;
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.Bus;
 using CaltaZo.Settings;
 using Plugin.BLE.Abstractions.Contracts;
 using System;
@@ -73,7 +71,7 @@ namespace CaltaZo.DTC
             else if (_mode == DTCMode.Clear)
                 StartClear();
 
-            DependencyService.Get<ISleepModeService>().KeepAwake(true);
+            DependencyService.Get<IScreenKeeper>().KeepScreenOn();
         }
 
         private void StartRead()
