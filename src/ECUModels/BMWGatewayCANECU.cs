@@ -1,4 +1,3 @@
-using CaltaZo.Diagnostics;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -1,7 +1,6 @@
 using CaltaZo.DTC;
 using CaltaZo.Localization;
 using CaltaZo.OBD2;
-using MoreLinq;
 using System;
 using System.Collections.Generic;
 using System.Linq;

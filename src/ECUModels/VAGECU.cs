@@ -1,9 +1,7 @@
 using CaltaZo.OBD2;
 using CaltaZo.OBD2.PIDS;
-using CaltaZo.OBD2.Security;
 using CaltaZo.OBD2.VWTP20;
 using CaltaZo.ViewModels;
-using MoreLinq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -33,7 +31,7 @@ namespace CaltaZo.ECUModels
         }
 
 		#region Working mode properties
-        protected VwTp20Worker vwTp20Worker;
+        protected CaltaZo.DTC.VagTP20Reader vwTp20Worker;
         private WorkingModes WorkingMode;
 
         /// <summary>

@@ -1,5 +1,4 @@
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.Services;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
