@@ -175,7 +175,7 @@ namespace CaltaZo.DataRecorder
 
         static void Decode(RecordedDataRow row, DataRecord ch, byte[] b)
         {
-            if (b.Length < 2 || b[0] != (ch.DataIndex == DtcIndex ? 0x43 : 0x41) || ch.DataIndex != DtcIndex && (b.Length < 3 || b[1] != Convert.ToInt32(ch.Pid, 16)))
+            if (b.Length < 2 || b[0] != (ch.DataIndex == DtcIndex ? 0x43 : 0x41) || ch.DataIndex != DtcIndex && (b.Length < 3 || b[1] != System.Convert.ToInt32(ch.Pid, 16)))
                 return;
             if (ch.DataIndex == DtcIndex)
             {
