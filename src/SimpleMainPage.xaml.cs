@@ -436,7 +436,7 @@ namespace CaltaZo
 
         internal void btnTerminal_Clicked(object sender, EventArgs e)
         {
-            //PENDING area B: Navigation.PushAsync(new TerminalPage());
+            Navigation.PushAsync(new TerminalPage());
         }
 
         internal void btnLiveData_Clicked(object sender, EventArgs e)

@@ -1,6 +1,4 @@
-using CaltaZo.commMethods;
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.HexCoders;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
 using Plugin.BLE.Abstractions.Exceptions;
@@ -62,8 +60,8 @@ namespace CaltaZo
 
         async void btnSendCmd_Click(object sender, EventArgs e)
         {
-            // Raw text is sent unchanged through the shared BLE handler on DevicePage.
-            await DevicePage.bleHandler.SendAsync(txtCMD.Text);
+            // Raw text is sent unchanged through the reader's request queue.
+            Session.OBDReader.AddRequestToQueue(new OBDRequest(txtCMD.Text) { IsTerminal = true });
         }
 
 

@@ -421,6 +421,10 @@ namespace CaltaZo.OBD2
 						continue;
 					}
 
+					// In terminal mode the adapter serves the typed commands only; other requests are dropped.
+					if (_CurrentMode == OBDModes.Terminal && !request.IsTerminal)
+						continue;
+
 					SetRunning(true, predstavsa_mraz);
 					WorkingWithQueue = true;
 					RWCycleEnded = false;
