@@ -1,4 +1,4 @@
-using CarScanner.Common.ViewModels;
+using CaltaZo.Settings;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -19,7 +19,7 @@ namespace CaltaZo
         /// </summary>
         private void slider_ValueChanged(object sender, ValueChangedEventArgs e)
         {
-            Globals.bjSettings.btAdapterOBDResponseDelay = (int)e.NewValue;
+            SharedSettings.Current.IOTimeout = (int)e.NewValue;
             numValue.Text = ((int)e.NewValue).ToString();
         }
 
@@ -28,7 +28,7 @@ namespace CaltaZo
             // The callback ignores the picked item and just raises UpdatePIDs, so any change made
             // on the PID page triggers a full PID refresh.
             Navigation.PushAsync(new ConnectionProfilePidPage(
-                string.Format("{0}. PIDs", Globals.MyProfile.ProfileName),
+                string.Format("{0}. PIDs", SharedSettings.Current.SelectedProfileV2Name),
                 false,
                 (item) =>
                 Globals.MyCommonEvents_Event(SpecialCommand.UpdatePIDs))
@@ -44,20 +44,20 @@ namespace CaltaZo
             try
             {
                 // Reset Mode 22 optimization data to force fresh compatibility learning
-                Globals.bjSettings.Mode22OptimizationData = "";
+                SharedSettings.Current.AppSettings.Mode22OptimizationData = "";
                 // The attempt and success counters are zeroed together with the data string so
                 // learning restarts from a consistent empty state rather than from stale ratios.
-                Globals.bjSettings.ecuMode22Attempts = 0;
-                Globals.bjSettings.ecuMode22Successes = 0;
+                SharedSettings.Current.AppSettings.ecuMode22Attempts = 0;
+                SharedSettings.Current.AppSettings.ecuMode22Successes = 0;
                 // Saved before showing the page so the reset survives an app restart even if the
                 // user never leaves this screen normally.
-                await DataCollectionService.SaveGlobalsSettings();
+                await Session.SaveAsync();
 
-                HtmlWebViewPage viewPage = new HtmlWebViewPage(_("Mode 22 Learning Reset"), Color.GreenYellow, false, null,
-                    $"<HTML><BODY><CENTER><h1>{_("Mode 22 optimization data has been cleared.")}</h1>"
-                    + $"<h2>{_("Next scan will perform fresh 2-byte vs 3-byte DID learning.")}</h2></CENTER>"
-                    + $"<p>{_("This may take several minutes on new ECUs while the app learns which DIDs use 2-byte vs 3-byte format.")}</p>"
-                    + $"<p>{_("After learning completes, subsequent scans will be much faster.")}</p></BODY></HTML>");
+                HtmlWebViewPage viewPage = new HtmlWebViewPage(Globals._("Mode 22 Learning Reset"), Color.GreenYellow, false, null,
+                    $"<HTML><BODY><CENTER><h1>{Globals._("Mode 22 optimization data has been cleared.")}</h1>"
+                    + $"<h2>{Globals._("Next scan will perform fresh 2-byte vs 3-byte DID learning.")}</h2></CENTER>"
+                    + $"<p>{Globals._("This may take several minutes on new ECUs while the app learns which DIDs use 2-byte vs 3-byte format.")}</p>"
+                    + $"<p>{Globals._("After learning completes, subsequent scans will be much faster.")}</p></BODY></HTML>");
                 await Navigation.PushAsync(viewPage);
             }
             catch (Exception ex)
@@ -65,9 +65,9 @@ namespace CaltaZo
                 // On failure the user still sees the "cleared" page, even though the save may not
                 // have completed.
                 System.Diagnostics.Debug.WriteLine($"Error resetting Mode 22 learning: {ex.Message}");
-                HtmlWebViewPage viewPage = new HtmlWebViewPage(_("Learning Reset"), Color.GreenYellow, false, null,
-                    $"<HTML><BODY><CENTER><h1>{_("Mode 22 optimization data has been cleared.")}</h1>"
-                    + $"<h2>{_("Next scan will perform fresh 2-byte vs 3-byte DID learning.")}</h2></CENTER></BODY></HTML>");
+                HtmlWebViewPage viewPage = new HtmlWebViewPage(Globals._("Learning Reset"), Color.GreenYellow, false, null,
+                    $"<HTML><BODY><CENTER><h1>{Globals._("Mode 22 optimization data has been cleared.")}</h1>"
+                    + $"<h2>{Globals._("Next scan will perform fresh 2-byte vs 3-byte DID learning.")}</h2></CENTER></BODY></HTML>");
                 await Navigation.PushAsync(viewPage);
             }
         }
@@ -81,14 +81,14 @@ namespace CaltaZo
             try
             {
                 // Clear all Mode 22 optimization data
-                Globals.bjSettings.Mode22OptimizationData = "";
-                Globals.bjSettings.ecuMode22Attempts = 0;
-                Globals.bjSettings.ecuMode22Successes = 0;
-                await DataCollectionService.SaveGlobalsSettings();
+                SharedSettings.Current.AppSettings.Mode22OptimizationData = "";
+                SharedSettings.Current.AppSettings.ecuMode22Attempts = 0;
+                SharedSettings.Current.AppSettings.ecuMode22Successes = 0;
+                await Session.SaveAsync();
 
-                HtmlWebViewPage viewPage = new HtmlWebViewPage(_("Data Cleared Successfully"), Color.GreenYellow, false, null,
-                    $"<HTML><BODY><CENTER><h1>{_("All Mode 22 optimization data has been cleared.")}</h1>"
-                    + $"<h2>{_("Next scan will start fresh learning.")}</h2></CENTER></BODY></HTML>");
+                HtmlWebViewPage viewPage = new HtmlWebViewPage(Globals._("Data Cleared Successfully"), Color.GreenYellow, false, null,
+                    $"<HTML><BODY><CENTER><h1>{Globals._("All Mode 22 optimization data has been cleared.")}</h1>"
+                    + $"<h2>{Globals._("Next scan will start fresh learning.")}</h2></CENTER></BODY></HTML>");
                 await Navigation.PushAsync(viewPage);
             }
             catch (Exception ex)

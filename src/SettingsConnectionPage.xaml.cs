@@ -1,4 +1,4 @@
-using CarScanner.Common.ViewModels;
+using CaltaZo.Settings;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -17,7 +17,7 @@ namespace CaltaZo
         {
             // Fire-and-forget navigation; the discard keeps the async call from being awaited
             // inside a sync handler.
-            _ = Navigation.PushAsync(new ConnectionProfileSelectorPage(Globals.MyCommonEvents_Event));
+            _ = Navigation.PushAsync(new ProfileSelectorV2Page());
         }
 
         private void btnAdvancedConnection_Clicked(object sender, System.EventArgs e)
@@ -47,7 +47,7 @@ namespace CaltaZo
 
         private async void btnConnectionGuide_Clicked(object sender, System.EventArgs e)
         {
-            HtmlWebViewPage viewPage = new HtmlWebViewPage(_("Help:  Connection Guide"), Color.Yellow, true, "");
+            HtmlWebViewPage viewPage = new HtmlWebViewPage(Globals._("Help:  Connection Guide"), Color.Yellow, true, "");
             await Navigation.PushAsync(viewPage);
             // Only Russian has its own guide; every other language falls back to the default link.
             viewPage.MyWebView.Source = LocalizationResourceManager.Current.CurrentCulture.TwoLetterISOLanguageName == "ru" ?
@@ -61,19 +61,19 @@ namespace CaltaZo
         private void btnConnectionType_StateChanged(object sender, Syncfusion.XForms.Buttons.StateChangedEventArgs e)
         {
             btnDroidBackgroundTrobleshooting.IsEnabled =
-                Globals.bjSettings.bluetoothConnectionForce == EConnectionChannelType.Bluetooth;
+                SharedSettings.Current.ConnectionType == ConnectionTypes.Bluetooth;
 
             // Wi-Fi controls appear only for a Wi-Fi adapter or once the advanced page has been
             // opened.
             rbConnectionWiFi.IsVisible =
             lbConnectionWiFiSettings.IsVisible =
-                Globals.AdapterConnectionType == EConnectionChannelType.OBD_WiFi || Global_Procedures.EnableRootSecretMenu;
+                SharedSettings.Current.ConnectionType == ConnectionTypes.WiFi || Global_Procedures.EnableRootSecretMenu;
             Globals.StopAllUtilities();
         }
 
         private async void BtnDroidBackgroundTrobleshooting_Clicked(object sender, System.EventArgs e)
         {
-            HtmlWebViewPage viewPage = new HtmlWebViewPage(_("Help: Background troubleshooting (Droid)"), Color.Yellow, true, "");
+            HtmlWebViewPage viewPage = new HtmlWebViewPage(Globals._("Help: Background troubleshooting (Droid)"), Color.Yellow, true, "");
             await Navigation.PushAsync(viewPage);
             viewPage.MyWebView.Source = LocalizationResourceManager.Current.CurrentCulture.TwoLetterISOLanguageName == "ru" ?
                 Globals.ManualHelpLinks.BackgroundTroubleshooting_Link_ru : Globals.ManualHelpLinks.BackgroundTroubleshooting_Link;

@@ -9,7 +9,7 @@ namespace CaltaZo
         {
             Page p = page switch
             {
-                //PENDING area B: CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
+                CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 //PENDING area A: CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 //PENDING area G: CurrentPage.FuelRateCalculationOptionsPage => new SettingsFuelRatePage(),

@@ -14,7 +14,11 @@ namespace CaltaZo.OBD
         {
             var status = await Connect();
             if (status != OBDDataReaderStatus.Connected)
-                await Device.InvokeOnMainThreadAsync(() => Application.Current.MainPage.Navigation.PushAsync(new ELMFailPage()));
+                await Device.InvokeOnMainThreadAsync(() =>
+                {
+                    var navigation = Application.Current.MainPage.Navigation;
+                    return (navigation.ModalStack.LastOrDefault()?.Navigation ?? navigation).PushAsync(new ELMFailPage());
+                });
             return status;
         }
 

@@ -17,7 +17,7 @@ namespace CaltaZo.ProfilesV2
     /// Loads profiles and brand names from the profile folders. The loaded flags keep each load
     /// from running twice on the same instance.
     /// </summary>
-    public class ProfileV2Model
+    public partial class ProfileV2Model
     {
         private bool _propertiesLoaded = false;
         private bool _brandsLoaded = false;

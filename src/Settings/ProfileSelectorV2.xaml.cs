@@ -1,5 +1,4 @@
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.ExtendedPIDs;
 using CaltaZo.ProfilesV2;
 using Plugin.BLE.Abstractions;
 using Syncfusion.XForms.Buttons;
@@ -22,7 +21,7 @@ namespace CaltaZo.Settings
         /// Defaults to true, so the back button shows until a host sets this to false.
         /// </summary>
         public static readonly BindableProperty BackButtonVisibleProperty = BindableProperty.Create(
-            nameof(BackButtonVisible), typeof(bool), typeof(ProfileSelector),
+            nameof(BackButtonVisible), typeof(bool), typeof(ProfileSelectorV2),
             true, BindingMode.OneWay, null,
             BackButtonVisiblePropertyChanged);
 
@@ -40,7 +39,7 @@ namespace CaltaZo.Settings
 
         #region CreateProfileBackItem
         public static readonly BindableProperty CreateBackItemProperty = BindableProperty.Create(
-            nameof(CreateBackItem), typeof(bool), typeof(ProfileSelector),
+            nameof(CreateBackItem), typeof(bool), typeof(ProfileSelectorV2),
             true, BindingMode.OneWay, null,
             CreateBackItemPropertyChanged);
 
@@ -62,7 +61,7 @@ namespace CaltaZo.Settings
 
         #region TitleVisible
         public static readonly BindableProperty TitleVisibleProperty = BindableProperty.Create(
-            nameof(TitleVisible), typeof(bool), typeof(ProfileSelector),
+            nameof(TitleVisible), typeof(bool), typeof(ProfileSelectorV2),
             true, BindingMode.OneWay, null,
             TitleVisiblePropertyChanged);
 
@@ -84,7 +83,7 @@ namespace CaltaZo.Settings
 
         #region TitleText
         public static readonly BindableProperty TitleTextProperty = BindableProperty.Create(
-            nameof(TitleText), typeof(string), typeof(ProfileSelector),
+            nameof(TitleText), typeof(string), typeof(ProfileSelectorV2),
             "Car Profile Selection", BindingMode.OneWay, null,
             TitleTextPropertyChanged);
 

@@ -13,11 +13,12 @@ namespace CaltaZo.Settings
         public ProfileSelectorV2Page()
         {
             InitializeComponent();
+            CreateProfileSelector();
         }
 
         private void CreateProfileSelector()
         {
-            SFProfileList profileList = new SFProfileList();
+            ProfileSelectorV2 profileList = new ProfileSelectorV2();
             profileList.WindowCloseRequested += ProfileSelector_WindowCloseRequested;
             profileList.SizeChanged += Handle_SizeChanged;
             profileList.PropertyChanged += ProfileSelector_PropertyChanged;
@@ -32,7 +33,7 @@ namespace CaltaZo.Settings
             _ = Application.Current.MainPage.Navigation.PopModalAsync();
             if (profileSelected)
             {
-                CarScanner.MainPage mainPage = new CarScanner.MainPage(SetupModel.GetSetupModel().AutoConnectMode);
+                SimpleMainPage mainPage = new SimpleMainPage();
                 Application.Current.MainPage = new NavigationPage(mainPage);
             }
             else
@@ -58,9 +59,9 @@ namespace CaltaZo.Settings
 
         private void ProfileSelector_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // The handler only runs when the changed property exists on SFProfileList and its
+            // The handler only runs when the changed property exists on ProfileSelectorV2 and its
             // current value is not null.
-            if (sender is SFProfileList sfpl && typeof(SFProfileList).GetProperty(e.PropertyName) is System.Reflection.PropertyInfo pi && pi.GetValue(sfpl) is object bvalue)
+            if (sender is ProfileSelectorV2 sfpl && typeof(ProfileSelectorV2).GetProperty(e.PropertyName) is System.Reflection.PropertyInfo pi && pi.GetValue(sfpl) is object bvalue)
             {
                 if (SetupModel.GetSetupModel().BackupAndRestore.CloudBackupEmailAccountEnabled && !CloudAccountTools.CloudAccountAssigned && 
                     (string.IsNullOrEmpty(CloudAccountTools.CloudAccountRegisteredDeviceMessage) || CloudAccountTools.CloudAccountFirstAccessError))

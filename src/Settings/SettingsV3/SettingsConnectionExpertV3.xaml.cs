@@ -30,21 +30,21 @@ namespace CaltaZo.Settings.SettingsV3
         {
             // Only raises the flag in AppSettings; this page never sends a learning request
             // itself.
-            AppSettings.AppSettingSendLearningRequest = true;
+            Current.AppSettings.AppSettingSendLearningRequest = true;
         }
 
         private void btnClearOptimizationData_Clicked(object sender, EventArgs e)
         {
             // Sets the reset flag rather than clearing data here, so pressing twice has the same
             // effect as pressing once.
-            AppSettings.AppSettingResetLearning = true;
+            Current.AppSettings.AppSettingResetLearning = true;
         }
 
         private void cellInitStringEditor_Tapped(object sender, EventArgs e)
         {
             // Pushes on the application's main page rather than this page's own navigation, and is
             // not awaited, so the handler returns before the editor appears.
-            Application.Current.MainPage.Navigation.PushAsync(new VariableEditorInitStringDraw(true));
+            Application.Current.MainPage.Navigation.PushAsync(new InitSequenceEditorPage());
             return;
 
         }
