@@ -42,6 +42,7 @@ namespace CaltaZo
             var page = Dashboard.Dashboard.CurrentView;
             DashboardManager.mPollingThread.Clear();
             OptimalDashboard.Content = page;
+            HUDMode = Session.Settings.DashboardHUDMode;
             page.BuildViews();
             lvPages.ItemsSource = null;
             lvPages.ItemsSource = Dashboard.Dashboard.ViewList;

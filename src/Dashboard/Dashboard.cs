@@ -1,20 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using CaltaZo.Dashboard.DashboardPages;
 using Newtonsoft.Json;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace CaltaZo.Dashboard
 {
-    /// <summary>The dashboard's pages (ViewList), the one shown (CurrentView), and their saving to the phone's storage.</summary>
+    /// <summary>The dashboard's pages (ViewList), the one shown (CurrentView), kept in the Dashboard setting.</summary>
     public static partial class Dashboard
     {
         class SavedPage { public string Name, TemplateName; public List<DashboardControl> Controls; }
 
-        static string FilePath => Path.Combine(FileSystem.AppDataDirectory, "dashboard.json");
         static List<DashboardPage> viewList;
 
         public static List<DashboardPage> ViewList { get { if (viewList == null) Load(); return viewList; } }
@@ -39,7 +36,8 @@ namespace CaltaZo.Dashboard
         /// <summary>Reads the saved pages; a first start has one empty page.</summary>
         static void Load()
         {
-            var saved = File.Exists(FilePath) ? JsonConvert.DeserializeObject<List<SavedPage>>(File.ReadAllText(FilePath), ColorConverter.Settings) : null;
+            var json = Session.Settings.Dashboard;
+            var saved = string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject<List<SavedPage>>(json, ColorConverter.Settings);
             viewList = new List<DashboardPage>();
             foreach (var s in saved ?? new List<SavedPage> { new SavedPage { Name = "View0" } })
             {
@@ -48,13 +46,14 @@ namespace CaltaZo.Dashboard
                 page.Controls.ForEach(c => c.Page = page);
                 viewList.Add(page);
             }
-            current = viewList[0];
+            current = viewList[Math.Min(Math.Max(Session.Settings.DashboardLastPage, 0), viewList.Count - 1)];
         }
 
         public static void Save()
         {
             var pages = ViewList.Select(p => new SavedPage { Name = p.Name, TemplateName = p.TemplateName, Controls = p.Controls }).ToList();
-            File.WriteAllText(FilePath, JsonConvert.SerializeObject(pages, ColorConverter.Settings));
+            Session.Settings.Dashboard = JsonConvert.SerializeObject(pages, ColorConverter.Settings);
+            Session.Settings.DashboardLastPage = Math.Max(ViewList.IndexOf(CurrentView), 0);
         }
 
         /// <summary>Rebuilds a page whose template changed, in its place in the list.</summary>

@@ -75,7 +75,7 @@ namespace CaltaZo.Dashboard
         protected override void OnSizeAllocated(double width, double height)
         {
             base.OnSizeAllocated(width, height);
-            if (wide != width > height) { wide = width > height; Rotate(); }
+            if (wide != width > height && Session.Settings.DashboardRearrangeOnRotation) { wide = width > height; Rotate(); }
         }
 
         public void Save() => Dashboard.Save();
