@@ -32,6 +32,7 @@ namespace CaltaZo
         /// <summary>Each tick keeps the page number and the polled PIDs up to date.</summary>
         void Updater()
         {
+            if (Dashboard.Dashboard.CurrentView.EditMode != EditMode) Dashboard.Dashboard.ConfigurateDashboard(EditMode);
             CurrentPage = Dashboard.Dashboard.ViewList.IndexOf(Dashboard.Dashboard.CurrentView);
             DashboardManager.mPollingThread.UpdatePollingItems();
         }
@@ -56,6 +57,10 @@ namespace CaltaZo
         }
 
         void ConfigureVelocityDashboard() => VelocityDashboard.SelectedRingIndex = Dashboard.Dashboard.ViewList.IndexOf(Dashboard.Dashboard.CurrentView);
+
+        public DashboardPage DashboardScreen => Dashboard.Dashboard.CurrentView;
+        public void ShowDashboardEditButtons(bool show) => swEdit.IsToggled = show;
+        public void ShowGroupedGauges(bool show) => lvPages.IsVisible = show;
 
         DashboardItem[] Items => Dashboard.Dashboard.CurrentView.ItemViews.OfType<DashboardItem>().ToArray();
 

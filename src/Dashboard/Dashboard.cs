@@ -93,8 +93,7 @@ namespace CaltaZo.Dashboard
         }
 
         /// <summary>A tile for the PID chosen last in the item adder, if any.</summary>
-        public static DashboardControl AddSelectedPids()
-            => SelectedPid < 0 ? null : new DashboardControl { PID_Id = SelectedPid, ChartItemType = DashboardPage.NewItemType };
+        public static DashboardControl AddSelectedPids() => SelectedPid < 0 ? null : new DashboardControl { PID_Id = SelectedPid };
 
         public static int SelectedPid = -1;
     }

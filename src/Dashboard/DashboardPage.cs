@@ -50,6 +50,7 @@ namespace CaltaZo.Dashboard
                 AbsLayout.Children.Add(v);
             }
             AbsLayout.ReloadPositions();
+            ShowAddHint();
             if (Width > Height) RotateHorizontal(); else RotateVertical();
         }
 
@@ -101,15 +102,33 @@ namespace CaltaZo.Dashboard
             BuildViews();
         }
 
-        /// <summary>A tile for the PID where the page was touched, shown the way its kind is shown best.</summary>
+        /// <summary>A tile for the PID where the page was touched: the item type selector asks which kind.</summary>
         public void AddDashboardItem(OBD2.PIDS.IPID pid, Point touchPoint)
         {
-            Add(new DashboardControl { PID_Id = pid.Id, PositionX = touchPoint.X, PositionY = touchPoint.Y, Minimum = pid.MinValue, Maximum = pid.MaxValue, ChartItemType = NewItemType });
-            NewItemType = ChartItemTypes.Gauge;
+            pendingPid = pid;
+            pendingPoint = touchPoint;
+            Dashboard.SelectedPid = pid.Id;
+            Application.Current.MainPage.Navigation.PushModalAsync(new Pages.Dashboard.DashboardItemTypeSelector(pid));
         }
 
-        /// <summary>The display of the next tile added (set by the item type selector).</summary>
-        public static ChartItemTypes NewItemType = ChartItemTypes.Gauge;
+        OBD2.PIDS.IPID pendingPid;
+        Point pendingPoint;
+
+        public int MaxItemPerPage => 10;
+        public bool CanAdd => (Controls?.Count ?? 0) < MaxItemPerPage;
+        public int IndexAvailable => Controls?.Count ?? 0;
+        public DashboardPage DashboardScreen => this;
+
+        /// <summary>Adds a tile of the chosen kind for the PID chosen in the item adder, with the PID's range.</summary>
+        public void AddItem(DashboardControl item)
+        {
+            var pid = pendingPid ?? LiveDataPIDModel.ForPid(Dashboard.SelectedPid).PID;
+            item.PID_Id = pid?.Id ?? Dashboard.SelectedPid;
+            if (pid != null && pid.MaxValue > pid.MinValue) { item.Minimum = pid.MinValue; item.Maximum = pid.MaxValue; }
+            item.PositionX = pendingPoint.X;
+            item.PositionY = pendingPoint.Y;
+            Add(item);
+        }
 
         /// <summary>A new, empty page of this page's kind.</summary>
         public DashboardPage InitView() => Dashboard.CreatePage(TemplateName, "View" + Dashboard.ViewList.Count);
@@ -150,5 +169,34 @@ namespace CaltaZo.Dashboard
         public List<LiveDataPIDModel> AvailablePids
             => (ProfilesV2.Profiles.Current.SelectedProfileV2?.PIDCollection ?? Enumerable.Empty<OBD2.PIDS.IPID>()).Concat(ProfilesV2.Profiles.Current.CustomPIDs)
                 .Select(p => LiveDataPIDModel.ForPid(p.Id)).ToList();
+    }
+}
+
+namespace CaltaZo.Dashboard
+{
+    public partial class DashboardPage
+    {
+        Label addHint;
+
+        /// <summary>In edit mode the page offers "+": a tap opens the item adder for a tile at that place.</summary>
+        void ShowAddHint()
+        {
+            if (addHint == null)
+            {
+                addHint = new Label { Text = "+", FontSize = 30 };
+                var tap = new TapGestureRecognizer();
+                tap.Tapped += (s, e) => OpenItemAdder(new Point(0, 0));
+                addHint.GestureRecognizers.Add(tap);
+            }
+            addHint.IsVisible = EditMode;
+            if (addHint.Parent == null) AbsLayout.Children.Add(addHint);
+        }
+
+        public void OpenItemAdder(Point touchPoint)
+        {
+            if (IsDashboardItemAdderPageShown) return;
+            IsDashboardItemAdderPageShown = true;
+            (Application.Current.MainPage as NavigationPage)?.PushAsync(new Pages.Dashboard.DashboardItemAdderPageV2(this, touchPoint));
+        }
     }
 }

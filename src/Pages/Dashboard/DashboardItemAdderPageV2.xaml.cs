@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Xamarin.Forms;
 using CaltaZo.OBD2;
 using CaltaZo.OBD2.PIDS;
-using CaltaZo.OBD2.PIDS.Modes._01;
 using CaltaZo.Dashboard;
 
 namespace CaltaZo.Pages.Dashboard

@@ -17,7 +17,7 @@ namespace CaltaZo.Pages.Dashboard
         public DashboardItemTypeSelector(IPID pid)
         {
             InitializeComponent();
-            this.Title = GlobalSettings.rm.GetString("PID_" + pid.Mode.ToString("X2") + "_" + pid.Pid.ToString("X2"));
+            this.Title = GlobalSettings.rm.GetString("PID_" + pid.Mode.ToString("X2") + "_" + pid.Id.ToString("X2"));
 
             Init(pid);
         }
@@ -51,7 +51,7 @@ namespace CaltaZo.Pages.Dashboard
                         // This tile opens a creation wizard instead of adding an item directly.
                         // The wizard receives the free index, so the capacity check happens here
                         // before the push.
-                        await GlobalSettings.NavigationAdapter.PushAsync(new LiveDataNongaugeDashboardCreationWizardPageV2(GlobalSettings.DataSet.Dashboard.IndexAvailable));
+                        await GlobalSettings.NavigationAdapter.PushAsync(new DashboardPageAdder { BindingContext = GlobalSettings.DataSet.Dashboard });
                     }
                     else
                     {
