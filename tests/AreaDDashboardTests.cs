@@ -18,8 +18,8 @@ namespace Tests
             Session.OBDReader.Connect(CaltaZo.Settings.ConnectionTypes.WiFi, "127.0.0.1:35123");
             SingletonSettings.FreeVersion = false;
             Session.Settings.Dashboard = "[{\"Name\":\"View0\",\"Controls\":[{\"PID_Id\":12,\"ChartItemType\":0,\"Maximum\":8000,\"DesiredWidth\":180,\"DesiredHeight\":180}]}]";
-            var s = app.Run("wait 4", "tap Dashboard", "wait 3", "show", "toggle swEdit", "wait 1", "tap 22", "show", "tap Down", "wait 1", "tap Edit page", "show", "tap Up", "back", "wait 1", "tap 22", "tap Delete", "wait 1", "show");
-            System.IO.File.WriteAllText("/tmp/aread-1.txt", s + Session.Settings.Dashboard);
+            var s = app.Run("wait 4", "tap Dashboard", "wait 3", "show", "tap 17", "show", "answer Color", "wait 1", "show", "pick cboColors Red", "back", "wait 1", "show", "tap 17", "answer Indicator", "wait 3", "show");
+            System.IO.File.WriteAllText("/tmp/aread-1.txt", s + Session.OBDReader.CurrentStatus + " r=" + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.Response + " w=" + string.Join(",", CaltaZo.Services.LiveDataService.Instance.WantedPids));
             Assert.Contains("SfCircularGauge", s);
         }
     }

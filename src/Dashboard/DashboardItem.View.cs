@@ -75,7 +75,8 @@ namespace CaltaZo.Dashboard
             grid.Children.Add(TapAndMoveHintLayout);
             Content = grid;
             GestureRecognizers.Add(TapSingleGestureRecognizer);
-            GestureRecognizers.Add(TapDoubleGestureRecognizer);
+            // The double tap (item selector) sits on the title, so a single tap on the tile still selects it.
+            TitleLabel.GestureRecognizers.Add(TapDoubleGestureRecognizer);
             ValueLabelFull.Text = "...";
         }
 
@@ -104,6 +105,7 @@ namespace CaltaZo.Dashboard
                 if (!o.OverrideName) item.TitleLabel.Text = model.Name;
                 item.Model = model;
                 model.PropertyChanged += item.OnModelValue;
+                item.OnModelValue(model, new System.ComponentModel.PropertyChangedEventArgs(nameof(model.PIDValue)));
             }
             item.ShowGaugeView();
             return item;

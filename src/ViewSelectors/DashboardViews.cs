@@ -44,6 +44,16 @@ namespace CaltaZo.ViewSelectors
             ["Green"] = Color.Green, ["Blue"] = Color.Blue, ["Gray"] = Color.Gray,
         };
 
+        public static System.Collections.Generic.List<string> Names => System.Linq.Enumerable.ToList(Named.Keys);
+        public static readonly IValueConverter NameConverter = new ColorNameConverter();
+
+        /// <summary>A colour as its name in the list, and back.</summary>
+        class ColorNameConverter : IValueConverter
+        {
+            public object Convert(object value, System.Type t, object p, System.Globalization.CultureInfo c) => value is Color col ? System.Linq.Enumerable.FirstOrDefault(Named, n => n.Value == col).Key : null;
+            public object ConvertBack(object value, System.Type t, object p, System.Globalization.CultureInfo c) => value is string n && Named.TryGetValue(n, out var col) ? col : (object)null;
+        }
+
         public ColorPickerBox()
         {
             ItemsSource = System.Linq.Enumerable.ToList(Named.Keys);

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CaltaZo.GlobalResource;
+using CaltaZo.Localization;
 using CaltaZo.Dashboard;
 using Syncfusion.ListView.XForms;
 using CaltaZo.OBD2.PIDS;
@@ -39,7 +39,7 @@ namespace CaltaZo.Pages.Dashboard
             string RU = "RU";
             string EN = "EN";
 
-            if (LocManager.Instance.Lang == "ru")
+            if (Common.LocalizationManager.SelectedCultureCode == "ru")
             {
                 // The filter toggles between RU and EN. When the interface language is Russian,
                 // any value other than RU becomes RU; otherwise, any value other than EN becomes

@@ -16,7 +16,15 @@ namespace CaltaZo.Services.Views
         {
             Point = point;
             var kinds = Enum.GetNames(typeof(ChartItemTypes));
-            var answer = await Application.Current.MainPage.DisplayActionSheet("ChartItemType", "Cancel", null, kinds);
+            var answer = await Application.Current.MainPage.DisplayActionSheet("ChartItemType", "Cancel", null, kinds.Append("Color").ToArray());
+            if (answer == "Color" && item.RuntimeObject is DashboardControl control)
+            {
+                // The value colour is picked on the colour selector; the page shows and keeps it once the selector closes.
+                var page = new ColorSelectorPage(nameof(DashboardControl.ValueColor), control);
+                page.Disappearing += (s, e) => { control.Page?.BuildViews(); Dashboard.Dashboard.Save(); };
+                await Application.Current.MainPage.Navigation.PushModalAsync(page);
+                return;
+            }
             if (!kinds.Contains(answer)) return;
             item.ChartItemType = (ChartItemTypes)Enum.Parse(typeof(ChartItemTypes), answer);
             item.ShowGaugeView();
