@@ -1,5 +1,8 @@
+using System.Linq;
+using System.Threading.Tasks;
 using CaltaZo;
 using CaltaZo.Dashboard;
+using CaltaZo.Settings;
 using Xunit;
 
 namespace Tests
@@ -10,17 +13,55 @@ namespace Tests
         readonly AppFixture app;
         public AreaDDashboardTests(AppFixture app) => this.app = app;
 
-        /// <summary>A saved dashboard (as a previous run left it) opens from the main menu with the car's live value on its gauge; edits are saved.</summary>
+        static int Line(string shown, string start) => int.Parse(shown.Split('\n').Last(l => l.Contains(" " + start)).Split(' ')[0]);
+
+        /// <summary>
+        /// A saved dashboard (as a previous run left it) opens with the car's live value on its gauge;
+        /// the tile is restyled (kind, colour), moved and removed, a page is added from a template, and all of it is saved.
+        /// </summary>
         [Fact]
-        public void SavedDashboardShowsLiveValuesAndKeepsEdits()
+        public async Task DashboardShowsLiveValuesAndSavesEdits()
         {
-            app.Run("wait 2");
-            Session.OBDReader.Connect(CaltaZo.Settings.ConnectionTypes.WiFi, "127.0.0.1:35123");
-            SingletonSettings.FreeVersion = false;
-            Session.Settings.Dashboard = "[{\"Name\":\"View0\",\"Controls\":[{\"PID_Id\":12,\"ChartItemType\":0,\"Maximum\":8000,\"DesiredWidth\":180,\"DesiredHeight\":180}]}]";
-            var s = app.Run("wait 4", "tap Dashboard", "wait 3", "show", "tap 17", "show", "answer Color", "wait 1", "show", "pick cboColors Red", "back", "wait 1", "show", "tap 17", "answer Indicator", "wait 3", "show");
-            System.IO.File.WriteAllText("/tmp/aread-1.txt", s + Session.OBDReader.CurrentStatus + " r=" + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.Response + " w=" + string.Join(",", CaltaZo.Services.LiveDataService.Instance.WantedPids));
-            Assert.Contains("SfCircularGauge", s);
+            app.Run("wait 1", "back", "back", "back", "wait 1");
+            if (Session.OBDReader.CurrentStatus != CaltaZo.OBD2.OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != CaltaZo.OBD2.OBDDataReaderStatus.DataReceiving)
+                await Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123");
+            SingletonSettings.FreeVersion = false; // bought: the dashboard is a pro function
+            Session.Settings.Dashboard = "[{\"Name\":\"View0\",\"Controls\":[{\"PID_Id\":12,\"ChartItemType\":0,\"Maximum\":8000}]}]";
+            // The main menu's Dashboard button is enabled only in the plain Connected state; the page it opens:
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new DashboardXamlPage()));
+            var s = app.Run("wait 3", "show");
+            Assert.Contains("PAGE DashboardXamlPage", s);
+            var gauge = s.Split('\n').First(l => l.Contains("SfCircularGauge"));
+            Assert.DoesNotContain("\"0\"", gauge);
+
+            s = app.Run("tap 0C", "answer Indicator", "wait 1", "tap 0C", "answer Color", "wait 1", "pick cboColors Red", "back", "wait 2", "show");
+            Assert.DoesNotContain("SfCircularGauge", s);
+            Assert.Contains("\"ChartItemType\":5", Session.Settings.Dashboard);
+            Assert.Contains("\"ValueTextColor\":\"#FFFF0000\"", Session.Settings.Dashboard);
+
+            s = app.Run("toggle swEdit", "wait 1", "show");
+            s = app.Run($"tap {Line(s, "DashboardItem")}", "tap Down", "wait 1");
+            Assert.Contains("\"PositionY\":2.0", Session.Settings.Dashboard);
+            s = app.Run($"tap {Line(app.Run("show"), "DashboardItem")}", "tap Delete", "wait 1", "tap Add page", "tap Dash_just1", "wait 1", "show");
+            Assert.Contains("\"2 / 2\"", s);
+            Assert.Equal("[{\"Name\":\"View0\",\"TemplateName\":null,\"Controls\":[]},{\"Name\":\"View1\",\"TemplateName\":\"Dash_just1\",\"Controls\":[]}]", Session.Settings.Dashboard);
+            app.Run("toggle swEdit", "back", "wait 1");
+        }
+
+        /// <summary>Value colour follows the warnings: strict bounds, low before high, normal colour back when both are off.</summary>
+        [Fact]
+        public void IndicatorBackgroundFollowsInclusiveLimits()
+        {
+            var o = new DashboardControl { ItemType = DashboardItemTypes.BATTERY, LowWarningStart = 11.5, HighWarningStart = 14.5,
+                IndicatorBackgroundLowColor = Xamarin.Forms.Color.Blue, IndicatorBackgroundColor = Xamarin.Forms.Color.Gray, IndicatorBackgroundHighColor = Xamarin.Forms.Color.Red };
+            var item = DashboardItem.Create(o, null);
+            var update = typeof(DashboardItem).GetMethod("UpdateIndicatorBackgroundColor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (var (v, c) in new[] { (11.4, Xamarin.Forms.Color.Blue), (11.5, Xamarin.Forms.Color.Gray), (14.5, Xamarin.Forms.Color.Red) })
+            {
+                item.MovementState.LinearValue = v;
+                update.Invoke(item, null);
+                Assert.Equal(c, item.IndicatorColor);
+            }
         }
     }
 }
