@@ -8,7 +8,7 @@ namespace CaltaZo.DTC
     public partial class DTCWizardResultsPage
     {
         UniqueDTCStorage storage;
-        /// <summary>The page's run; taking it also hooks the run's end and the reader's queue progress to the page.</summary>
+        /// <summary>The page's run; taking it also gives the lists their items and hooks the run's end (list, status) and the reader's queue progress to the page.</summary>
         UniqueDTCStorage _uniqueDTCStorage
         {
             get => storage;
@@ -17,7 +17,7 @@ namespace CaltaZo.DTC
                 storage = value;
                 lvDTC.ItemsSource = _dtcItems;
                 lvErrors.ItemsSource = _activeErrors;
-                storage.Finished += () => Device.BeginInvokeOnMainThread(FinishRead);
+                storage.Finished += () => Device.BeginInvokeOnMainThread(() => { UpdateDTCList(); FinishRead(); });
                 _reader.DTCReadingQueueProgress += OBDReader_DTCReadingQueueProgress;
             }
         }
