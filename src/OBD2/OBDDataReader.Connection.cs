@@ -127,9 +127,10 @@ namespace CaltaZo.OBD2
 							port = p;
 					}
 					return new WiFiConnection(host, port);
+				case ConnectionTypes.BluetoothLE:
+					return new Bluetooth.BTLEComm(deviceId);
 				default:
-					// Bluetooth classic and BLE links come from the platform's connection service.
-					return Xamarin.Forms.DependencyService.Get<IOBDConnection>();
+					return new Bluetooth.ELMComm(deviceId);
 			}
 		}
 
@@ -211,7 +212,7 @@ namespace CaltaZo.OBD2
 
 		bool SendInitCommands()
 		{
-			foreach (var cmd in Command.INIT)
+			foreach (var cmd in Command.INIT.Concat(CustomInit))
 				if (SendAndReceive(cmd, DefaultTimeout) == null)
 					return false;
 			SettingsContainer.HeadersOn = true;
