@@ -453,7 +453,7 @@ namespace CaltaZo
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
+            Navigation.PushAsync(Settings.GlobalSettings.Instance.Settings.IsNewStyleDTC ? new DTCv2.DTCv2Page() : (Page)new DTC.DTCWizardStartPage());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)

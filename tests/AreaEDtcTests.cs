@@ -1,9 +1,5 @@
-using System.Threading.Tasks;
 using CaltaZo;
-using CaltaZo.DTC;
 using CaltaZo.Settings;
-using Host;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Tests
@@ -14,29 +10,49 @@ namespace Tests
         readonly AppFixture app;
         public AreaEDtcTests(AppFixture app) => this.app = app;
 
-        /// <summary>Connects the reader to the adapter stand-in once and opens a page on top.</summary>
-        string Open(Page page)
+        /// <summary>Connects the reader to the adapter stand-in once.</summary>
+        internal static void Connect(AppFixture app)
         {
             if (Session.OBDReader.CurrentStatus == CaltaZo.OBD2.OBDDataReaderStatus.Disconnected)
                 Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").GetAwaiter().GetResult();
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page));
-            return app.Run("wait 1", "show");
+            app.Run("wait 1");
         }
 
-        [Fact]
-        public void WizardReadsThenClearsTheCodesOfItsUnits()
+        /// <summary>Back to the main menu, which opens the car's pages in the Connected state only (not after data came).</summary>
+        internal static void BackToMenu(AppFixture app, int pages)
         {
+            Session.OBDReader.SetStatusForTest(CaltaZo.OBD2.OBDDataReaderStatus.Connected);
+            for (int i = 0; i < pages; i++)
+                app.Run("back");
+        }
+
+        /// <summary>The car's codes are read on the DTC page, then by the wizard, which clears them; the DTC page then finds none.</summary>
+        [Fact]
+        public void TroubleCodesAreReadDecodedAndCleared()
+        {
+            Connect(app);
+            var shown = app.Run("tap DTC", "tap Read", "wait 3", "show", "tap OBD 7E8", "show");
+            Assert.Contains("DTC found: 3", shown);
+            Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
+            Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
+            BackToMenu(app, 1);
+
             GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
-            Open(new DTCWizardStartPage());
-            var shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
+            shown = app.Run("tap DTC", "tap Old style", "back", "tap DTC", "tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
             Assert.Contains("Brand was not selected", shown);
             // the car has no Toyota ABS unit (7B0)
             GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
             shown = app.Run("tap Read DTC", "tap Start", "wait 3", "show");
-            Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
-            Assert.Contains("P0420 Pending", shown);
-            shown = app.Run("tap Clear", "wait 3", "tap Read", "wait 3", "show");
-            Assert.DoesNotContain("P0301", shown);
+            Assert.Contains("4/4 OK: read DTCs", shown);
+            Assert.Contains("P0171 Confirmed System Too Lean (Bank 1)", shown);
+            shown = app.Run("tap Clear", "wait 3", "show");
+            Assert.Contains("4/4 OK: clear DTCs", shown);
+            BackToMenu(app, 3);
+            GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+
+            shown = app.Run("tap DTC", "tap Read", "wait 3", "show");
+            Assert.Contains("DTC found: 0", shown);
+            BackToMenu(app, 1);
         }
     }
 }
