@@ -1,4 +1,5 @@
 using CaltaZo.OBD2.PIDS;
+using CaltaZo.Core;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -6,7 +7,7 @@ using static CaltaZo.OBD2.PIDS.UnitsHelper;
 
 namespace CaltaZo.OBD2
 {
-	public class Mode6Test
+	public partial class Mode6Test
 	{
 		private bool _TestPassed = false;
 		private string _MonitorName;
