@@ -1,3 +1,4 @@
+using CaltaZo.ControlReader;
 using Syncfusion.SfPopupLayout.XForms;
 using System;
 using System.ComponentModel;
@@ -21,6 +22,7 @@ namespace CaltaZo
         }
         private void Handle_Appearing(object sender, EventArgs e)
         {
+            Refresh();
         }
 
         private void btnHideAttention_Clicked(object sender, EventArgs e)
@@ -30,6 +32,7 @@ namespace CaltaZo
 
         private void btnRefresh_Clicked(object sender, EventArgs e)
         {
+            Refresh();
         }
 
         private void btnBack_Clicked(object sender, EventArgs e)

@@ -458,7 +458,7 @@ namespace CaltaZo
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new Mode06Page());
+            Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)

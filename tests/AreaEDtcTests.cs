@@ -18,6 +18,13 @@ namespace Tests
             app.Run("wait 1");
         }
 
+        /// <summary>Opens a page from the main menu as its button does (the menu enables its car buttons in the Connected state only, which the data recorder's polling leaves at once).</summary>
+        internal static string Open(AppFixture app, System.Func<Xamarin.Forms.Page> page)
+        {
+            HostPlatform.Run(() => CaltaZo.SimpleMainPage.Instance.Navigation.PushAsync(page()));
+            return app.Run("wait 1", "show");
+        }
+
         /// <summary>Back to the main menu, which opens the car's pages in the Connected state only (not after data came).</summary>
         internal static void BackToMenu(AppFixture app, int pages)
         {
@@ -31,14 +38,19 @@ namespace Tests
         public void TroubleCodesAreReadDecodedAndCleared()
         {
             Connect(app);
-            var shown = app.Run("tap DTC", "tap Read", "wait 3", "show", "tap OBD 7E8", "show");
+            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+            var shown = app.Run("tap Read", "wait 3", "show", "tap OBD 7E8", "show");
             Assert.Contains("DTC found: 3", shown);
             Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
             Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
             BackToMenu(app, 1);
 
             GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
-            shown = app.Run("tap DTC", "tap Old style", "back", "tap DTC", "tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
+            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+            app.Run("tap Old style", "back");
+            Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
+            Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+            shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
             Assert.Contains("Brand was not selected", shown);
             // the car has no Toyota ABS unit (7B0)
             GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
@@ -50,7 +62,8 @@ namespace Tests
             BackToMenu(app, 3);
             GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
 
-            shown = app.Run("tap DTC", "tap Read", "wait 3", "show");
+            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+            shown = app.Run("tap Read", "wait 3", "show");
             Assert.Contains("DTC found: 0", shown);
             BackToMenu(app, 1);
         }

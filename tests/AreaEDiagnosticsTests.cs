@@ -1,0 +1,34 @@
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaEDiagnosticsTests
+    {
+        readonly AppFixture app;
+        public AreaEDiagnosticsTests(AppFixture app) => this.app = app;
+
+        [Fact]
+        public void Mode06ListsTestsWithLimitsAndResult()
+        {
+            AreaEDtcTests.Connect(app);
+            AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
+            var shown = app.Run("wait 2", "show");
+            Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
+            Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
+            AreaEDtcTests.BackToMenu(app, 1);
+        }
+    
+        [Fact]
+        public void Mode06TestOutsideItsLimitsFails()
+        {
+            // MID 01 TID 80, UASID 0A (0.122 mV), value 0x1000 above the maximum 0x03E8; then a signed (UASID 8A) value below its minimum
+            var tests = CaltaZo.OBD2.Mode6Test.Parse(new byte[] { 0x46, 0x01, 0x80, 0x0A, 0x10, 0x00, 0x00, 0x00, 0x03, 0xE8, 0x01, 0x81, 0x8A, 0xFF, 0x00, 0x00, 0x00, 0x03, 0xE8 }, "0601");
+            Assert.Equal(2, tests.Count);
+            Assert.Equal(-1, tests[0].TestType);
+            Assert.EndsWith("FAIL", tests[0].ToString());
+            Assert.True(tests[1].TestValue < 0);
+            Assert.Equal(1, tests[1].TestType);
+        }
+    }
+}
