@@ -453,12 +453,12 @@ namespace CaltaZo
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
+            Navigation.PushAsync(Settings.GlobalSettings.Instance.Settings.IsNewStyleDTC ? new DTCv2.DTCv2Page() : (Page)new DTC.DTCWizardStartPage());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new Mode06Page());
+            Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)
