@@ -36,7 +36,7 @@ namespace CaltaZo.Coding
 
         [JsonIgnore]
         public override List<ValueItemWithTranslation> AllValuesWithTranslation =>
-            Options.Select(o => new ValueItemWithTranslation { Value = o.Value, DisplayValue = o.Name }).ToList();
+            Options.Select(o => new ValueItemWithTranslation { Value = o.Value, DisplayValue = new TranslatedText { Key = o.Name } }).ToList();
 
         /// <summary>The template as JSON bytes.</summary>
         public Task<SerializedCoding> Serialize(string password) =>
