@@ -140,10 +140,10 @@ namespace CaltaZo
 
         internal void btnCoding_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area F: var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
+            var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
             // Dont show label in settings menu with same message
-            //PENDING area F: page.NeedToShowCaptionLabel = false;
-            //PENDING area F: App.Current.MainPage.ShowModalViewAsync(page);
+            page.NeedToShowCaptionLabel = false;
+            App.Current.MainPage.ShowModalViewAsync(page);
         }
 
         void AdsInitialize()
