@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 
 namespace CaltaZo
 {
-    public class SmartCollection<T> : ObservableCollection<T>
+    public partial class SmartCollection<T> : ObservableCollection<T>
     {
         public SmartCollection()
             : base()

@@ -19,11 +19,39 @@ namespace Tests
 
         string Open(System.Func<Page> page, params string[] commands)
         {
-            if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
+            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null)
                 Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
             app.Run("wait 2");
             HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
             return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
+        }
+
+        // A custom coding of the cluster (714) with options 0 and 1, made in the custom coding editor.
+        void AddCustomCoding(string name, string address)
+        {
+            var list = new CustomCodingsListViewModel();
+            list.Load();
+            Open(() => new CaltaZo.Settings.CustomCodingEditor(list, null), "type entryName " + name, "type entryRequestHeader 714", "type entryReadAddress " + address,
+                "tap AddOption", "tap AddOption", "tap 17", "wait 1");
+        }
+
+        [Fact]
+        public void BackupIsRestoredToTheCluster()
+        {
+            SingletonSettings.FreeVersion = false;
+            try
+            {
+                AddCustomCoding("Gauge test", "2203");
+                var shown = OpenCoding("tap Other", "wait 2", "tap Backup", "wait 3", "show", "back", "tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
+                    "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap #0001", "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
+                shown += OpenCoding("tap Other", "wait 2", "show", "back");
+                System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
+                Assert.Contains("#0001 714 (WVWZZZAUZKW123456)", shown);
+                Assert.Contains("Label \"0 mes_new\"", shown);
+                Assert.Contains("714 2203 = 15: OK", shown);
+                Assert.Contains("Gauge test / 15", shown);
+            }
+            finally { SingletonSettings.FreeVersion = true; }
         }
 
         [Fact]
@@ -36,11 +64,8 @@ namespace Tests
         [Fact]
         public void CustomOptionCodingIsListedAndChangedOnTheCluster()
         {
-            var list = new CustomCodingsListViewModel();
-            list.Load();
-            var shown = Open(() => new CaltaZo.Settings.CustomCodingEditor(list, null), "type entryName Needle sweep", "type entryRequestHeader 714", "type entryReadAddress 22E6",
-                "tap AddOption", "tap AddOption", "tap 17", "wait 1");
-            shown = OpenCoding("tap Other", "wait 2", "show", "tap Needle sweep", "wait 1", "show", "tap 2", "tap Update", "wait 2", "show", "back", "back", "wait 1");
+            AddCustomCoding("Needle sweep", "22E6");
+            var shown = OpenCoding("tap Other", "wait 2", "show", "tap Needle sweep", "wait 1", "show", "tap 2", "tap Update", "wait 2", "show", "back", "back", "wait 1");
             shown += OpenCoding("tap Other", "wait 2", "show");
             System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
             Assert.Contains("Needle sweep / 1 mes_new", shown);

@@ -13,7 +13,7 @@ namespace CaltaZo.Coding
     /// Holds the backups of one VIN at a time and exposes a filtered view of them; AllItems stays
     /// null until LoadVin has run, so the filter setters must not be used before that.
     /// </summary>
-    public class CodingBackupModel : INotifyPropertyChanged
+    public partial class CodingBackupModel : INotifyPropertyChanged
     {
         List<CodingLogItem> AllItems;
 

@@ -55,13 +55,15 @@ namespace CaltaZo.Coding
             }));
         }
 
-        private void CodingBackupPage_Appearing(object sender, System.EventArgs e)
+        private async void CodingBackupPage_Appearing(object sender, System.EventArgs e)
         {
+            if (CodingBackupModel.Instance.RawItems == null)
+                await CodingBackupModel.Instance.LoadCurrentCar();
         }
 
         private void Sw_Toggled(object sender, ToggledEventArgs e)
         {
-
+            CodingBackupModel.Instance.ShowHidden = e.Value;
         }
 
  

@@ -2,6 +2,8 @@ using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Threading.Tasks;
+using System.Linq;
+using CaltaZo.Common;
 
 
 namespace CaltaZo.Coding
@@ -37,6 +39,7 @@ namespace CaltaZo.Coding
 
         private void CodingListPage_Appearing(object sender, System.EventArgs e)
         {
+            Lv.BindingContext = stackLayout.Children.OfType<CodingListModel>().FirstOrDefault();
         }
 
         async void Lv_ItemSelected(System.Object sender, Xamarin.Forms.SelectedItemChangedEventArgs e)
@@ -51,6 +54,7 @@ namespace CaltaZo.Coding
 
         private void searchBar_TextChanged(object sender, Xamarin.Forms.TextChangedEventArgs e)
         {
+            stackLayout.Children.OfType<CodingListModel>().FirstOrDefault()?.FilterSelection(e.NewTextValue);
 
         }
     }

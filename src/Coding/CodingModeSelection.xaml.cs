@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -28,6 +29,8 @@ namespace CaltaZo.Coding
         {
             if (BindingContext == null)
                 BindingContext = new CodingListModel();
+            // coding is on within the free version's limit
+            APP.State.codingMode = !SingletonSettings.FreeVersion || Settings.SharedSettings.Current.CodingsCounter < Settings.SharedSettings.CODING_LIMIT;
         }
 
         /// <summary>A group lists its codings and reads their values from the car; a coding opens its page.</summary>
@@ -48,8 +51,11 @@ namespace CaltaZo.Coding
                 await Navigation.PushAsync(CodingPages.Create(coding));
         }
 
-        void btnBackup_Clicked(object sender, EventArgs e)
+        /// <summary>Backs up the codings shown, as read from the car, and opens the backups.</summary>
+        async void btnBackup_Clicked(object sender, EventArgs e)
         {
+            await CodingBackupModel.Instance.BackupCodings(((CodingListModel)BindingContext).FilteredCollection.OfType<StateCoding>());
+            await Navigation.PushAsync(new CodingBackupPage());
         }
 
         /// <summary>

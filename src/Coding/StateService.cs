@@ -1,15 +1,20 @@
 using System.Globalization;
 using System.Threading.Tasks;
+using CaltaZo.Settings;
 
 namespace CaltaZo.Coding
 {
     /// <summary>Writes coding states to their units.</summary>
     public static partial class StateService
     {
-        /// <summary>Writes the state's value at the address (2E), in as many bytes as were read;
+        /// <summary>Writes the state's value at the address (2E), in as many bytes as were read (the free version
+        /// within its coding limit);
         /// null when the unit took it, else its refusal.</summary>
         public static async Task<string> SaveState(string address, CodingState state)
         {
+            // the free version codes CODING_LIMIT times
+            if (SingletonSettings.FreeVersion && SharedSettings.Current.CodingsCounter >= SharedSettings.CODING_LIMIT)
+                return nameof(SharedSettings.CODING_LIMIT);
             if (state?.Length > 0 != true || !long.TryParse(state.Coding, NumberStyles.Integer, CultureInfo.InvariantCulture, out var value))
                 return CodingRequestResult.InitialDataEmpty.ToString();
             var hex = value.ToString("X" + state.Length * 2);
@@ -17,7 +22,11 @@ namespace CaltaZo.Coding
                 return CodingRequestResult.WrongInputValue.ToString();
             var (data, request) = await Session.OBDReader.RequestAsync(state.RequestHeader, "2E" + address + hex);
             if (data != null && data[0] == 0x6E)
+            {
+                if (SingletonSettings.FreeVersion)
+                    SharedSettings.Current.CodingsCounter++;
                 return null;
+            }
             return request.CANResponseHasNegativeResponse(request.Response)?.Message ?? CodingRequestResult.NoData.ToString();
         }
     }

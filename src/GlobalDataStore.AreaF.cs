@@ -1,0 +1,6 @@
+namespace CaltaZo;
+
+public partial class GlobalDataStore
+{
+	public bool CodingEnabled => codingMode;
+}
