@@ -9,10 +9,11 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaFCodingTests
+    public class AreaFCodingTests : System.IDisposable
     {
         readonly AppFixture app;
         public AreaFCodingTests(AppFixture app) => this.app = app;
+        public void Dispose() => Session.OBDReader.Disconnect();
 
         // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
         string OpenCoding(params string[] commands) => Open(() => new CodingModeSelection(), commands);

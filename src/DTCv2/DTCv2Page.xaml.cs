@@ -1,18 +1,14 @@
-using CaltaZo.BLE;
-using CaltaZo.DbModels;
-using CaltaZo.DbModels.ModelsList;
 using CaltaZo.DTC;
-using CaltaZo.DTC.DiagnosticTroubleCodes.GenericPids;
 using CaltaZo.DTCv2.Datamonitor;
+using CaltaZo.DbModels;
+using CaltaZo.ComponentExtensions.Modals;
 using CaltaZo.ECUModels;
 using CaltaZo.OBD2;
-using CaltaZo.Report.Create;
 using CaltaZo.Settings;
 using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CaltaZo.ComponentExtensions.Modals;
 
 
 namespace CaltaZo.DTCv2
@@ -51,7 +47,7 @@ namespace CaltaZo.DTCv2
             if (e.SelectedItem == null)
                 return;
 
-            DatamonitorPage.Request = new DtcMonitoringRequest((DTCItem)e.SelectedItem, _contentType,
+            DatamonitorPage.Request = new DtcMonitoringRequest((DTCItemV2)e.SelectedItem, _contentType,
                 _vehicleDbModel.ListItems.AsEnumerable().Cast<PidDbModel>());
             Navigation.PushAsync(new DatamonitorPage());
             lvDTCs.SelectedItem = null; // Desect the item to be able to select it again
