@@ -38,21 +38,6 @@ namespace CaltaZo.ProfilesV2
         public static string GetLocalname(string name) => name;
     }
 
-    /// <summary>A profile's name in the languages it is translated to.</summary>
-    public partial class LocalizableNames
-    {
-        public string en, sp, it, fr, ko, de, zh;
-        public string DefaultValue { get; set; }
-    }
-
-    public partial class OBDReaderProfileV2
-    {
-        public LocalizableNames LocalizableProfileName { get; set; }
-
-        /// <summary>Adds the profile that a profile file holds, named after the file.</summary>
-        public static void Open(List<OBDReaderProfileV2> profiles, string file) => profiles.Add(new OBDReaderProfileV2 { Name = Path.GetFileNameWithoutExtension(file) });
-    }
-
     public static partial class CollectionExtensions
     {
         public static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)

@@ -5,8 +5,6 @@ namespace CaltaZo.Settings
 {
     public partial class SharedSettings
     {
-        public static SharedSettings Instance => Current;
-
         public PIDsSettingsData PIDsSettings { get; } = new PIDsSettingsData();
         public ECUSettingsData ECUSettings { get; } = new ECUSettingsData();
 
