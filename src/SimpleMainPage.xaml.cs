@@ -30,7 +30,7 @@ namespace CaltaZo
 
         internal void btnFuelStatistics_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.FuelStatisticsDatePeriodSelectorPage());
+            Navigation.PushModalAsync(new Pages.FuelStatisticsDatePeriodSelectorPage(new ViewModels.DriveCycleViewModel(DataRecorder.DataRecorderContainer.Current)));
         }
 
         internal void btnPurchase_Clicked(System.Object sender, System.EventArgs e)
@@ -504,12 +504,12 @@ namespace CaltaZo
 
         internal void btnSpeedTest_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new SpeedTestPage());
+            Navigation.PushAsync(new SpeedTestPage());
         }
 
         internal void btnRecords_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.DriveCyclesListPage());
+            Navigation.PushAsync(ViewModels.DriveCycleViewModel.CreateListPage());
         }
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
