@@ -40,8 +40,11 @@ namespace CaltaZo.ViewModels
         {
             var c = DataRecorderContainer.Load(cycle);
             string chart = "Chart", dtc = "DTC", speed = "SpeedTest";
-            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, chart, speed);
+            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, chart, dtc, speed);
             if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
+            else if (choice == dtc)
+                await page.Navigation.PushAsync(new DataRecorderDTCPage(cycle, c.RecordedDataRows.Where(r => r.DTCs != null).SelectMany(r => r.DTCs).Distinct()
+                    .Select(code => new DTC.DTCItemV2(code, "", DTC.DescriptionLoader.GetDescription(code), "")).ToList()));
             else if (choice == speed) await page.Navigation.PushAsync(new DataRecorderSpeedTestPage(c));
         }
 
