@@ -2,7 +2,6 @@ namespace CaltaZo
 {
     using System;
     using System.Runtime.CompilerServices;
-    using CaltaZo.ViewModel;
     using Newtonsoft.Json;
     using Xamarin.Essentials;
     using Xamarin.Forms;
@@ -68,7 +67,7 @@ namespace CaltaZo
             if (Navigation.NavigationStack.Count > 0)
                 Navigation.PopAsync();
             else
-                Navigation.PushAsync(new MainPage());
+                Navigation.PushAsync(new SimpleMainPage());
         }
 
         private void btnRefresh_Clicked(object sender, EventArgs e)

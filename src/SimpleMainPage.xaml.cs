@@ -514,7 +514,7 @@ namespace CaltaZo
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new EcoTestPage());
+            Navigation.PushAsync(new EcoTestPage());
         }
         
         public void UpdateMainButtons()
