@@ -11,7 +11,7 @@ namespace Elm327
 {
 	class Val
 	{
-		public double V, To, Rate, Jit, T0;
+		public double V, To, Rate, Jit, T0, Period;
 		public byte[] Raw;
 
 		public Val(double v, double t0) { V = To = v; T0 = t0; }
@@ -19,12 +19,14 @@ namespace Elm327
 		public Val(JToken t)
 		{
 			if (t.Type == JTokenType.String) Raw = Car.Hex((string)t);
-			else if (t.Type == JTokenType.Object) { V = (double)t["v"]; To = (double?)t["to"] ?? V; Rate = (double?)t["rate"] ?? 0; Jit = (double?)t["jit"] ?? 0; }
+			else if (t.Type == JTokenType.Object) { V = (double)t["v"]; To = (double?)t["to"] ?? V; Rate = (double?)t["rate"] ?? 0; Jit = (double?)t["jit"] ?? 0; Period = (double?)t["period"] ?? 0; }
 			else V = To = (double)t;
 		}
 
+		// With a period the ramp starts again every period seconds (a car that drives off again and again).
 		public double At(double t)
 		{
+			if (Period > 0) t = T0 + (t - T0) % Period;
 			double d = To - V, x = V + Math.Sign(d) * Math.Min(Math.Abs(d), Rate * (t - T0));
 			return x + Jit * (0.6 * Math.Sin(1.3 * t + V) + 0.4 * Math.Sin(3.7 * t + 2 * To));
 		}
