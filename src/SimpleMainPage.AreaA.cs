@@ -12,7 +12,7 @@ namespace CaltaZo
                 //PENDING area B: CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 //PENDING area A: CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
-                //PENDING area G: CurrentPage.FuelRateCalculationOptionsPage => new SettingsFuelRatePage(),
+                CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
                 //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };

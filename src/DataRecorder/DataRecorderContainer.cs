@@ -57,7 +57,7 @@ namespace CaltaZo.DataRecorder
     }
 
     /// <summary>
-    /// The data recorder: while the car is connected it polls the kept channels each second,
+    /// The data recorder: while the car is connected and data recording is on it polls the kept channels each second,
     /// stores the rows with the phone's position and saves them as a drive cycle (one folder a trip).
     /// </summary>
     public partial class DataRecorderContainer : IDataRecordContainer
@@ -133,7 +133,7 @@ namespace CaltaZo.DataRecorder
         void Tick()
         {
             var reader = App.OBDReader;
-            bool connected = reader != null && (reader.CurrentStatus == OBDDataReaderStatus.Connected || reader.CurrentStatus == OBDDataReaderStatus.DataReceiving);
+            bool connected = Settings.SharedSettings.Current.RecordData && reader != null && (reader.CurrentStatus == OBDDataReaderStatus.Connected || reader.CurrentStatus == OBDDataReaderStatus.DataReceiving);
             if (connected != IsActive)
             {
                 IsActive = connected;

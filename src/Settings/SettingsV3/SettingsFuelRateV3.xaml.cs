@@ -3,11 +3,9 @@ using Xamarin.Forms;
 using System.CodeDom.Compiler;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using SettingsV2 = CaltaZo.Settings.SettingsV2;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using CaltaZo.Settings;
 using CaltaZo.Helper;
-using CarScannerServices;
 using Newtonsoft.Json.Linq;
 
 namespace CaltaZo.Settings.SettingsV3
@@ -53,7 +51,7 @@ namespace CaltaZo.Settings.SettingsV3
     {
       // The calibration popup is opened without waiting for it to close. Any result it produces is
       // not read back here.
-      PageHelper.ShowPopup(new CalibratePopup());
+      PageHelper.ShowPopup(new SettingsFuelCalibrationPage());
     }
 
     private void btnResetStatistics_Clicked(object sender, EventArgs e)

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using CaltaZo;
+using CaltaZo.DataRecorder;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using CaltaZo.ViewModels;
+using NRace;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaGTests
+    {
+        readonly AppFixture app;
+        public AreaGTests(AppFixture app) => this.app = app;
+
+        // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
+        string ConnectedMainMenu()
+        {
+            Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+            return app.Run("wait 1", "back", "back", "back", "wait 1", "show");
+        }
+
+        [Fact]
+        public void SpeedTestMeasuresAnIntervalWhileTheCarDrives()
+        {
+            Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
+            var shown = app.Run("tap SpeedTest", "tap Add", "type entryFrom 20", "type entryTo 60", "tap Add", "wait 24", "show");
+            Assert.Contains("PAGE SpeedTestPage", shown);
+            var s = double.Parse(Regex.Match(shown, @"20-60 km/h: ([\d.]+) s").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.InRange(s, 4, 6.5); // 40 km/h at 8 km/h a second
+            app.Run("back");
+        }
+
+        [Fact]
+        public void RecordedTripOpensOnItsChartAndItsTroubleCodes()
+        {
+            Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
+            var shown = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "show");
+            Assert.Contains("Switch \"off\"", shown);
+            try
+            {
+                shown = app.Run("toggle 2", "tap OK", "wait 5", "back", "tap Records", "show");
+            }
+            finally { SharedSettings.Current.RecordData = false; }
+            Assert.Contains("PAGE DriveCyclesListPage", shown);
+            shown = app.Run("tap 2", "answer Chart", "wait 1", "show");
+            Assert.Matches("Series \"LineSeries\" points=[1-9]", shown);
+            shown = app.Run("back", "back", "tap 2", "answer DTC", "wait 1", "show");
+            Assert.Contains("P0301", shown);
+            Assert.Contains("P0171", shown);
+            app.Run("back", "back");
+        }
+
+        [Fact]
+        public void SpeedIntervalTiming()
+        {
+            var up = new SpeedTestTrack { SpeedFrom = 0, SpeedTo = 100 };
+            var t0 = new DateTime(2026, 1, 1);
+            // Armed at the last sample at the start speed, done at the first one at the target.
+            foreach (var (v, s) in new[] { (0.0, 0), (0.0, 1), (30.0, 2), (70.0, 4), (100.0, 7) })
+                up.OnSpeed(v, t0.AddSeconds(s), 1);
+            Assert.Equal(6, up.Result);
+            // Braking by distance: 36 km/h for two seconds is 20 m.
+            var brake = new SpeedTestTrack { SpeedFrom = 50, SpeedTo = 0, TestType = 1 };
+            foreach (var (v, s) in new[] { (60.0, 0), (36.0, 1), (36.0, 2), (0.0, 3) })
+                brake.OnSpeed(v, t0.AddSeconds(s), 1);
+            Assert.Equal(20, brake.Result.Value, 3);
+            Assert.False(new SpeedTestTrack { SpeedFrom = 50, SpeedTo = 50 }.isTestValid());
+        }
+
+        static List<RecordedDataRow> Trip(DateTime start, params double[] speeds)
+        {
+            var rows = new List<RecordedDataRow>();
+            for (int i = 0; i < speeds.Length; i++)
+                rows.Add(new RecordedDataRow { Time = start.AddMinutes(i), Values = { [DataRecorderContainer.SpeedIndex] = speeds[i], [DataRecorderContainer.FuelRateIndex] = 6 } });
+            return rows;
+        }
+
+        [Fact]
+        public void TripTotalsAndTrackSpeedPasses()
+        {
+            var rows = Trip(new DateTime(2026, 1, 1), 0, 60, 120, 0, 120);
+            DataRecorderContainer.TripTotals(rows, out var km, out var litres);
+            Assert.Equal(3, km, 6);      // (0 + 60 + 120 + 0) km/h for a minute each
+            Assert.Equal(0.4, litres, 6); // 6 L/h for four minutes
+            var passes = rows.TrackAnalyzeSpeedV1ToKmH(out var ms, out var count, out _);
+            Assert.Equal(240000, ms);
+            Assert.Equal(2, count); // 0-100 twice
+            Assert.Equal(120, passes[0].Seconds);
+        }
+
+        [Fact]
+        public void FuelStatisticsCountOnlyCyclesInThePeriod()
+        {
+            foreach (var (name, day) in new[] { ("2020-01-10_10-00-00", new DateTime(2020, 1, 10)), ("2020-02-10_10-00-00", new DateTime(2020, 2, 10)) })
+            {
+                var dir = Path.Combine(DataRecorderContainer.DriveCyclesDirectory, name);
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "record.json"), Newtonsoft.Json.JsonConvert.SerializeObject(new DataRecorderContainer { RecordedDataRows = Trip(day.AddHours(10), 60, 60, 60) }));
+            }
+            SharedSettings.Current.FuelPriceForLitre = 2;
+            var model = new DriveCycleViewModel(DataRecorderContainer.Current) { FuelStartDatePeriod = new DateTime(2020, 1, 1), FuelEndDatePeriod = new DateTime(2020, 1, 31) };
+            Assert.Equal(0.2, model.FuelUsed, 6);
+            Assert.Equal(0.4m, Math.Round(model.FuelCost, 6));
+            model.FuelEndDatePeriod = new DateTime(2020, 2, 10);
+            Assert.Equal(0.4, model.FuelUsed, 6);
+            foreach (var n in new[] { "2020-01-10_10-00-00", "2020-02-10_10-00-00" })
+                model.RemoveDirectory(n);
+        }
+
+        [Fact]
+        public void CalibrationChangesTheComputedFuelRate()
+        {
+            double before = FuelCalibration.FuelRateFromMaf(10);
+            Assert.Equal(10 * 3600 / SharedSettings.Current.CustomFuelAF / 740 * FuelCalibration.Factor, before, 6);
+            FuelCalibration.ResetCalibration();
+            Assert.Equal(1, FuelCalibration.Factor);
+            Assert.Equal(10 * 3600 / SharedSettings.Current.CustomFuelAF / 740, FuelCalibration.FuelRateFromMaf(10), 6);
+        }
+    }
+}
