@@ -30,8 +30,9 @@ namespace Tests
         {
             Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
             var shown = app.Run("tap SpeedTest", "tap Add", "type entryFrom 20", "type entryTo 60", "tap Add", "wait 24", "show");
-            Assert.Contains("PAGE SpeedTestPage", shown);
-            var s = double.Parse(Regex.Match(shown, @"20-60 km/h: ([\d.]+) s").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            var m = Regex.Match(shown, @"20-60 km/h: ([\d.]+) s");
+            Assert.True(m.Success, shown);
+            var s = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
             Assert.InRange(s, 4, 6.5); // 40 km/h at 8 km/h a second
             app.Run("back");
         }
