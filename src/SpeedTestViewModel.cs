@@ -121,8 +121,7 @@ namespace CaltaZo
         // Polls while a page bound to this model is open and the car is connected.
         bool Poll()
         {
-            var nav = Application.Current?.MainPage?.Navigation;
-            bool shown = nav != null && nav.NavigationStack.Concat(nav.ModalStack).Any(p => p.BindingContext == this);
+            bool shown = IsShown(Application.Current?.MainPage, new HashSet<Page>());
             if (!shown && (started || ++ticks > 8)) return false;
             started |= shown;
             var reader = App.OBDReader;
@@ -133,6 +132,9 @@ namespace CaltaZo
             }
             return true;
         }
+
+        bool IsShown(Page p, HashSet<Page> seen) => p != null && seen.Add(p) && (p.BindingContext == this
+            || p.Navigation.NavigationStack.Concat(p.Navigation.ModalStack).Any(x => IsShown(x, seen)) || p is IPageContainer<Page> c && IsShown(c.CurrentPage, seen));
 
         public void OnSpeed(double speed, DateTime at)
         {

@@ -42,10 +42,10 @@ namespace Tests
         {
             Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
             var shown = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "show");
-            Assert.Contains("Switch \"off\"", shown);
+            var recordData = Regex.Match(shown, "(\\d+) Switch \"off\"").Groups[1].Value;
             try
             {
-                shown = app.Run("toggle 2", "tap OK", "wait 5", "back", "tap Records", "show");
+                shown = app.Run("toggle " + recordData, "tap OK", "wait 5", "back", "tap Records", "show");
             }
             finally { SharedSettings.Current.RecordData = false; }
             Assert.Contains("PAGE DriveCyclesListPage", shown);

@@ -26,5 +26,6 @@ namespace CaltaZo.DataRecorder
     public static class ColorExtensions
     {
         public static Xamarin.Forms.Color ToFormsColor(this System.Drawing.Color c) => Xamarin.Forms.Color.FromRgba(c.R, c.G, c.B, c.A);
+        public static Xamarin.Forms.Color WithAlpha(this Xamarin.Forms.Color c, double alpha) => new Xamarin.Forms.Color(c.R, c.G, c.B, alpha);
     }
 }

@@ -109,12 +109,15 @@ namespace CaltaZo.DataRecorder
                     c.VisibleFeed.DataRecords.Remove(r);
             c.VisibleFeed.Sync();
             c.Folder = cycle;
+            if (cycle != null)
+                c.BuildCollections();
             return c;
         }
 
         public void SaveSettings() => File.WriteAllText(SettingsFile, JsonConvert.SerializeObject(new { VisibleFeed = new { VisibleFeed.DataIndexes } }));
 
-        public List<IDataRecord> GetSelectedElements() => collections.Where(c => c.visible).Select(c => (IDataRecord)c.container).ToList();
+        /// <summary>The values of the visible channels (the track itself is no channel).</summary>
+        public List<IDataRecord> GetSelectedElements() => collections.Where(c => c.visible && c.recordIndex >= 0).Select(c => (IDataRecord)c.container).ToList();
 
         #region recording
         bool started, busy;
@@ -137,6 +140,7 @@ namespace CaltaZo.DataRecorder
             if (connected != IsActive)
             {
                 IsActive = connected;
+                busy = false;
                 if (!connected) trip = null;
                 OnIsActiveChanged?.Invoke(connected);
             }

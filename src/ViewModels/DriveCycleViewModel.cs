@@ -38,10 +38,11 @@ namespace CaltaZo.ViewModels
         /// <summary>Opens a recorded cycle on its map, its chart, its trouble codes or its speed test passes.</summary>
         public async void OpenCycle(Page page, string cycle)
         {
-            var c = DataRecorderContainer.Load(cycle);
-            string chart = "Chart", dtc = "DTC", speed = "SpeedTest";
-            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, chart, dtc, speed);
-            if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
+            var c = DataRecorderLibrary.Open(cycle);
+            string map = CaltaZo.Resources.ResourceManager.GetString("records_MapWithChart"), chart = "Chart", dtc = "DTC", speed = "SpeedTest";
+            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, map, chart, dtc, speed);
+            if (choice == map) await page.Navigation.PushAsync(new MapForOneRecord(c, c.points));
+            else if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
             else if (choice == dtc)
                 await page.Navigation.PushAsync(new DataRecorderDTCPage(cycle, c.RecordedDataRows.Where(r => r.DTCs != null).SelectMany(r => r.DTCs).Distinct()
                     .Select(code => new DTC.DTCItemV2(code, "", DTC.DescriptionLoader.GetDescription(code), "")).ToList()));
