@@ -1,5 +1,6 @@
 using CaltaZo.Common;
 using CaltaZo.Backup;
+using CaltaZo.Dialogs;
 using DLToolkit.Forms.Controls;
 using System;
 using System.IO;
@@ -55,7 +56,7 @@ namespace CaltaZo.Settings
         }
         void btnCreateBackup_Clicked(object sender, EventArgs e)
         {
-            DisplayAlert(CaltaZo.Resources.dashboard_Backup, string.Format(CaltaZo.Resources.droid_BackupSavedTo, BackupManager.CreateBackup()), "OK");
+            DisplayAlert(Strings.Get("dashboard_Backup"), string.Format(Strings.Get("droid_BackupSavedTo"), BackupManager.CreateBackup()), "OK");
             InitModel();
         }
         
@@ -63,7 +64,7 @@ namespace CaltaZo.Settings
         {
             if (!(lv.SelectedItem is FileSystemElement file)) return;
             BackupManager.Restore(file.FullPath);
-            DisplayAlert(CaltaZo.Resources.ios_RestoreFinishedTitle, CaltaZo.Resources.ios_RestoreFinishedText, "OK");
+            DisplayAlert(Strings.Get("ios_RestoreFinishedTitle"), Strings.Get("ios_RestoreFinishedText"), "OK");
         }
         /// <summary>
         /// Appearing and Disappearing are paired page-lifecycle hooks; work started in one is
@@ -111,7 +112,7 @@ namespace CaltaZo.Settings
             if (picked == null) return;
             File.Copy(picked.FullPath, Path.Combine(BackupManager.BackupDir, picked.FileName), true);
             InitModel();
-            await DisplayAlert(CaltaZo.Resources.dashboard_Backup, CaltaZo.Resources.droid_BackupImported, "OK");
+            await DisplayAlert(Strings.Get("dashboard_Backup"), Strings.Get("droid_BackupImported"), "OK");
         }
     }
 }

@@ -15,7 +15,7 @@ namespace CaltaZo.Settings
         public SettingsGarageCarEditorPage(MyCar car, GarageModel model)
         {
             InitializeComponent();
-            BindingContext = model.Car = car;
+            Content.BindingContext = model.Car = car;
             Garage = model;
         }
 

@@ -31,7 +31,7 @@ namespace Syncfusion.DataSource
         public Func<object, object> KeySelector { get; set; }
     }
 
-    public class DataSource : IDisposable
+    public class DataSource : IDisposable, IEnumerable
     {
         IEnumerable source;
         Predicate<object> filter;
@@ -65,6 +65,8 @@ namespace Syncfusion.DataSource
         // The items shown: filtered, sorted, in group order.
         public IList<object> DisplayItems { get; private set; } = new List<object>();
         public IList<object> Items => DisplayItems;
+        // A list shows the displayed items of a data source set as its DataSource.
+        public IEnumerator GetEnumerator() => DisplayItems.GetEnumerator();
         public IList<GroupResult> Groups { get; private set; } = new List<GroupResult>();
 
         public void RefreshFilter() => Refresh();

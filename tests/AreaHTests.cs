@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using CaltaZo;
+using CaltaZo.Garage;
+using CaltaZo.Settings;
+using ICSharpCode.SharpZipLib.Zip;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaHTests
+    {
+        readonly AppFixture app;
+        public AreaHTests(AppFixture app) => this.app = app;
+
+        static bool started;
+        string Open(Func<Page> page)
+        {
+            if (!started) app.Run("wait 2");
+            started = true;
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
+            return app.Run("wait 1", "show");
+        }
+
+        static string Home(string name) => Path.Combine(Path.GetTempPath(), "app-home-h-" + name + Guid.NewGuid().ToString("N"));
+
+        // Backs up on one phone and restores on a fresh one through the import button.
+        string BackupThenRestoreOnFreshHome(Action<string> beforeImport = null)
+        {
+            var home = Environment.GetEnvironmentVariable("APP_HOME");
+            Open(() => new SettingsBackup());
+            var made = app.Run("tap dashboard_Backup", "answer OK");
+            var zip = Directory.GetFiles(Path.Combine(FileSystem.AppDataDirectory, "backups"), "*.zip")[0];
+            beforeImport?.Invoke(zip);
+            try
+            {
+                Environment.SetEnvironmentVariable("APP_HOME", Home("fresh"));
+                Environment.SetEnvironmentVariable("APP_PICK", zip);
+                Open(() => new SettingsBackup());
+                return made + app.Run("tap droid_ImportFromFile", "answer OK", "tap backup_", "tap ios_RestoreBackup", "answer OK", "back", "back")
+                    + $"|{Preferences.Get("PREFERENCE_TRYTOCONNECTATSTART", null, "OBD2")}|{Preferences.Get("PREFERENCE_COUNTRY", null, "OBD2")}|{Preferences.Get("OTHER", null, "OBD2")}|{Preferences.Get("DASHBOARD_ECOF", null, "dashboard_2")}";
+            }
+            finally { Environment.SetEnvironmentVariable("APP_HOME", home); Environment.SetEnvironmentVariable("APP_PICK", null); }
+        }
+
+        [Fact]
+        public void BackupRestoresTheSettingsOnAFreshPhone()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", Home("b1"));
+            Preferences.Set("PREFERENCE_TRYTOCONNECTATSTART", "True", "OBD2");
+            var shown = BackupThenRestoreOnFreshHome();
+            Assert.Contains("droid_BackupSavedTo", shown);
+            Assert.Contains("ios_RestoreFinishedTitle", shown);
+            Assert.EndsWith("|True|||", shown);
+        }
+
+        [Fact]
+        public void RestoreTakesOnlyListedKeysIntoTheirGroups()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", Home("b2"));
+            var shown = BackupThenRestoreOnFreshHome(zip =>
+            {
+                using var z = new ZipOutputStream(File.Create(zip));
+                z.PutNextEntry(new ZipEntry("settings.txt"));
+                var text = Encoding.UTF8.GetBytes("PREFERENCE_COUNTRY = de=x\r\nOTHER=1\r\nno equals sign\r\n[DASHBOARD_2]\r\nDASHBOARD_ECOF=5\r\n");
+                z.Write(text, 0, text.Length);
+            });
+            Assert.EndsWith("||de=x||5", shown);
+        }
+
+        [Fact]
+        public void GarageAddsEditsAndSwitchesCarsWithTheirSettings()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", Home("g"));
+            Open(() => new SettingsGarage());
+            app.Run("tap text_new_car", "type txtName Golf", "type txtYear 2015", "tap button_ok", "back");
+            app.Run("tap text_new_car", "type txtName Polo", "tap button_ok", "back", "back");
+            var shown = Open(() => new SettingsGarage());
+            Assert.Contains("\"Golf\"", shown);
+            app.Run("tap Golf", "tap text_edit_car", "type txtName Golf GTI", "tap button_ok", "back", "back");
+            shown = Open(() => new SettingsGarage());
+            Assert.Contains("\"Golf GTI\"", shown);
+            Assert.Equal(2015, App.MyGarage[0].Year);
+
+            var page = (Page)Application.Current.MainPage.Navigation.NavigationStack[^1];
+            var lv = page.FindByName<Syncfusion.ListView.XForms.SfListView>("lv");
+            void SwitchTo(string name)
+            {
+                app.Run("tap " + name);
+                HostPlatform.Run(() => lv.DoubleTapItem(lv.SelectedItem));
+                app.Run("wait 1", "answer yes", "wait 1");
+            }
+            SwitchTo("Golf GTI");
+            Session.Settings.FontScaleModifierPercent = 130;
+            SwitchTo("Polo");
+            Session.Settings.FontScaleModifierPercent = 90;
+            SwitchTo("Golf GTI");
+            Assert.Equal(130, Session.Settings.FontScaleModifierPercent);
+            SwitchTo("Polo");
+            Assert.Equal(90, Session.Settings.FontScaleModifierPercent);
+
+            // A car deleted elsewhere can't be chosen: the error is shown.
+            App.MyGarage.DeleteCar(App.MyGarage[1]);
+            app.Run("tap Polo");
+            HostPlatform.Run(() => lv.DoubleTapItem(lv.SelectedItem));
+            shown = app.Run("wait 1", "answer yes", "wait 1", "answer OK", "wait 1", "answer OK", "back");
+            Assert.Contains("text_error_conn_proceed", shown);
+            Assert.Contains("text_error_selectcar", shown);
+        }
+
+        [Fact]
+        public void PurchasePageListsProductsAndStaysFreeWhenTheStoreIsUnpaid()
+        {
+            Open(() => new InAppPurchasePage());
+            var shown = app.Run("tap purchaseButton", "show");
+            Assert.Contains("premium", shown);
+            Assert.Contains("merge", shown);
+            shown = app.Run("tap Buy", "wait 1", "show", "tap ios_RestorePurchases", "wait 1");
+            Assert.Contains("failedPurchase", shown);
+            Assert.False(App.HUD);
+
+            Billing.Store.SetPurchased("premium");
+            shown = app.Run("tap Buy", "wait 1", "show", "back");
+            Assert.True(App.HUD);
+            Assert.Contains("Buy\" (disabled)", shown);
+            App.HUD = false;
+        }
+
+        [Fact]
+        public void LicenceServerRefusesTheProCheck()
+        {
+            var checker = typeof(App).Assembly.GetType("CaltaZo.InApp.ScanXChecker");
+            var check = checker.GetMethod("CheckIfPersonhasPremium", BindingFlags.NonPublic | BindingFlags.Static);
+            var task = (System.Threading.Tasks.Task)check.Invoke(null, new object[] { "SN1", "key", "dev", "SN1", "name" });
+            task.Wait();
+            Assert.Equal("NotValid", task.GetType().GetProperty("Result").GetValue(task).ToString());
+            Assert.Null(Preferences.Get(checker.GetField("VALIDNAME").GetValue(null) as string, null));
+        }
+
+        [Fact]
+        public void AdViewsShowNothingAndKeepTheirPage()
+        {
+            var ad = new ComplexAdView();
+            var shown = Open(() => new ContentPage { Content = new StackLayout { Children = { new AdMobView(), ad, new Label { Text = "body" } } } });
+            HostPlatform.Run(() => ad.Layout(new Rectangle(0, 0, 300, 50)));
+            shown += app.Run("show", "back");
+            Assert.Contains("\"body\"", shown);
+            Assert.DoesNotContain("EXCEPTION", shown);
+        }
+    }
+}
