@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace CaltaZo
 {
     /// <summary>The app's named colours, taken from its themes.</summary>
-    public static class Colors
+    public static partial class Colors
     {
         public static Color MainColor => new DarkTheme().AccentColor;
         public static Color MainColorBack => new LightTheme().AccentColor;

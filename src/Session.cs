@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using CaltaZo.OBD2;
 using CaltaZo.Services;
+using CaltaZo.Settings;
 using Xamarin.Forms;
 
 namespace CaltaZo
@@ -13,7 +14,7 @@ namespace CaltaZo
     /// </summary>
     public static class Session
     {
-        public static SessionSettings Settings { get; } = SessionSettings.Load();
+        public static SharedSettings Settings => SharedSettings.Current;
 
         public static OBDDataReader OBDReader => App.OBDReader ??= new OBDDataReader();
         public static OBDReaderSimulator Simulator { get; } = new OBDReaderSimulator();
@@ -47,11 +48,12 @@ namespace CaltaZo
             Settings.Save();
         }
 
-        /// <summary>Starts a new run: the trip trackers are loaded from their saved state.</summary>
+        /// <summary>Starts a new run: the trip trackers are loaded from their saved state and the data recorder starts.</summary>
         public static void Reset()
         {
             Ft1 = FuelTracker.Load(1);
             Ft2 = FuelTracker.Load(2);
+            DataRecorder.DataRecorderContainer.Current.Start();
         }
 
         public static void PersistFt1() => Ft1?.Save();

@@ -1,8 +1,8 @@
-using CaltaZo.BLE;
 using CaltaZo.Core.Environment.IO;
 using CaltaZo.DbModels;
 using CaltaZo.DbModels.ModelsList;
-using CaltaZo.DTC.DiagnosticTroubleCodes.GenericPids;
+using CaltaZo.DbModels.ModelsType;
+using CaltaZo.Report.Create;
 using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Syncfusion.ListView.XForms;
@@ -14,8 +14,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static CaltaZo.DTC.DTCWizardSetupPage;
-using CaltaZo.Report.Create;
-using CaltaZo.DbModels.ModelsType;
 
 namespace CaltaZo.DTC
 {
@@ -75,7 +73,7 @@ namespace CaltaZo.DTC
 
         private void ContentPage_Appearing(object sender, EventArgs e)
         {
-            DependencyService.Get<ISleepModeService>().KeepAwake(true);
+            DependencyService.Get<IScreenKeeper>().KeepScreenOn();
 
             viewAppBar.SetPaddingForStatusBar();
 
@@ -151,7 +149,7 @@ namespace CaltaZo.DTC
 
         private void ContentPage_Disappearing(object sender, EventArgs e)
         {
-            DependencyService.Get<ISleepModeService>().KeepAwake(false);
+            DependencyService.Get<IScreenKeeper>().LetScreenOff();
             // Unhooks the queue handler and stops the reader when the page goes away, so a running
             // read does not keep updating this page.
             _reader.DTCReadingQueueProgress -= OBDReader_DTCReadingQueueProgress;
@@ -185,7 +183,7 @@ namespace CaltaZo.DTC
 
         private void lv_ItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
         {
-            var dtcItem = (DTCItem)e.ItemData;
+            var dtcItem = (DTCItemV2)e.ItemData;
             Device.BeginInvokeOnMainThread((() =>
             {
                 Navigation.PushAsync(new DTCItemPage(dtcItem, _contentType));
@@ -242,7 +240,7 @@ namespace CaltaZo.DTC
         {
             // This is the same collection the list shows, so the report holds whatever codes are
             // on screen right now.
-            ObservableCollection<DTCItem> dataItems = _dtcItems;
+            ObservableCollection<DTCItemV2> dataItems = _dtcItems;
             DataDbModel data = new DataDbModel()
             {
                 Date = DateTime.Now,

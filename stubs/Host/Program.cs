@@ -29,7 +29,10 @@ namespace Host
             HostPlatform.Init();
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
+            DependencyService.Register<CaltaZo.Bluetooth2.IBluetooth2Manager, Bluetooth2Manager>();
+            DependencyService.Register<IScreenKeeper, ScreenKeeper>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
+            CaltaZo.Settings.SharedSettings.Current.WiFiServer = Environment.GetEnvironmentVariable("ELM_HOST") ?? "127.0.0.1"; CaltaZo.Settings.SharedSettings.Current.WiFiPort = port > 0 ? port.ToString() : "35000";
             var app = new App();
             HostPlatform.Start(app);
             return app;
@@ -40,5 +43,13 @@ namespace Host
     public class BackgroundService : Droid_IBackgroundService, ILToolsBackgroundService
     {
         public void StartService() => HostPlatform.Out.WriteLine("SERVICE started");
+    }
+
+    /// <summary>The phone's keep-screen-on switch: on this machine it only remembers its state.</summary>
+    public class ScreenKeeper : IScreenKeeper
+    {
+        public bool IsScreenForcedOn { get; private set; }
+        public void KeepScreenOn() => IsScreenForcedOn = true;
+        public void LetScreenOff() => IsScreenForcedOn = false;
     }
 }
