@@ -5,8 +5,8 @@ namespace CaltaZo
 {
     public partial class App
     {
-        /// <summary>Set once a store purchase or restore of the paid version succeeds.</summary>
-        public static bool HUD { get; set; }
+        /// <summary>Set once a store purchase or restore of the paid version succeeds: the app leaves its free version.</summary>
+        public static bool HUD { get => !SingletonSettings.FreeVersion; set => SingletonSettings.FreeVersion = !value; }
 
         static MyCarList myGarage;
         /// <summary>The cars of the garage, as stored.</summary>

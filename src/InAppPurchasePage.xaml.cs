@@ -79,7 +79,7 @@ namespace CaltaZo
 
         private void btnBack_Clicked(object sender, EventArgs e)
         {
-            Navigation.PopAsync();
+            Navigation.PopModalAsync();
         }
 
         /// <summary>
@@ -164,9 +164,6 @@ namespace CaltaZo
         }
         private void Handle_Appearing(object sender, EventArgs e)
         {
-            // InitializeComponent runs again on every appearance, rebuilding the XAML tree;
-            // buttons added earlier by CreatePurchaseButtons are discarded.
-            InitializeComponent();
             commentLabelAnimation();
             if (restoreOnAppear)
             {

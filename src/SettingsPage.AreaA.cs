@@ -12,6 +12,7 @@ namespace CaltaZo
             new SettingsPageElement("welcome_ChooseLanguage", null, typeof(LanguageSelectorPage)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
+            new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
         };
 
         protected override void OnAppearing()

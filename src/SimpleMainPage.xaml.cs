@@ -35,12 +35,12 @@ namespace CaltaZo
 
         internal void btnPurchase_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new InAppPurchasePage()));
+            Navigation.PushModalAsync(new NavigationPage(new InAppPurchasePage()));
         }
 
         internal void btnGarage_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new Settings.SettingsGarage()));
+            Navigation.PushModalAsync(new NavigationPage(new Settings.SettingsGarage()));
         }
 
         /// <summary>

@@ -96,13 +96,13 @@ namespace Tests
                 app.Run("wait 1", "answer yes", "wait 1");
             }
             SwitchTo("Golf GTI");
-            Session.Settings.FontScaleModifierPercent = 130;
+            Session.Settings.SelectedBrand = "VW";
             SwitchTo("Polo");
-            Session.Settings.FontScaleModifierPercent = 90;
+            Session.Settings.SelectedBrand = "Skoda";
             SwitchTo("Golf GTI");
-            Assert.Equal(130, Session.Settings.FontScaleModifierPercent);
+            Assert.Equal("VW", Session.Settings.SelectedBrand);
             SwitchTo("Polo");
-            Assert.Equal(90, Session.Settings.FontScaleModifierPercent);
+            Assert.Equal("Skoda", Session.Settings.SelectedBrand);
 
             // A car deleted elsewhere can't be chosen: the error is shown.
             App.MyGarage.DeleteCar(App.MyGarage[1]);

@@ -2,12 +2,10 @@ namespace CaltaZo.Dashboard
 {
     public partial class DashboardPage
     {
-        static DashboardPage current;
-
         /// <summary>The dashboard's number; its settings live in the "dashboard_{num}" preferences.</summary>
-        public int num;
+        public int num => Dashboard.ViewList.IndexOf(this);
 
-        /// <summary>The dashboard shown last (the first one until another is opened).</summary>
-        public static DashboardPage GetCurrent() => current ??= new DashboardPage();
+        /// <summary>The dashboard shown now.</summary>
+        public static DashboardPage GetCurrent() => Dashboard.CurrentView;
     }
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using CaltaZo.Garage;
+using CaltaZo.Settings;
 using Xamarin.Essentials;
 
 namespace CaltaZo.Data
@@ -15,18 +16,18 @@ namespace CaltaZo.Data
         /// <summary>The car the adapter is reading.</summary>
         public static MyCar ConnectedDevice;
 
-        public static long CurrentCarId { get => Preferences.Get("CurrentCarId", 0L); set => Preferences.Set("CurrentCarId", value); }
-
         /// <summary>Switches to a car of the garage: the current settings stay with the car left, the chosen car's settings become current.</summary>
         public static bool SelectDevice(long carId)
         {
             var cars = App.MyGarage;
             var car = cars.FirstOrDefault(c => c.Id == carId);
             if (car == null) return false;
-            var left = cars.FirstOrDefault(c => c.Id == CurrentCarId);
-            if (left != null) left.SettingsString = MyCar.Settings.JSON(false, true);
-            if (car.SettingsString != null) MyCar.Settings.Apply(car.SettingsString);
-            CurrentCarId = carId;
+            var settings = SharedSettings.Current;
+            var left = cars.FirstOrDefault(c => c.Id == settings.CurrentCarId);
+            if (left != null) left.SettingsString = settings.JSON(false, true);
+            if (car.SettingsString != null) settings.LoadJSON(car.SettingsString);
+            settings.CurrentCarId = carId;
+            settings.CurrentCarName = car.Name;
             ConnectedDevice = car;
             cars.Save();
             return true;

@@ -1,4 +1,4 @@
-using Newtonsoft.Json;
+using CaltaZo.Settings;
 
 namespace CaltaZo.Garage
 {
@@ -10,22 +10,6 @@ namespace CaltaZo.Garage
         public string Make { get; set; }
         public string Model { get; set; }
 
-        /// <summary>The settings that each car of the garage keeps for itself.</summary>
-        public static class Settings
-        {
-            public static string JSON(bool indented, bool includeDefaults) => JsonConvert.SerializeObject(Session.Settings, new JsonSerializerSettings
-            {
-                Formatting = indented ? Formatting.Indented : Formatting.None,
-                DefaultValueHandling = includeDefaults ? DefaultValueHandling.Include : DefaultValueHandling.Ignore
-            });
-
-            /// <summary>Makes a car's stored settings the current ones.</summary>
-            public static void Apply(string json)
-            {
-                JsonConvert.PopulateObject(json, Session.Settings);
-                Session.Settings.Save();
-                App.SetTheme();
-            }
-        }
+        static SharedSettings Settings => SharedSettings.Current;
     }
 }
