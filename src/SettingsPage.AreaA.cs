@@ -15,6 +15,7 @@ namespace CaltaZo
             new SettingsPageElement("settings_Optimizations", null, typeof(Settings.SettingsOptimizations)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
+            new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
         };
 
         protected override void OnAppearing()
