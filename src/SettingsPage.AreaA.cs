@@ -19,6 +19,7 @@ namespace CaltaZo
             new SettingsPageElement("Backup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
+            new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
         };
 
         protected override void OnAppearing()

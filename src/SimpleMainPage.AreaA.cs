@@ -9,10 +9,10 @@ namespace CaltaZo
         {
             Page p = page switch
             {
-                //PENDING area B: CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
+                CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
-                //PENDING area G: CurrentPage.FuelRateCalculationOptionsPage => new SettingsFuelRatePage(),
+                CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
                 //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };

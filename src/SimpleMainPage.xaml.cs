@@ -30,7 +30,7 @@ namespace CaltaZo
 
         internal void btnFuelStatistics_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.FuelStatisticsDatePeriodSelectorPage());
+            Navigation.PushModalAsync(new Pages.FuelStatisticsDatePeriodSelectorPage(new ViewModels.DriveCycleViewModel(DataRecorder.DataRecorderContainer.Current)));
         }
 
         internal void btnPurchase_Clicked(System.Object sender, System.EventArgs e)
@@ -436,7 +436,7 @@ namespace CaltaZo
 
         internal void btnTerminal_Clicked(object sender, EventArgs e)
         {
-            //PENDING area B: Navigation.PushAsync(new TerminalPage());
+            Navigation.PushAsync(new TerminalPage());
         }
 
         internal void btnLiveData_Clicked(object sender, EventArgs e)
@@ -453,12 +453,12 @@ namespace CaltaZo
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
+            Navigation.PushAsync(Settings.GlobalSettings.Instance.Settings.IsNewStyleDTC ? new DTCv2.DTCv2Page() : (Page)new DTC.DTCWizardStartPage());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new Mode06Page());
+            Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)
@@ -504,17 +504,17 @@ namespace CaltaZo
 
         internal void btnSpeedTest_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new SpeedTestPage());
+            Navigation.PushAsync(new SpeedTestPage());
         }
 
         internal void btnRecords_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.DriveCyclesListPage());
+            Navigation.PushAsync(ViewModels.DriveCycleViewModel.CreateListPage());
         }
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new EcoTestPage());
+            Navigation.PushAsync(new EcoTestPage());
         }
         
         public void UpdateMainButtons()
