@@ -16,15 +16,18 @@ namespace CaltaZo
             new SettingsPageElement("DashboardSettings", null, typeof(Settings.SettingsV3.SettingsDashboardV3)),
             new SettingsPageElement("FuelCalibration", null, typeof(SettingsFuelCalibrationPage)),
             new SettingsPageElement("InitSequence", null, typeof(Settings.InitSequenceEditorPage)),
-            new SettingsPageElement("Backup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
         };
 
+        /// <summary>The settings menu on screen, over which its sections open.</summary>
+        public static SettingsPage Shown { get; private set; }
+
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            Shown = this;
             lvSettings.ItemsSource ??= Elements;
         }
     }

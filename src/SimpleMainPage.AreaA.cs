@@ -17,7 +17,7 @@ namespace CaltaZo
                 _ => null
             };
             if (p != null)
-                Application.Current.MainPage.Navigation.ModalStack[^1].Navigation.PushAsync(p);
+                SettingsPage.Shown?.Navigation.PushAsync(p);
         }
     
         /// <summary>Lays the app out again at the font size now set.</summary>

@@ -12,7 +12,13 @@ namespace Tests
         readonly AppFixture app;
         public AreaATests(AppFixture app) => this.app = app;
 
-        string ToMainMenu() => app.Run("wait 2", "back", "back", "back", "wait 1", "show");
+        string ToMainMenu()
+        {
+            var shown = app.Run("wait 2", "show");
+            for (int i = 0; i < 8 && !shown.Contains("PAGE SimpleMainPage"); i++)
+                shown = app.Run(shown.Contains("WAITING") ? "answer cancel" : "back", "wait 1", "show");
+            return shown;
+        }
 
         [Fact]
         public void StartLeadsToMainMenuWhichOpensSettings()
@@ -44,12 +50,13 @@ namespace Tests
         {
             ToMainMenu();
             var size = (double)Application.Current.Resources["FontSizeTitle"];
+            var percent = Session.Settings.FontScaleModifierPercent;
             var shown = app.Run("tap Settings", "tap InterfaceSettings", "pick pickTheme Gold", "tap Settings_IncreaseFont", "show");
-            Assert.Contains("Label \"110 %\"", shown);
+            Assert.Contains($"Label \"{percent + 10} %\"", shown);
             Assert.Equal(new GoldTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
-            Assert.Equal(size * 1.1, (double)Application.Current.Resources["FontSizeTitle"], 3);
+            Assert.Equal(size * (percent + 10) / percent, (double)Application.Current.Resources["FontSizeTitle"], 3);
             Assert.Equal("2", Xamarin.Essentials.Preferences.Get("SelectedTheme", ""));
-            Assert.Equal("110.0", Xamarin.Essentials.Preferences.Get("FontScaleModifierPercent", ""));
+            Assert.Equal(percent + 10, double.Parse(Xamarin.Essentials.Preferences.Get("FontScaleModifierPercent", ""), CultureInfo.InvariantCulture));
             app.Run("pick pickTheme Dark", "tap Settings_DecreaseFont");
             Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
             Assert.Equal(size, (double)Application.Current.Resources["FontSizeTitle"], 3);
