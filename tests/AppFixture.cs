@@ -21,6 +21,14 @@ namespace Tests
             Host.Program.Start();
         }
 
+        /// <summary>Brings the app back to its main page (no dialog, modal or pushed page left) before a test.</summary>
+        public AppFixture Home()
+        {
+            for (int i = 0; i < 20 && (HostPlatform.Dialogs.Count > 0 || HostPlatform.Modals.Count > 0 || Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count > 1); i++)
+                Driver.Execute(HostPlatform.Dialogs.Count > 0 ? "answer Cancel" : "back");
+            return this;
+        }
+
         public string Run(params string[] commands)
         {
             var output = "";

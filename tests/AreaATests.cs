@@ -10,7 +10,7 @@ namespace Tests
     public class AreaATests
     {
         readonly AppFixture app;
-        public AreaATests(AppFixture app) => this.app = app;
+        public AreaATests(AppFixture app) => this.app = app.Home();
 
         string ToMainMenu() => app.Run("wait 2", "back", "back", "back", "wait 1", "show");
 

@@ -10,7 +10,7 @@ namespace Tests
     public class AreaBConnectionTests
     {
         readonly AppFixture app;
-        public AreaBConnectionTests(AppFixture app) => this.app = app;
+        public AreaBConnectionTests(AppFixture app) => this.app = app.Home();
 
         [Theory]
         [InlineData(ConnectionTypes.WiFi, null)]

@@ -11,7 +11,7 @@ namespace Tests
     public class AreaCTests
     {
         readonly AppFixture app;
-        public AreaCTests(AppFixture app) => this.app = app;
+        public AreaCTests(AppFixture app) => this.app = app.Home();
 
         void Connect()
         {

@@ -11,7 +11,7 @@ namespace Tests
     public class AreaDDashboardTests
     {
         readonly AppFixture app;
-        public AreaDDashboardTests(AppFixture app) => this.app = app;
+        public AreaDDashboardTests(AppFixture app) => this.app = app.Home();
 
         static int Line(string shown, string start) => int.Parse(shown.Split('\n').Last(l => l.Contains(" " + start)).Split(' ')[0]);
 

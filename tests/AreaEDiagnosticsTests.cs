@@ -6,7 +6,7 @@ namespace Tests
     public class AreaEDiagnosticsTests
     {
         readonly AppFixture app;
-        public AreaEDiagnosticsTests(AppFixture app) => this.app = app;
+        public AreaEDiagnosticsTests(AppFixture app) => this.app = app.Home();
 
         [Fact]
         public void Mode06ListsTestsWithLimitsAndResult()

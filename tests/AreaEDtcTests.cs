@@ -8,7 +8,7 @@ namespace Tests
     public class AreaEDtcTests
     {
         readonly AppFixture app;
-        public AreaEDtcTests(AppFixture app) => this.app = app;
+        public AreaEDtcTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>Connects the reader to the adapter stand-in once.</summary>
         internal static void Connect(AppFixture app)

@@ -12,7 +12,7 @@ namespace Tests
     public class AreaFCodingTests : System.IDisposable
     {
         readonly AppFixture app;
-        public AreaFCodingTests(AppFixture app) => this.app = app;
+        public AreaFCodingTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
         // Connected to the adapter stand-in, the coding page opened as the main menu opens it.

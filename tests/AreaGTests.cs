@@ -16,7 +16,7 @@ namespace Tests
     public class AreaGTests
     {
         readonly AppFixture app;
-        public AreaGTests(AppFixture app) => this.app = app;
+        public AreaGTests(AppFixture app) => this.app = app.Home();
 
         // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
         string ConnectedMainMenu()

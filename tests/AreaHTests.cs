@@ -16,7 +16,7 @@ namespace Tests
     public class AreaHTests
     {
         readonly AppFixture app;
-        public AreaHTests(AppFixture app) => this.app = app;
+        public AreaHTests(AppFixture app) => this.app = app.Home();
 
         static bool started;
         string Open(Func<Page> page)

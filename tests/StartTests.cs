@@ -6,7 +6,7 @@ namespace Tests
     public class StartTests
     {
         readonly AppFixture app;
-        public StartTests(AppFixture app) => this.app = app;
+        public StartTests(AppFixture app) => this.app = app.Home();
 
         [Fact]
         public void AppStartsAndLeadsToTheMainMenu()
