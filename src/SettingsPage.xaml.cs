@@ -39,24 +39,24 @@ namespace CaltaZo
 		{
 			// Each button hands navigation to the main page, which shows the chosen settings
 			// section.
-			Singleton.Instance.mainPage.NavigationToCarScannerWindowPage(CurrentPage.ConnectionOptionsPage);
+			Singleton.Instance.mainPage.NavigationToWindowPage(CurrentPage.ConnectionOptionsPage);
 		}
 		private void btnCustomPidsSettings_Clicked(object sender, EventArgs e)
 		{
-			Singleton.Instance.mainPage.NavigationToCarScannerWindowPage(CurrentPage.CustomObdPidsPage);
+			Singleton.Instance.mainPage.NavigationToWindowPage(CurrentPage.CustomObdPidsPage);
 		}
 		private void btnInterfaceSettings_Clicked(object sender, EventArgs e)
 		{
-			Singleton.Instance.mainPage.NavigationToCarScannerWindowPage(CurrentPage.InterfaceOptionsPage);
+			Singleton.Instance.mainPage.NavigationToWindowPage(CurrentPage.InterfaceOptionsPage);
 		}
 
 		private void btnFuelRateSettings_Clicked(object sender, EventArgs e)
 		{
-			Singleton.Instance.mainPage.NavigationToCarScannerWindowPage(CurrentPage.FuelRateCalculationOptionsPage);
+			Singleton.Instance.mainPage.NavigationToWindowPage(CurrentPage.FuelRateCalculationOptionsPage);
 		}
 		private void btnVehicleOptionsSettings_Clicked(object sender, EventArgs e)
 		{
-			Singleton.Instance.mainPage.NavigationToCarScannerWindowPage(CurrentPage.VehicleOptionsPage);
+			Singleton.Instance.mainPage.NavigationToWindowPage(CurrentPage.VehicleOptionsPage);
 		}
 
 		private void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)

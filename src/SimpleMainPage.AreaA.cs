@@ -5,7 +5,7 @@ namespace CaltaZo
     public partial class SimpleMainPage
     {
         /// <summary>Opens a settings section over the settings menu.</summary>
-        public void NavigationToCarScannerWindowPage(CurrentPage page)
+        public void NavigationToWindowPage(CurrentPage page)
         {
             Page p = page switch
             {
