@@ -21,7 +21,7 @@ namespace Tests
         // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
         string ConnectedMainMenu()
         {
-            Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+            Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
             return app.Run("wait 1", "back", "back", "back", "wait 1", "show");
         }
 

@@ -13,10 +13,13 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaHTests
+    public class AreaHTests : IDisposable
     {
         readonly AppFixture app;
+        readonly string phoneHome = Environment.GetEnvironmentVariable("APP_HOME");
         public AreaHTests(AppFixture app) => this.app = app.Home();
+        // Each test uses phones of its own; the next test finds the run's own phone again.
+        public void Dispose() => Environment.SetEnvironmentVariable("APP_HOME", phoneHome);
 
         static bool started;
         string Open(Func<Page> page)
