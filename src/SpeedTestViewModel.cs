@@ -74,7 +74,7 @@ namespace CaltaZo
         {
             var s = new SpeedTestSettings();
             var tracks = JsonConvert.DeserializeObject<List<SpeedTestTrack>>(Preferences.Get("speed_tests", "[]"));
-            foreach (var t in tracks.Count > 0 ? tracks : new List<SpeedTestTrack> { new SpeedTestTrack { SpeedFrom = 0, SpeedTo = 100 } })
+            foreach (var t in tracks)
                 s.speedTestTracks.Add(t);
             s.speedTestTracks.CollectionChanged += (o, e) => Preferences.Set("speed_tests", JsonConvert.SerializeObject(s.speedTestTracks));
             return s;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using CaltaZo;
 using CaltaZo.DataRecorder;
@@ -8,6 +9,7 @@ using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using CaltaZo.ViewModels;
 using NRace;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Tests
@@ -21,39 +23,53 @@ namespace Tests
         // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
         string ConnectedMainMenu()
         {
-            Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:" + Environment.GetEnvironmentVariable("ELM_PORT")).Result);
             return app.Run("wait 1", "back", "back", "back", "wait 1", "show");
         }
 
         [Fact]
         public void SpeedTestMeasuresAnIntervalWhileTheCarDrives()
         {
-            Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
-            var shown = app.Run("tap SpeedTest", "tap Add", "type entryFrom 20", "type entryTo 60", "tap Add", "wait 24", "show");
-            var m = Regex.Match(shown, @"20-60 km/h: ([\d.]+) s");
+            // As the main menu opens it (its button is on only while no other page is reading data).
+            ConnectedMainMenu();
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new SpeedTestPage()));
+            var shown = app.Run("wait 1", "tap Add", "type entryFrom 0", "type entryTo 60", "tap Add", "wait 30", "show");
+            var m = Regex.Match(shown, @"0-60 km/h: ([\d.]+) s");
             Assert.True(m.Success, shown);
             var s = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
-            Assert.InRange(s, 4, 6.5); // 40 km/h at 8 km/h a second
+            Assert.InRange(s, 6.5, 8.5); // 60 km/h at 8 km/h a second
             app.Run("back");
         }
 
         [Fact]
         public void RecordedTripOpensOnItsChartAndItsTroubleCodes()
         {
+            var track = Path.Combine(Path.GetTempPath(), "g-track.csv");
+            File.WriteAllLines(track, new[] { "52.52,13.405,0", "52.5201,13.4052,10", "52.5203,13.4055,20", "52.5206,13.406,30", "52.521,13.4066,40", "52.5215,13.4073,50" });
+            Environment.SetEnvironmentVariable("APP_TRACK", track);
+            try { Recording(); } finally { Environment.SetEnvironmentVariable("APP_TRACK", null); }
+        }
+
+        void Recording()
+        {
             Assert.Contains("PAGE SimpleMainPage", ConnectedMainMenu());
             var shown = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "show");
             var recordData = Regex.Match(shown, "(\\d+) Switch \"off\"").Groups[1].Value;
             try
             {
-                shown = app.Run("toggle " + recordData, "tap OK", "wait 5", "back", "tap Records", "show");
+                shown += app.Run("toggle " + recordData, "tap OK", "wait 5", "back", "tap Records", "show");
             }
             finally { SharedSettings.Current.RecordData = false; }
-            Assert.Contains("PAGE DriveCyclesListPage", shown);
+            Assert.True(shown.Contains("Row \"20"), shown);
             shown = app.Run("tap 2", "answer Chart", "wait 1", "show");
             Assert.Matches("Series \"LineSeries\" points=[1-9]", shown);
             shown = app.Run("back", "back", "tap 2", "answer DTC", "wait 1", "show");
             Assert.Contains("P0301", shown);
             Assert.Contains("P0171", shown);
+            shown = app.Run("back", "tap 2", "answer records_MapWithChart", "wait 1", "tap Next", "show");
+            Assert.Contains("PAGE MapForOneRecord", shown);
+            Assert.Matches("Series \"FastLineSeries\" points=[1-9]", shown);
+            Assert.Matches("Entry entryTime \"[1-9]", shown); // a step later than the start
             app.Run("back", "back");
         }
 
@@ -89,10 +105,16 @@ namespace Tests
             DataRecorderContainer.TripTotals(rows, out var km, out var litres);
             Assert.Equal(3, km, 6);      // (0 + 60 + 120 + 0) km/h for a minute each
             Assert.Equal(0.4, litres, 6); // 6 L/h for four minutes
-            var passes = rows.TrackAnalyzeSpeedV1ToKmH(out var ms, out var count, out _);
-            Assert.Equal(240000, ms);
-            Assert.Equal(2, count); // 0-100 twice
-            Assert.Equal(120, passes[0].Seconds);
+            var test = new SpeedTestTrack { SpeedFrom = 0, SpeedTo = 100 };
+            DataStore.settings.speedTestTracks.Add(test);
+            try
+            {
+                var passes = rows.TrackAnalyzeSpeedV1ToKmH(out var ms, out var count, out _).Where(p => p.Name == test.Name).ToList();
+                Assert.Equal(240000, ms);
+                Assert.Equal(2, passes.Count); // 0-100 twice
+                Assert.Equal(120, passes[0].Seconds);
+            }
+            finally { DataStore.settings.speedTestTracks.Remove(test); }
         }
 
         [Fact]

@@ -40,7 +40,8 @@ namespace CaltaZo.ViewModels
         {
             var c = DataRecorderLibrary.Open(cycle);
             string map = CaltaZo.Resources.ResourceManager.GetString("records_MapWithChart"), chart = "Chart", dtc = "DTC", speed = "SpeedTest";
-            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, map, chart, dtc, speed);
+            // The map is offered when the trip has positions.
+            var choice = await page.DisplayActionSheet(cycle, "Cancel", null, (c.points.Count > 0 ? new[] { map } : new string[0]).Concat(new[] { chart, dtc, speed }).ToArray());
             if (choice == map) await page.Navigation.PushAsync(new MapForOneRecord(c, c.points));
             else if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
             else if (choice == dtc)
