@@ -9,9 +9,9 @@ namespace CaltaZo
         {
             Page p = page switch
             {
-                //PENDING area B: CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
+                CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
-                //PENDING area A: CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
+                CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
                 //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
@@ -20,6 +20,9 @@ namespace CaltaZo
                 Application.Current.MainPage.Navigation.ModalStack[^1].Navigation.PushAsync(p);
         }
     
+        /// <summary>Lays the app out again at the font size now set.</summary>
+        public void pageWidthOrHeigthChanged(bool fontChanged) => App.ApplyFontSizePatch();
+
         /// <summary>Rebuilds the menus in the language just chosen.</summary>
         public void InitializeLeftMenuWithTabBarMenus() => App.Instance.ChangeLanguage();
     }

@@ -40,6 +40,34 @@ namespace Tests
         }
 
         [Fact]
+        public void InterfaceSettingsApplyAndStoreThemeAndFontSize()
+        {
+            ToMainMenu();
+            var size = (double)Application.Current.Resources["FontSizeTitle"];
+            var shown = app.Run("tap Settings", "tap InterfaceSettings", "pick pickTheme Gold", "tap Settings_IncreaseFont", "show");
+            Assert.Contains("Label \"110 %\"", shown);
+            Assert.Equal(new GoldTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            Assert.Equal(size * 1.1, (double)Application.Current.Resources["FontSizeTitle"], 3);
+            Assert.Equal("2", Xamarin.Essentials.Preferences.Get("SelectedTheme", ""));
+            Assert.Equal("110.0", Xamarin.Essentials.Preferences.Get("FontScaleModifierPercent", ""));
+            app.Run("pick pickTheme Dark", "tap Settings_DecreaseFont");
+            Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            Assert.Equal(size, (double)Application.Current.Resources["FontSizeTitle"], 3);
+        }
+
+        [Fact]
+        public void WelcomePageThemeStepSetsTheAppTheme()
+        {
+            ToMainMenu();
+            var shown = app.Run("tap Settings", "tap welcome_InitialSetup", "tap Agree", "tap Next", "tap LightStrong", "show");
+            Assert.Contains("rbThemeLightStrong \"LightStrong\" on", shown);
+            Assert.Equal(1, Session.Settings.SelectedTheme);
+            Assert.Equal(new LightTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            app.Run("tap Dark");
+            Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+        }
+
+        [Fact]
         public void InfoPageShowsItsContentAndThePopup()
         {
             ToMainMenu();
