@@ -23,7 +23,7 @@ namespace Tests
         // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
         string ConnectedMainMenu()
         {
-            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:" + Environment.GetEnvironmentVariable("ELM_PORT")).Result);
+            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Result);
             return app.Run("wait 1", "back", "back", "back", "wait 1", "show");
         }
 
