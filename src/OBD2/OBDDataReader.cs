@@ -312,12 +312,12 @@ namespace CaltaZo.OBD2
 
 		/// <summary>
 		/// Pumps raw bytes from the connection into readBufferQueue as complete lines split on
-		/// '\r'. Runs until a disconnect is requested or the socket state leaves Success, and exits
+		/// '\r'. Runs until a disconnect is requested, the link is closed or its state leaves Success, and exits
 		/// on the first exception, so one failed read ends the loop rather than retrying.
 		/// </summary>
 		private void ReadLoop()
 		{
-			while (!DisconnectRequested && Connection.State == System.Net.Sockets.SocketError.Success)
+			while (!DisconnectRequested && Connection?.State == System.Net.Sockets.SocketError.Success)
 			{
 				try
 				{

@@ -1,0 +1,115 @@
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using CaltaZo;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaBTests
+    {
+        readonly AppFixture app;
+        public AreaBTests(AppFixture app) => this.app = app;
+
+        static SharedSettings S => SharedSettings.Current;
+        static OBDDataReader Reader => Session.OBDReader;
+
+        /// <summary>Goes back to the main menu, then opens a settings section.</summary>
+        void OpenSettings(string section) { Home(); app.Run("tap Settings", "wait 1", "tap " + section, "wait 1"); }
+
+        void Home()
+        {
+            for (int i = 0; i < 8 && !app.Run("wait 0.3", "show").Contains("PAGE SimpleMainPage"); i++)
+                app.Run("back");
+        }
+
+        [Theory]
+        [InlineData(ConnectionTypes.WiFi, "127.0.0.1:35123")]
+        [InlineData(ConnectionTypes.Bluetooth, "OBDII")]
+        [InlineData(ConnectionTypes.BluetoothLE, "00000000-0000-0000-0000-8cde52a0b1e7")]
+        public async Task ConnectsInitialisesAndFindsTheEcus(ConnectionTypes type, string device)
+        {
+            Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(type, device));
+            Assert.Equal(6, Reader.CurrentProtocolNumber);
+            Assert.Contains("7E8", Reader.ECUHeaders.Select(h => h.Header));
+            Reader.Disconnect();
+            Assert.Equal(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+        }
+
+        [Fact]
+        public void ConnectionSettingsPageConnectsOrShowsTheELMFailPage()
+        {
+            Reader.Disconnect();
+            S.ConnectionType = ConnectionTypes.WiFi;
+            OpenSettings("ConnectionSettings");
+            var failed = app.Run("type WiFiPort 35124", "tap Connect", "wait 3", "show");
+            Assert.Contains("ELMFailPage", failed);
+            var connected = app.Run("back", "type WiFiPort 35123", "tap Connect", "wait 3", "show");
+            Assert.Contains("SettingsConnectionPage", connected);
+            Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            app.Run("back", "back");
+        }
+
+        [Fact]
+        public void DeviceSelectorsRememberTheChosenAdapter()
+        {
+            OpenSettings("ConnectionSettings");
+            var bt = app.Run("tap Bluetooth", "tap Connect", "wait 1", "show");
+            Assert.Contains("BTDeviceSelectorPage", bt);
+            app.Run("tap OBDII", "wait 1");
+            Assert.Equal("00:1D:A5:68:98:8B", S.BTDeviceID);
+            Assert.Contains("BTLEDeviceSelectorPage", app.Run("tap BluetoothLE", "tap Connect", "wait 1", "show"));
+            app.Run("tap OBDBLE", "wait 1", "tap Connect", "wait 3");
+            Assert.Equal("00000000-0000-0000-0000-8cde52a0b1e7", S.BTLEDeviceID);
+            Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            S.ConnectionType = ConnectionTypes.WiFi;
+            app.Run("back", "back");
+        }
+
+        [Fact]
+        public void TerminalSendsATypedCommandAndShowsTheReply()
+        {
+            if (Reader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+                new CaltaZo.OBD.OBDConnector().Connect().Wait();
+            Home();
+            var shown = app.Run("tap Terminal", "wait 1", "type txtCMD ATRV", "tap Send", "wait 2", "show");
+            Assert.Contains("14.1V", shown);
+            Assert.Contains("NO DATA", app.Run("type txtCMD 01FF", "tap Send", "wait 2", "show"));
+            app.Run("back");
+        }
+
+        [Fact]
+        public void NextConnectionSendsTheInitSequenceAndUsesTheExpertTimeout()
+        {
+            S.UseDefaultInit = false;
+            S.CustomInitString = "AT AT1; AT ST 32";
+            S.IOTimeout = 2500;
+            Assert.Equal(OBDDataReaderStatus.Connected, new CaltaZo.OBD.OBDConnector().Connect().Result);
+            Assert.Equal(2500, Reader.DefaultTimeout);
+            lock (CaltaZo.DebugPage.DebugInfoWriter.Writer.Lines)
+                Assert.Contains("AT ST 32 -> OK", CaltaZo.DebugPage.DebugInfoWriter.Writer.Lines);
+            S.UseDefaultInit = true;
+            S.IOTimeout = 3000;
+        }
+
+        [Fact]
+        public void BackgroundServiceConnectsAtStartOnlyWhenTheSettingIsOn()
+        {
+            Reader.Disconnect();
+            S.ConnectionType = ConnectionTypes.WiFi;
+            S.ConnectOnLaunch = false;
+            new Host.BackgroundService().StartService();
+            Thread.Sleep(1500);
+            Assert.Equal(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            S.ConnectOnLaunch = true;
+            new Host.BackgroundService().StartService();
+            Thread.Sleep(3000);
+            Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            S.ConnectOnLaunch = false;
+        }
+    }
+}
