@@ -30,17 +30,17 @@ namespace CaltaZo
 
         internal void btnFuelStatistics_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.FuelStatisticsDatePeriodSelectorPage());
+            Navigation.PushModalAsync(new Pages.FuelStatisticsDatePeriodSelectorPage(new ViewModels.DriveCycleViewModel(DataRecorder.DataRecorderContainer.Current)));
         }
 
         internal void btnPurchase_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new InAppPurchasePage()));
+            Navigation.PushModalAsync(new NavigationPage(new InAppPurchasePage()));
         }
 
         internal void btnGarage_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area H: Navigation.PushModalAsync(new NavigationPage(new Settings.SettingsGarage()));
+            Navigation.PushModalAsync(new NavigationPage(new Settings.SettingsGarage()));
         }
 
         /// <summary>
@@ -140,10 +140,10 @@ namespace CaltaZo
 
         internal void btnCoding_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area F: var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
+            var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
             // Dont show label in settings menu with same message
-            //PENDING area F: page.NeedToShowCaptionLabel = false;
-            //PENDING area F: App.Current.MainPage.ShowModalViewAsync(page);
+            page.NeedToShowCaptionLabel = false;
+            App.Current.MainPage.ShowModalViewAsync(page);
         }
 
         void AdsInitialize()
@@ -453,12 +453,12 @@ namespace CaltaZo
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
+            Navigation.PushAsync(Settings.GlobalSettings.Instance.Settings.IsNewStyleDTC ? new DTCv2.DTCv2Page() : (Page)new DTC.DTCWizardStartPage());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new Mode06Page());
+            Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)
@@ -504,17 +504,17 @@ namespace CaltaZo
 
         internal void btnSpeedTest_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new SpeedTestPage());
+            Navigation.PushAsync(new SpeedTestPage());
         }
 
         internal void btnRecords_Clicked(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new Pages.DriveCyclesListPage());
+            Navigation.PushAsync(ViewModels.DriveCycleViewModel.CreateListPage());
         }
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
         {
-            //PENDING area G: Navigation.PushAsync(new EcoTestPage());
+            Navigation.PushAsync(new EcoTestPage());
         }
         
         public void UpdateMainButtons()

@@ -28,12 +28,12 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(ConnectionTypes.WiFi, "127.0.0.1:35123")]
+        [InlineData(ConnectionTypes.WiFi, null)]
         [InlineData(ConnectionTypes.Bluetooth, "OBDII")]
         [InlineData(ConnectionTypes.BluetoothLE, "00000000-0000-0000-0000-8cde52a0b1e7")]
         public async Task ConnectsInitialisesAndFindsTheEcus(ConnectionTypes type, string device)
         {
-            Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(type, device));
+            Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(type, device ?? AppFixture.Adapter));
             Assert.Equal(6, Reader.CurrentProtocolNumber);
             Assert.Contains("7E8", Reader.ECUHeaders.Select(h => h.Header));
             Reader.Disconnect();
@@ -46,9 +46,9 @@ namespace Tests
             Reader.Disconnect();
             S.ConnectionType = ConnectionTypes.WiFi;
             OpenSettings("ConnectionSettings");
-            var failed = app.Run("type WiFiPort 35124", "tap Connect", "wait 3", "show");
+            var failed = app.Run("type WiFiPort 1", "tap Connect", "wait 3", "show");
             Assert.Contains("ELMFailPage", failed);
-            var connected = app.Run("back", "type WiFiPort 35123", "tap Connect", "wait 3", "show");
+            var connected = app.Run("back", "type WiFiPort " + AppFixture.Adapter.Split(':')[1], "tap Connect", "wait 3", "show");
             Assert.Contains("SettingsConnectionPage", connected);
             Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
             app.Run("back", "back");

@@ -41,7 +41,7 @@ namespace CaltaZo.Coding
             foreach (var b in data.Skip(3))
                 value = value << 8 | b;
             State = new CodingState { RequestHeader = RequestHeader, Coding = value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3 };
-            StateText = State.Coding + " " + GetItemWithTranslationForValue(value)?.DisplayValue;
+            StateText = State.Coding + " " + GetItemWithTranslationForValue(value);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace CaltaZo.DataRecorder
     }
 
     /// <summary>
-    /// The data recorder: while the car is connected it polls the kept channels each second,
+    /// The data recorder: while the car is connected and data recording is on it polls the kept channels each second,
     /// stores the rows with the phone's position and saves them as a drive cycle (one folder a trip).
     /// </summary>
     public partial class DataRecorderContainer : IDataRecordContainer
@@ -109,12 +109,15 @@ namespace CaltaZo.DataRecorder
                     c.VisibleFeed.DataRecords.Remove(r);
             c.VisibleFeed.Sync();
             c.Folder = cycle;
+            if (cycle != null)
+                c.BuildCollections();
             return c;
         }
 
         public void SaveSettings() => File.WriteAllText(SettingsFile, JsonConvert.SerializeObject(new { VisibleFeed = new { VisibleFeed.DataIndexes } }));
 
-        public List<IDataRecord> GetSelectedElements() => collections.Where(c => c.visible).Select(c => (IDataRecord)c.container).ToList();
+        /// <summary>The values of the visible channels (the track itself is no channel).</summary>
+        public List<IDataRecord> GetSelectedElements() => collections.Where(c => c.visible && c.recordIndex >= 0).Select(c => (IDataRecord)c.container).ToList();
 
         #region recording
         bool started, busy;
@@ -133,10 +136,11 @@ namespace CaltaZo.DataRecorder
         void Tick()
         {
             var reader = App.OBDReader;
-            bool connected = reader != null && (reader.CurrentStatus == OBDDataReaderStatus.Connected || reader.CurrentStatus == OBDDataReaderStatus.DataReceiving);
+            bool connected = Settings.SharedSettings.Current.RecordData && reader != null && (reader.CurrentStatus == OBDDataReaderStatus.Connected || reader.CurrentStatus == OBDDataReaderStatus.DataReceiving);
             if (connected != IsActive)
             {
                 IsActive = connected;
+                busy = false;
                 if (!connected) trip = null;
                 OnIsActiveChanged?.Invoke(connected);
             }
