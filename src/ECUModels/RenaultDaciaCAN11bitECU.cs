@@ -1,6 +1,7 @@
 using CaltaZo.DTC;
 using CaltaZo.Localization;
 using CaltaZo.OBD2;
+using MoreLinq;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,6 +2,7 @@ using CaltaZo.OBD2;
 using CaltaZo.OBD2.PIDS;
 using CaltaZo.OBD2.VWTP20;
 using CaltaZo.ViewModels;
+using MoreLinq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
