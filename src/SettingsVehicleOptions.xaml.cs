@@ -1,18 +1,14 @@
-using ObdAnalyzer;
 
 using System;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using CaltaZo.Renderers;
 using CaltaZo.Settings;
-using CaltaZo.Languages;
 using ICSharpCode.SharpZipLib.Zip;
 
 using Plugin.Geolocator;
 using System.Net.NetworkInformation;
 using CaltaZo.Dashboard;
-using CaltaZo.CarSettings;
 using Syncfusion.SfPopupLayout.XForms;
 
 namespace CaltaZo
@@ -77,7 +73,7 @@ namespace CaltaZo
 			// Stealth mode is switched off while the selector opens and restored afterwards.
 			bool vInStealthMode = Singleton.Instance.ObdClient.StealthMode;
 			Singleton.Instance.ObdClient.StealthMode = false;
-			ApplicationProfileSelectorForm applicationProfileSelectorForm = new ApplicationProfileSelectorForm();
+			ProfileSelectorV2Page applicationProfileSelectorForm = new ProfileSelectorV2Page();
 			// Preselect the current profile only when one is set.
 			if (CaltaZo.Settings.SharedSettings.Instance.ApplicationProfile != null)
 				applicationProfileSelectorForm.SelectedProfileName = CaltaZo.Settings.SharedSettings.Instance.ApplicationProfile.Name;

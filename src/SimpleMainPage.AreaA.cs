@@ -13,7 +13,7 @@ namespace CaltaZo
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
-                //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
+                CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };
             if (p != null)

@@ -7,6 +7,9 @@ namespace CaltaZo.OBD2
 {
 	public partial class OBDDataReader
 	{
+		/// <summary>Set while the reader should stay unnoticed on the bus; the profile selector turns it off while it is open.</summary>
+		public bool StealthMode { get; set; }
+
 		/// <summary>The init sequence editor's commands, sent after the reader's own init commands.</summary>
 		public string[] CustomInit = new string[0];
 

@@ -33,6 +33,17 @@ namespace CaltaZo.Settings
 			set => LastKnownBTLEDevices = new[] { value }.Concat(LastKnownBTLEDevices.Where(d => !d.Equals(value))).ToArray();
 		}
 
+		bool? _WasSpeedCorrectionFactorAutomaticallyCalibrated;
+		/// <summary>Whether the speed correction factor came from the GPS calibration rather than from the user.</summary>
+		public bool WasSpeedCorrectionFactorAutomaticallyCalibrated
+		{
+			get => Get(ref _WasSpeedCorrectionFactorAutomaticallyCalibrated, nameof(WasSpeedCorrectionFactorAutomaticallyCalibrated), false);
+			set => SettingsChanged(nameof(WasSpeedCorrectionFactorAutomaticallyCalibrated), value);
+		}
+
+		/// <summary>The vehicle profile in use.</summary>
+		public ProfilesV2.OBDReaderProfileV2 ApplicationProfile => ProfilesV2.Profiles.Current.SelectedProfileV2;
+
 		public string LastBTMACAddress { get => BTDeviceID; set => BTDeviceID = value; }
 
 		/// <summary>The adapter of the current connection type: the Bluetooth device's name or the BLE device's id.</summary>
