@@ -111,5 +111,17 @@ namespace Tests
             Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
             S.ConnectOnLaunch = false;
         }
+
+        [Fact]
+        public void VehicleOptionsKeepTheSpeedCorrectionFactor()
+        {
+            S.WasSpeedCorrectionFactorAutomaticallyCalibrated = true;
+            OpenSettings("VehicleOptions");
+            var shown = app.Run("tap SpeedCorrectionFactor", "type SpeedCorrectionSlider 107", "tap OK", "wait 1", "show");
+            Assert.Contains("Label \"107\"", shown);
+            Assert.Equal(107, new SharedSettings().SpeedCorrectionFactor);
+            Assert.False(S.WasSpeedCorrectionFactorAutomaticallyCalibrated);
+            Home();
+        }
     }
 }
