@@ -44,6 +44,9 @@ namespace CaltaZo.Settings
 		/// <summary>The vehicle profile in use.</summary>
 		public ProfilesV2.OBDReaderProfileV2 ApplicationProfile => ProfilesV2.Profiles.Current.SelectedProfileV2;
 
+		/// <summary>The adapter in use.</summary>
+		internal static OBD2.OBD2Adapter _elmAdapter => OBD2.OBD2Adapter.Instance;
+
 		public string LastBTMACAddress { get => BTDeviceID; set => BTDeviceID = value; }
 
 		/// <summary>The adapter of the current connection type: the Bluetooth device's name or the BLE device's id.</summary>

@@ -1,11 +1,10 @@
 using System;
-using CaltaZo.Connection;
 using CaltaZo.DescPage;
 using CaltaZo.Settings;
 using CaltaZo.Settings.SettingsV3;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static CaltaZo.adpt.Helpers.AppHelpers;
+using CaltaZo.Localization;
 
 namespace CaltaZo.Settings.SettingsV3
 {
@@ -35,7 +34,7 @@ namespace CaltaZo.Settings.SettingsV3
         }
         private async void btnProfileSelector_Clicked(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new DescPage.ProfilesPage());
+            await Navigation.PushAsync(new ProfileSelectorV2Page());
         }
 
         private async void BtnDroidBackgroundTrobleshooting_Clicked(object sender, EventArgs e)
