@@ -19,6 +19,7 @@ namespace CaltaZo.Dashboard
         public void Clear()
         {
             lock (LiveDataService.Instance.WantedPids) LiveDataService.Instance.WantedPids.Clear();
+            Session.OBDReader.ReplaceQueue(new OBD2.OBDRequest[0]);
         }
     }
 }
