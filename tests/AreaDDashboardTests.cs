@@ -24,7 +24,7 @@ namespace Tests
         {
             app.Run("wait 1", "back", "back", "back", "wait 1");
             if (Session.OBDReader.CurrentStatus != CaltaZo.OBD2.OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != CaltaZo.OBD2.OBDDataReaderStatus.DataReceiving)
-                await Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123");
+                await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
             SingletonSettings.FreeVersion = false; // bought: the dashboard is a pro function
             Session.Settings.Dashboard = "[{\"Name\":\"View0\",\"Controls\":[{\"PID_Id\":12,\"ChartItemType\":0,\"Maximum\":8000}]}]";
             // The main menu's Dashboard button is enabled only in the plain Connected state; the page it opens:

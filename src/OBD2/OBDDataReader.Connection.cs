@@ -146,7 +146,6 @@ namespace CaltaZo.OBD2
 			{
 				DebugInfoWriter.WriteDebug("CLOSE FAILED", e);
 			}
-			Connection = null;
 		}
 
 		#region Init
@@ -420,6 +419,10 @@ namespace CaltaZo.OBD2
 						Thread.Sleep(5);
 						continue;
 					}
+
+					// In terminal mode the adapter serves the typed commands only; other requests are dropped.
+					if (_CurrentMode == OBDModes.Terminal && !request.IsTerminal)
+						continue;
 
 					SetRunning(true, predstavsa_mraz);
 					WorkingWithQueue = true;
