@@ -29,9 +29,10 @@ namespace CaltaZo
             DashboardManager.mPollingThread.Clear();
         }
 
-        /// <summary>Each tick keeps the page number and the polled PIDs up to date.</summary>
+        /// <summary>Each tick shows the tiles' new values and keeps edit mode, the page number and the polled PIDs up to date.</summary>
         void Updater()
         {
+            foreach (var item in Items) item.Refresh();
             if (Dashboard.Dashboard.CurrentView.EditMode != EditMode) Dashboard.Dashboard.ConfigurateDashboard(EditMode);
             CurrentPage = Dashboard.Dashboard.ViewList.IndexOf(Dashboard.Dashboard.CurrentView);
             DashboardManager.mPollingThread.UpdatePollingItems();

@@ -105,7 +105,8 @@ namespace CaltaZo.Dashboard
                 if (!o.OverrideName) item.TitleLabel.Text = model.Name;
                 item.Model = model;
                 model.PropertyChanged += item.OnModelValue;
-                item.OnModelValue(model, new System.ComponentModel.PropertyChangedEventArgs(nameof(model.PIDValue)));
+                item.newValue = true;
+                item.Refresh();
             }
             item.ShowGaugeView();
             return item;
@@ -137,31 +138,37 @@ namespace CaltaZo.Dashboard
             RedLine.IsVisible = mDashboardItemRuntimeObject.GaugeShowRedLine;
         }
 
-        /// <summary>A new value of the model: the tile's value, its min/max/average and its chart history.</summary>
+        bool newValue;
+
+        /// <summary>A new value of the model; the tile shows it at the dashboard's next refresh.</summary>
         void OnModelValue(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(LiveDataPIDModel.PIDValue)) return;
-            Device.BeginInvokeOnMainThread(() =>
+            if (e.PropertyName == nameof(LiveDataPIDModel.PIDValue)) newValue = true;
+        }
+
+        /// <summary>Shows the model's last value: the tile's value, its min/max/average and its chart history.</summary>
+        public void Refresh()
+        {
+            if (!newValue || mModel == null) return;
+            newValue = false;
+            ValueLabelFull.Text = mModel.PIDValue;
+            if (double.TryParse(mModel.PIDValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v))
             {
-                ValueLabelFull.Text = mModel.PIDValue;
-                if (double.TryParse(mModel.PIDValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v))
+                mMovementState.LinearValue = v;
+                if (mMovementState.SaveMinMax)
                 {
-                    mMovementState.LinearValue = v;
-                    if (mMovementState.SaveMinMax)
-                    {
-                        mMovementState.CurrentMin = Math.Min(mMovementState.CurrentMin, v);
-                        mMovementState.CurrentMax = Math.Max(mMovementState.CurrentMax, v);
-                        lblMin.Text = mMovementState.CurrentMin.ToString();
-                        lblMax.Text = mMovementState.CurrentMax.ToString();
-                    }
-                    sum += v; count++;
-                    lblAvg.Text = Math.Round(sum / count, 2).ToString();
-                    History.Add(new MultiChartModel { Time = DateTime.Now, RecordedValue = v });
-                    while (History.Count > Math.Max(10, mDashboardItemRuntimeObject.LiveDataShowTime)) History.RemoveAt(0);
-                    UpdateIndicatorBackgroundColor();
+                    mMovementState.CurrentMin = Math.Min(mMovementState.CurrentMin, v);
+                    mMovementState.CurrentMax = Math.Max(mMovementState.CurrentMax, v);
+                    lblMin.Text = mMovementState.CurrentMin.ToString();
+                    lblMax.Text = mMovementState.CurrentMax.ToString();
                 }
-                OnPropertyChanged(nameof(Value)); OnPropertyChanged(nameof(ValueText)); OnPropertyChanged(nameof(Progress)); OnPropertyChanged(nameof(IndicatorColor));
-            });
+                sum += v; count++;
+                lblAvg.Text = Math.Round(sum / count, 2).ToString();
+                History.Add(new MultiChartModel { Time = DateTime.Now, RecordedValue = v });
+                while (History.Count > Math.Max(10, mDashboardItemRuntimeObject.LiveDataShowTime)) History.RemoveAt(0);
+                UpdateIndicatorBackgroundColor();
+            }
+            OnPropertyChanged(nameof(Value)); OnPropertyChanged(nameof(ValueText)); OnPropertyChanged(nameof(Progress)); OnPropertyChanged(nameof(IndicatorColor));
         }
 
         public void Deselect() => ResetSelectedState();
