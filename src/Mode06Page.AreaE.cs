@@ -10,11 +10,13 @@ namespace CaltaZo
         /// <summary>Asks the car which monitors (MIDs) have test results (06 00, 06 20...), then reads each and lists its tests.</summary>
         async void Refresh()
         {
+            // to every OBD unit (the functional address), whichever unit was addressed last
+            var header = Session.OBDReader.CurrentELMFormat == ELMFormat.CAN29bit ? "18DB33F1" : Session.OBDReader.CurrentELMFormat == ELMFormat.CAN11bit ? "7DF" : null;
             var results = new List<ModelHelper.MemoryChipReader.Mode06Result>();
             var mids = new List<int>();
             for (int from = 0; from < 0x100; from += 0x20)
             {
-                var reply = (await Session.OBDReader.SendRequestAsync(new OBDRequest("06" + from.ToString("X2")))).FirstOrDefault().Value;
+                var reply = (await Session.OBDReader.SendRequestAsync(new OBDRequest("06" + from.ToString("X2")) { ECUHeader = header })).FirstOrDefault().Value;
                 if (reply == null || reply.Length < 6 || reply[0] != 0x46)
                     break;
                 for (int bit = 0; bit < 31; bit++)
@@ -26,7 +28,7 @@ namespace CaltaZo
             foreach (var mid in mids)
             {
                 var cmd = "06" + mid.ToString("X2");
-                foreach (var reply in await Session.OBDReader.SendRequestAsync(new OBDRequest(cmd)))
+                foreach (var reply in await Session.OBDReader.SendRequestAsync(new OBDRequest(cmd) { ECUHeader = header }))
                     results.AddRange(Mode6Test.Parse(reply.Value, cmd).Select(t => new ModelHelper.MemoryChipReader.Mode06Result(t)));
             }
             lvTests.ItemsSource = results;

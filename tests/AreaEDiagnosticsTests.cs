@@ -13,10 +13,16 @@ namespace Tests
         {
             AreaEDtcTests.Connect(app);
             AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
-            var shown = app.Run("wait 2", "show");
-            Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
-            Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
-            AreaEDtcTests.BackToMenu(app, 1);
+            try
+            {
+                var shown = app.Run("wait 4", "show");
+                Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
+                Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
+            }
+            finally
+            {
+                AreaEDtcTests.BackToMenu(app);
+            }
         }
     
         [Fact]

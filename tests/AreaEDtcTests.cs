@@ -25,11 +25,10 @@ namespace Tests
             return app.Run("wait 1", "show");
         }
 
-        /// <summary>Back to the main menu, which opens the car's pages in the Connected state only (not after data came).</summary>
-        internal static void BackToMenu(AppFixture app, int pages)
+        /// <summary>Back to the main menu.</summary>
+        internal static void BackToMenu(AppFixture app)
         {
-            Session.OBDReader.SetStatusForTest(CaltaZo.OBD2.OBDDataReaderStatus.Connected);
-            for (int i = 0; i < pages; i++)
+            for (int i = 0; i < 6 && !(HostPlatform.Chain()[^1] is CaltaZo.SimpleMainPage); i++)
                 app.Run("back");
         }
 
@@ -38,34 +37,39 @@ namespace Tests
         public void TroubleCodesAreReadDecodedAndCleared()
         {
             Connect(app);
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            var shown = app.Run("tap Read", "wait 3", "show", "tap OBD 7E8", "show");
-            Assert.Contains("DTC found: 3", shown);
-            Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
-            Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
-            BackToMenu(app, 1);
+            try
+            {
+                Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                var shown = app.Run("tap Read", "wait 3", "show", "tap OBD 7E8", "show");
+                Assert.Contains("DTC found: 3", shown);
+                Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
+                Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
+                app.Run("tap Old style");
+                Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
+                BackToMenu(app);
 
-            GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            app.Run("tap Old style", "back");
-            Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
-            Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
-            shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
-            Assert.Contains("Brand was not selected", shown);
-            // the car has no Toyota ABS unit (7B0)
-            GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
-            shown = app.Run("tap Read DTC", "tap Start", "wait 3", "show");
-            Assert.Contains("4/4 OK: read DTCs", shown);
-            Assert.Contains("P0171 Confirmed System Too Lean (Bank 1)", shown);
-            shown = app.Run("tap Clear", "wait 3", "show");
-            Assert.Contains("4/4 OK: clear DTCs", shown);
-            BackToMenu(app, 3);
-            GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+                GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
+                Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+                shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
+                Assert.Contains("Brand was not selected", shown);
+                // the car has no Toyota ABS unit (7B0)
+                GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
+                shown = app.Run("tap Read DTC", "tap Start", "wait 3", "show");
+                Assert.Contains("4/4 OK: read DTCs", shown);
+                Assert.Contains("P0171 Confirmed System Too Lean (Bank 1)", shown);
+                shown = app.Run("tap Clear", "wait 3", "show");
+                Assert.Contains("4/4 OK: clear DTCs", shown);
+                BackToMenu(app);
 
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            shown = app.Run("tap Read", "wait 3", "show");
-            Assert.Contains("DTC found: 0", shown);
-            BackToMenu(app, 1);
+                Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                shown = app.Run("tap Read", "wait 3", "show");
+                Assert.Contains("DTC found: 0", shown);
+            }
+            finally
+            {
+                BackToMenu(app);
+                GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+            }
         }
     }
 }
