@@ -135,7 +135,7 @@ namespace CaltaZo
 
         internal void btnVersions_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area E: this.Navigation.PushAsync(new Pages.EcuInfoPageV2());
+            this.Navigation.PushAsync(new Pages.EcuInfoPageV2());
         }
 
         internal void btnCoding_Clicked(System.Object sender, System.EventArgs e)

@@ -26,6 +26,23 @@ namespace Tests
         }
     
         [Fact]
+        public void EcuInfoShowsTheVinAndTheUnitsData()
+        {
+            AreaEDtcTests.Connect(app);
+            try
+            {
+                var shown = app.Run("tap EcuInfo", "tap Read", "wait 3", "show");
+                Assert.Contains("VIN: WVWZZZAUZKW123456", shown);
+                Assert.Contains("ECU name: ECM-EngineControl", shown);
+                Assert.Contains("ECU name: TCM-TransmisCtrl", shown);
+            }
+            finally
+            {
+                AreaEDtcTests.BackToMenu(app);
+            }
+        }
+
+        [Fact]
         public void Mode06TestOutsideItsLimitsFails()
         {
             // MID 01 TID 80, UASID 0A (0.122 mV), value 0x1000 above the maximum 0x03E8; then a signed (UASID 8A) value below its minimum

@@ -14,7 +14,7 @@ namespace Tests
         internal static void Connect(AppFixture app)
         {
             if (Session.OBDReader.CurrentStatus == CaltaZo.OBD2.OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").GetAwaiter().GetResult();
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
             app.Run("wait 1");
         }
 

@@ -78,22 +78,37 @@ namespace CaltaZo.DTCv2
         /// <summary>Each unit and its codes, a line each.</summary>
         string ReportText() => string.Join("\n", ECUListFound.Select(e => e.Name + (e.DTCCollection.Count == 0 ? ": -" : "\n  " + string.Join("\n  ", e.DTCCollection))));
 
-        void ECUInfoReport_(object sender, EventArgs e)
+        /// <summary>Names of the identification requests (SAE J1979 service 09, ISO 14229 identifiers F1xx).</summary>
+        static readonly System.Collections.Generic.Dictionary<string, string> InfoNames = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "0902", "VIN" }, { "0904", "Calibration ID" }, { "090A", "ECU name" },
+            { "22F187", "Part number" }, { "22F189", "Software version" }, { "22F190", "VIN" }, { "22F197", "System name" },
+        };
+
+        /// <summary>Reads the identification of each unit: a line per answer (the text after the service, identifier and count bytes).</summary>
+        async void ECUInfoReport_(object sender, EventArgs e)
         {
             var report = new FormattedString();
-            report.Spans.Add(new Span { Text = ReportText() });
+            foreach (var ecu in ECUListFull.ToList())
+            {
+                report.Spans.Add(new Span { Text = ecu.Name + "\n" });
+                foreach (var request in ecu.GetInfoRequests())
+                    foreach (var reply in await Session.OBDReader.SendRequestAsync(request))
+                        if (reply.Value.Length > 3 && reply.Value[0] == (byte)(request.Mode + 0x40))
+                            report.Spans.Add(new Span { Text = "  " + InfoNames[request.Cmd] + ": " + System.Text.Encoding.ASCII.GetString(reply.Value, 3, reply.Value.Length - 3).Trim('\0', ' ') + "\n" });
+            }
             ECUInfoReport = report;
         }
 
-        void SharedECUInfoReport_(object sender, EventArgs e) => ShareReport("ECU");
+        void SharedECUInfoReport_(object sender, EventArgs e) => ShareReport("ECU", _ECUInfoReport?.ToString() ?? "");
 
-        void ShareDTCReport(object sender, EventArgs e) => ShareReport("DTC");
+        void ShareDTCReport(object sender, EventArgs e) => ShareReport("DTC", ReportText());
 
         /// <summary>Shares the report as a text file.</summary>
-        void ShareReport(string title)
+        void ShareReport(string title, string text)
         {
             var file = System.IO.Path.Combine(FileSystem.CacheDirectory, title + ".txt");
-            System.IO.File.WriteAllText(file, ReportText());
+            System.IO.File.WriteAllText(file, text);
             Share.RequestAsync(new ShareFileRequest { Title = title, File = new ShareFile(file) });
         }
     }

@@ -417,6 +417,7 @@ namespace CaltaZo.DTCv2
         }
 
         public FormattedString ECUInfoReport {
+            get => _ECUInfoReport;
             set {
                 if (!Equals(_ECUInfoReport, value))
                 {

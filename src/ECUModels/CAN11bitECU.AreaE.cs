@@ -27,6 +27,9 @@ namespace CaltaZo.ECUModels
         public List<OBDRequest> GetDTCClearRequests()
             => (clearCommands ?? (IsOBDUnit ? DEFAULT_DTC_CLEAR_COMMANDS.ToList() : new List<string> { "14FFFFFF" })).Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();
 
+        public List<OBDRequest> GetInfoRequests()
+            => (IsOBDUnit ? new[] { "0902", "0904", "090A" } : new[] { "22F187", "22F189", "22F190", "22F197" }).Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();
+
         public OBDRequest GetDTCRequest(DTCContentType type) => GetDTCReadRequests(type).First();
 
         /// <summary>Reads the unit's codes into DTCCollection through its decode step.</summary>

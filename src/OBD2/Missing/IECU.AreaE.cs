@@ -16,6 +16,8 @@ namespace CaltaZo.ECUModels
 		List<OBDRequest> GetDTCClearRequests();
 		/// <summary>The first read request of the unit.</summary>
 		OBDRequest GetDTCRequest(DTCContentType type);
+		/// <summary>The requests that read the unit's identification (VIN, part number, software...).</summary>
+		List<OBDRequest> GetInfoRequests();
 		/// <summary>Reads the unit's codes into DTCCollection.</summary>
 		System.Threading.Tasks.Task ReadDTCAsync(DTCContentType type);
 		/// <summary>Clears the unit's codes; true when it confirmed.</summary>
