@@ -23,6 +23,7 @@ namespace CaltaZo
 
         private void Handle_Appearing(object sender, EventArgs e)
         {
+            LoadFirstFF();
         }
 
         private void btnBack_Clicked(object sender, EventArgs e)
@@ -30,9 +31,19 @@ namespace CaltaZo
             Navigation.PopModalAsync();
         }
 
-        private void LoadFirstFF()
+        private async void LoadFirstFF()
         {
-            
+            // The frames are read from the car; the first one goes into the host of the platform.
+            await _dtc.ReadFreezeFramesAsync();
+            var all = _dtc.GetFreezeFramesModelRepository();
+            if (all.Count == 0)
+                return;
+            all.Sort();
+            SelectedFF = 0;
+            if (Device.RuntimePlatform == Device.iOS)
+                cViewiOS.Content = new ConnectController(all[0].GetViewCellView());
+            else
+                cViewAndroid.Content = new ConnectController(all[0].GetViewCellView());
         }
 
         /// <summary>

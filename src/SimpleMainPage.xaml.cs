@@ -487,14 +487,14 @@ namespace CaltaZo
             string ffAnswer = await DisplayActionSheet("Would you like to view current configuration(" + config + ") or edit them?", "Cancel", null, options.ToArray());
             if (ffAnswer == "Edit configurations")
             {
-                //PENDING area E: await Navigation.PushAsync(new FreezeFramePage());
+                await Navigation.PushAsync(new FreezeFramePage());
             }
             else if (ffAnswer != "Cancel")
             {
                 // The chosen configuration is stored before the page is created, so
                 // ViewFreezeFrame opens with it.
                 SingletonSettings.SetCurrentFreezeFrameConfiguration(ffAnswer);
-                //PENDING area E: Navigation.PushAsync(new FreezeFramePage());
+                Navigation.PushAsync(new FreezeFramePage());
             }
             else
             {

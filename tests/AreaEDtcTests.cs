@@ -32,7 +32,7 @@ namespace Tests
                 app.Run("back");
         }
 
-        /// <summary>The car's codes are read on the DTC page, then by the wizard, which clears them; the DTC page then finds none.</summary>
+        /// <summary>The car's codes are read on the DTC page, its freeze frame shown, then the wizard reads and clears the codes; the DTC page then finds none.</summary>
         [Fact]
         public void TroubleCodesAreReadDecodedAndCleared()
         {
@@ -46,6 +46,11 @@ namespace Tests
                 Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
                 app.Run("tap Old style");
                 Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
+                BackToMenu(app);
+
+                Open(app, () => new CaltaZo.FreezeFramePage());
+                shown = app.Run("wait 3", "show");
+                Assert.Contains("DTC: P0301", shown);
                 BackToMenu(app);
 
                 GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
