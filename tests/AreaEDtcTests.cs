@@ -32,6 +32,18 @@ namespace Tests
                 app.Run("back");
         }
 
+        /// <summary>Gives the adapter stand-in's car its codes back (from car.json) for the other tests.</summary>
+        static void RestoreCar()
+        {
+            var car = typeof(Elm327.Elm327Server).Assembly.GetType("Elm327.Car");
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            var fresh = car.GetMethod("Load", flags).Invoke(null, new object[] { System.Environment.GetEnvironmentVariable("ELM_CAR") ?? System.IO.Path.Combine(System.AppContext.BaseDirectory, "Elm327", "car.json") });
+            var ecus = (System.Collections.IList)car.GetField("Ecus").GetValue(car.GetField("Instance", flags).GetValue(null));
+            ecus.Clear();
+            foreach (var e in (System.Collections.IList)car.GetField("Ecus").GetValue(fresh))
+                ecus.Add(e);
+        }
+
         /// <summary>The car's codes are read on the DTC page, its freeze frame shown, then the wizard reads and clears the codes; the DTC page then finds none.</summary>
         [Fact]
         public void TroubleCodesAreReadDecodedAndCleared()
@@ -74,6 +86,7 @@ namespace Tests
             {
                 BackToMenu(app);
                 GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+                RestoreCar();
             }
         }
     }
