@@ -20,8 +20,8 @@ namespace Tests
 
         string Open(System.Func<Page> page, params string[] commands)
         {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:35123").Wait();
+            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:" + System.Environment.GetEnvironmentVariable("ELM_PORT")).Wait();
             app.Run("wait 2");
             HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
             return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
@@ -43,14 +43,14 @@ namespace Tests
             try
             {
                 AddCustomCoding("Gauge test", "2203");
-                var shown = OpenCoding("tap Other", "wait 2", "tap Backup", "wait 3", "show", "back", "tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
+                var shown = OpenCoding("tap Other", "wait 3", "tap Gauge test", "wait 1", "tap 3", "tap Update", "wait 2", "back", "tap Backup", "wait 3", "show", "back",
+                    "tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
                     "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap #0001", "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
-                shown += OpenCoding("tap Other", "wait 2", "show", "back");
-                System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
+                shown += OpenCoding("tap Other", "wait 3", "show", "back");
                 Assert.Contains("#0001 714 (WVWZZZAUZKW123456)", shown);
                 Assert.Contains("Label \"0 mes_new\"", shown);
-                Assert.Contains("714 2203 = 15: OK", shown);
-                Assert.Contains("Gauge test / 15", shown);
+                Assert.Contains("714 2203 = 1: OK", shown);
+                Assert.Contains("Gauge test / 1 mes_new", shown);
             }
             finally { SingletonSettings.FreeVersion = true; }
         }
@@ -66,11 +66,28 @@ namespace Tests
         public void CustomOptionCodingIsListedAndChangedOnTheCluster()
         {
             AddCustomCoding("Needle sweep", "22E6");
-            var shown = OpenCoding("tap Other", "wait 2", "show", "tap Needle sweep", "wait 1", "show", "tap 2", "tap Update", "wait 2", "show", "back", "back", "wait 1");
-            shown += OpenCoding("tap Other", "wait 2", "show");
-            System.IO.File.WriteAllText("/tmp/f-out.txt", shown);
+            var shown = OpenCoding("tap Other", "wait 3", "show", "tap Needle sweep", "wait 1", "tap 2", "tap Update", "wait 2", "show", "tap 3", "tap Update", "wait 2", "show", "back", "back");
+            shown += OpenCoding("tap Other", "wait 3", "show", "back");
+            Assert.Contains("Label \"0 mes_new\"", shown);
+            Assert.Contains("TOAST State saved", shown);
             Assert.Contains("Needle sweep / 1 mes_new", shown);
-            Assert.Contains("Needle sweep / 0 mes_new", shown);
+        }
+
+        [Fact]
+        public void WritesShowTheCarsRefusalAndStopAtTheFreeLimit()
+        {
+            AddCustomCoding("Part number", "F187");
+            var refused = OpenCoding("tap Other", "wait 3", "tap Part number", "wait 1", "tap 2", "tap Update", "wait 2", "back", "back");
+            Assert.Contains("TOAST 7F 2E 31", refused);
+            var counter = SharedSettings.Current.CodingsCounter;
+            SharedSettings.Current.CodingsCounter = SharedSettings.CODING_LIMIT;
+            try
+            {
+                AddCustomCoding("Limit test", "22E6");
+                var limited = OpenCoding("tap Other", "wait 3", "tap Limit test", "wait 1", "tap 3", "tap Update", "wait 2", "show", "back", "back");
+                Assert.Contains("TOAST CODING_LIMIT", limited);
+            }
+            finally { SharedSettings.Current.CodingsCounter = counter; }
         }
     }
 }
