@@ -32,6 +32,9 @@ namespace CaltaZo.Coding
         }
 
         public virtual Task ReadState() => Task.CompletedTask;
+        public virtual string GetTextPayload() => "";
+        public virtual void SetTextPayload(string text) { }
+        public virtual void SaveAsFile() { }
 
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged([CallerMemberName] string name = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));

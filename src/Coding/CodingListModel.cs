@@ -43,6 +43,7 @@ namespace CaltaZo.Coding
         {
             LoadedCollection = new List<ICodingContainer>();
             LoadVAG_MQB();
+            LoadVAG_Other();
             var custom = new CustomCodingsListViewModel();
             custom.Load();
             LoadedCollection.AddRange(custom);
@@ -138,6 +139,12 @@ namespace CaltaZo.Coding
         private void LoadVAG_MQB()
         {
             LoadedCollection.Add(new DB.MQB.DPFServiceRegenerationWhileDriving());
+            LoadedCollection.Add(new DB.MQB.DPFServiceRegenerationCVMD());
+            LoadedCollection.Add(new DB.MQB.DieselExhaustFlapAdaptation_Koidaq());
+            LoadedCollection.Add(new DB.MQB.EA288_LowTemperatureCircuitBleeding());
+            LoadedCollection.Add(new DB.MQB.DSGAdaptationRoutine());
+            LoadedCollection.Add(new DB.MQB.DSGDQ381AdaptationRoutine());
+            LoadedCollection.Add(new DB.MQB.ControlSupplyVoltageTest());
         }
         private void LoadVAG_MEB()
         {
@@ -153,6 +160,7 @@ namespace CaltaZo.Coding
         }
         private void LoadVAG_Other()
         {
+            LoadedCollection.Add(new DB.VAG_OTHER.MLB_DPF_ServiceReset());
         }
         private void LoadVAG_PQ26()
         {

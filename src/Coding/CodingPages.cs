@@ -14,6 +14,7 @@ namespace CaltaZo.Coding
             switch (coding.ValueType)
             {
                 case AdaptationValueTypes.InputValueType: return new CodingWithInputDetailsPage(coding);
+                case AdaptationValueTypes.InputTextType: return new CodingWithTextInput(coding);
                 default: return new CodingWithOptionsDetailsPage(coding);
             }
         }

@@ -13,5 +13,10 @@ namespace CaltaZo.Coding
         /// <summary>The current value as last read from the unit.</summary>
         string StateText { get; }
         Task ReadState();
+        /// <summary>The value read as text, and the text to write.</summary>
+        string GetTextPayload();
+        void SetTextPayload(string text);
+        /// <summary>Writes the payload set to the unit.</summary>
+        void SaveAsFile();
     }
 }

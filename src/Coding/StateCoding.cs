@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Text;
 using CaltaZo.Common;
+using CaltaZo.StaticHelpers;
 
 namespace CaltaZo.Coding
 {
@@ -13,6 +15,8 @@ namespace CaltaZo.Coding
         public string RequestHeader { get; set; }
         public string Coding { get; set; }
         public int Length { get; set; }
+        /// <summary>The bytes read, in hex.</summary>
+        public string Hex { get; set; }
     }
 
     /// <summary>A coding whose value is read (22) and written (2E) at its address as one number.</summary>
@@ -28,6 +32,22 @@ namespace CaltaZo.Coding
         public ValueItemWithTranslation GetItemWithTranslationForValue(double value) =>
             AllValuesWithTranslation.FirstOrDefault(x => Convert.ToDouble(x.Value, CultureInfo.InvariantCulture) == value);
 
+        public override string GetTextPayload() => State.Hex == null ? "" : Encoding.ASCII.GetString(HexHelper.ToBytes(State.Hex)).TrimEnd(' ', '\0');
+
+        /// <summary>The text in ASCII, filled with spaces to the length read.</summary>
+        public override void SetTextPayload(string text) =>
+            State.Hex = BitConverter.ToString(Encoding.ASCII.GetBytes((text ?? "").PadRight(State.Length).Substring(0, State.Length))).Replace("-", "");
+
+        /// <summary>Writes the bytes set (2E) and reads them back; StateText shows the refusal if the unit refuses.</summary>
+        public override async void SaveAsFile()
+        {
+            var (data, request) = await Session.OBDReader.RequestAsync(RequestHeader, "2E" + Address + State.Hex);
+            if (data == null || data[0] != 0x6E)
+                StateText = request.CANResponseHasNegativeResponse(request.Response)?.Message ?? "NO DATA";
+            else
+                await ReadState();
+        }
+
         /// <summary>Reads the address; StateText shows the value and its option, else why nothing came.</summary>
         public override async Task ReadState()
         {
@@ -40,7 +60,7 @@ namespace CaltaZo.Coding
             long value = 0;
             foreach (var b in data.Skip(3))
                 value = value << 8 | b;
-            State = new CodingState { RequestHeader = RequestHeader, Coding = value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3 };
+            State = new CodingState { RequestHeader = RequestHeader, Coding = value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3, Hex = BitConverter.ToString(data, 3).Replace("-", "") };
             StateText = State.Coding + " " + GetItemWithTranslationForValue(value);
         }
     }

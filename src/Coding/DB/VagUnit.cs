@@ -1,6 +1,5 @@
 using CaltaZo.OBD2;
 
-using CaltaZo.Coding.Diagnostic.CommonServices;
 
 using Newtonsoft.Json;
 

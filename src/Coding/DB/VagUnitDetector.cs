@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 
 using Newtonsoft.Json;
 
-using CaltaZo.Coding.Diagnostic.CommonServices;
-using CaltaZo.Services.CommonInterfaces;
 
 using System.Runtime.CompilerServices;
 

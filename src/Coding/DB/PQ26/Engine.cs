@@ -1,4 +1,3 @@
-using CaltaZo.Custom;
 using CaltaZo.OBD2;
 using Xamarin.Essentials;
 using Plugin.BLE;

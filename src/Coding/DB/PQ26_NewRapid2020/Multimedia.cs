@@ -1,5 +1,4 @@
 using CaltaZo.OBD2;
-using CaltaZo.Custom;
 
 namespace CaltaZo.Coding.DB.PQ26_NewRapid2020
 {

@@ -2,7 +2,6 @@ using CaltaZo.OBD2;
 
 using Xamarin.Essentials;
 
-using CaltaZo.Services.CommonInterfaces;
 
 namespace CaltaZo.Coding.DB.VAG_OTHER
 {

@@ -1,0 +1,7 @@
+namespace CaltaZo.Coding.Pages
+{
+    public partial class CodingWithTextInput
+    {
+        public ICodingContainer Coding { get; set; }
+    }
+}
