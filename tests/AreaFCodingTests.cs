@@ -89,5 +89,20 @@ namespace Tests
             }
             finally { SharedSettings.Current.CodingsCounter = counter; }
         }
+    
+        [Fact]
+        public void TextCodingIsWrittenAndReadBack()
+        {
+            var list = new CustomCodingsListViewModel();
+            list.Load();
+            list.Add(new CustomizableCodingTemplate { Name = "Greeting", RequestHeader = "714", Address = "2405", ValueType = AdaptationValueTypes.InputTextType });
+            list.Save();
+            SingletonSettings.FreeVersion = false;
+            string shown;
+            try { shown = OpenCoding("tap Other", "wait 3", "tap Greeting", "wait 1", "show", "type TextBindedEditor HELLO", "tap Update", "wait 2", "back", "tap Greeting", "wait 1", "show", "back", "back"); }
+            finally { SingletonSettings.FreeVersion = true; }
+            Assert.Contains("Editor TextBindedEditor \"MY CAR\"", shown);
+            Assert.Contains("Editor TextBindedEditor \"HELLO\"", shown);
+        }
     }
 }

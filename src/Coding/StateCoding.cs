@@ -41,9 +41,9 @@ namespace CaltaZo.Coding
         /// <summary>Writes the bytes set (2E) and reads them back; StateText shows the refusal if the unit refuses.</summary>
         public override async void SaveAsFile()
         {
-            var (data, request) = await Session.OBDReader.RequestAsync(RequestHeader, "2E" + Address + State.Hex);
-            if (data == null || data[0] != 0x6E)
-                StateText = request.CANResponseHasNegativeResponse(request.Response)?.Message ?? "NO DATA";
+            var refusal = await StateService.Write(RequestHeader, Address, State.Hex);
+            if (refusal != null)
+                StateText = refusal;
             else
                 await ReadState();
         }
