@@ -21,7 +21,7 @@ namespace Tests
         string Open(System.Func<Page> page, params string[] commands)
         {
             if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, "127.0.0.1:" + System.Environment.GetEnvironmentVariable("ELM_PORT")).Wait();
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
             app.Run("wait 2");
             HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
             return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
