@@ -15,6 +15,7 @@ namespace CaltaZo.Coding
             {
                 case AdaptationValueTypes.InputValueType: return new CodingWithInputDetailsPage(coding);
                 case AdaptationValueTypes.InputTextType: return new CodingWithTextInput(coding);
+                case AdaptationValueTypes.MQBFPAEditor: return new FPAProfileCodingPage(coding);
                 default: return new CodingWithOptionsDetailsPage(coding);
             }
         }

@@ -18,5 +18,7 @@ namespace CaltaZo.Coding
         void SetTextPayload(string text);
         /// <summary>Writes the payload set to the unit.</summary>
         void SaveAsFile();
+        /// <summary>The coding the container holds.</summary>
+        Coding CurrentCoding { get; }
     }
 }

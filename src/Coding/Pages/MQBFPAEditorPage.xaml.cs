@@ -1,11 +1,3 @@
-using CaltaZo.Coding.Dialogs;
-using CaltaZo.Coding.Entities;
-using CaltaZo.Coding.EntitiesFileReaders;
-using CaltaZo.Communication;
-using CaltaZo.Communication.Packets;
-using CaltaZo.Communication.Packets.DeviceReply;
-using CaltaZo.Entity;
-using CaltaZo.File.Readers;
 using CaltaZo.OBD2;
 using Syncfusion.SfListView.XForms;
 using Syncfusion.XForms.Buttons;
