@@ -140,10 +140,10 @@ namespace CaltaZo
 
         internal void btnCoding_Clicked(System.Object sender, System.EventArgs e)
         {
-            //PENDING area F: var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
+            var page = new PageWrapper(new CaltaZo.Coding.CodingModeSelection());
             // Dont show label in settings menu with same message
-            //PENDING area F: page.NeedToShowCaptionLabel = false;
-            //PENDING area F: App.Current.MainPage.ShowModalViewAsync(page);
+            page.NeedToShowCaptionLabel = false;
+            App.Current.MainPage.ShowModalViewAsync(page);
         }
 
         void AdsInitialize()
@@ -436,7 +436,7 @@ namespace CaltaZo
 
         internal void btnTerminal_Clicked(object sender, EventArgs e)
         {
-            //PENDING area B: Navigation.PushAsync(new TerminalPage());
+            Navigation.PushAsync(new TerminalPage());
         }
 
         internal void btnLiveData_Clicked(object sender, EventArgs e)
@@ -453,12 +453,12 @@ namespace CaltaZo
 
         internal void btnDTC_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new DTCv2.DTCv2Page());
+            Navigation.PushAsync(Settings.GlobalSettings.Instance.Settings.IsNewStyleDTC ? new DTCv2.DTCv2Page() : (Page)new DTC.DTCWizardStartPage());
         }
 
         internal void btnMode06_Clicked(object sender, EventArgs e)
         {
-            //PENDING area E: Navigation.PushAsync(new Mode06Page());
+            Navigation.PushAsync(new Mode06Page());
         }
 
         internal void btnDashboard_Clicked(object sender, EventArgs e)

@@ -27,6 +27,8 @@ namespace Host
         {
             Environment.SetEnvironmentVariable("APP_HOME", Path.GetFullPath(Environment.GetEnvironmentVariable("APP_HOME") ?? "app-home"));
             HostPlatform.Init();
+            // As on a phone, the thread's principal is an unauthenticated one, not null.
+            AppDomain.CurrentDomain.SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.UnauthenticatedPrincipal);
             DependencyService.Register<ILToolsBackgroundService, BackgroundService>();
             DependencyService.Register<IBackgroundService, BackgroundService>();
             DependencyService.Register<CaltaZo.Bluetooth2.IBluetooth2Manager, Bluetooth2Manager>();
@@ -42,7 +44,13 @@ namespace Host
     /// <summary>The phone's background service: on this machine the host process itself stays alive.</summary>
     public class BackgroundService : Droid_IBackgroundService, ILToolsBackgroundService
     {
-        public void StartService() => HostPlatform.Out.WriteLine("SERVICE started");
+        public void StartService()
+        {
+            HostPlatform.Out.WriteLine("SERVICE started");
+            // The service connects to the adapter at start when the app's auto-connect setting is on.
+            if (CaltaZo.Settings.SharedSettings.Current.ConnectOnLaunch)
+                CaltaZo.CarPlay.CarPlayOBDHelper.Initialize();
+        }
     }
 
     /// <summary>The phone's keep-screen-on switch: on this machine it only remembers its state.</summary>
