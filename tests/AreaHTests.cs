@@ -13,10 +13,18 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaHTests
+    public class AreaHTests : IDisposable
     {
         readonly AppFixture app;
+        readonly string home = Environment.GetEnvironmentVariable("APP_HOME");
         public AreaHTests(AppFixture app) => this.app = app;
+
+        // Each test may use phones of its own; the next one finds the fixture's again.
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", home);
+            SharedSettings.Reload();
+        }
 
         static bool started;
         string Open(Func<Page> page)
@@ -117,6 +125,9 @@ namespace Tests
         public void PurchasePageListsProductsAndStaysFreeWhenTheStoreIsUnpaid()
         {
             Open(() => new InAppPurchasePage());
+            // Laid out at a phone's size (the host lays out no page): its settings handler sizes its last row from the height.
+            var page = (Page)Application.Current.MainPage.Navigation.NavigationStack[^1];
+            HostPlatform.Run(() => page.Layout(new Rectangle(0, 0, 360, 720)));
             var shown = app.Run("tap purchaseButton", "show");
             Assert.Contains("premium", shown);
             Assert.Contains("merge", shown);
