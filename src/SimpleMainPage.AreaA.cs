@@ -5,14 +5,14 @@ namespace CaltaZo
     public partial class SimpleMainPage
     {
         /// <summary>Opens a settings section over the settings menu.</summary>
-        public void NavigationToCarScannerWindowPage(CurrentPage page)
+        public void NavigationToWindowPage(CurrentPage page)
         {
             Page p = page switch
             {
                 CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
-                //PENDING area G: CurrentPage.FuelRateCalculationOptionsPage => new SettingsFuelRatePage(),
+                CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
                 //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };

@@ -17,7 +17,7 @@ namespace Tests
     {
         readonly AppFixture app;
         readonly string home = Environment.GetEnvironmentVariable("APP_HOME");
-        public AreaHTests(AppFixture app) => this.app = app;
+        public AreaHTests(AppFixture app) => this.app = app.Home();
 
         // Each test may use phones of its own; the next one finds the fixture's again.
         public void Dispose()
