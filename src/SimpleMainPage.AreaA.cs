@@ -5,7 +5,7 @@ namespace CaltaZo
     public partial class SimpleMainPage
     {
         /// <summary>Opens a settings section over the settings menu.</summary>
-        public void NavigationToCarScannerWindowPage(CurrentPage page)
+        public void NavigationToWindowPage(CurrentPage page)
         {
             Page p = page switch
             {
@@ -13,7 +13,7 @@ namespace CaltaZo
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
-                //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
+                CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };
             if (p != null)
