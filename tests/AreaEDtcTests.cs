@@ -89,5 +89,21 @@ namespace Tests
                 RestoreCar();
             }
         }
+    
+        /// <summary>UDS units (ISO 14229 service 19): the brake unit's pending code and the cluster's stored code, described by the VAG containers.</summary>
+        [Fact]
+        public void UdsUnitsCodesAreDecodedAndDescribed()
+        {
+            Connect(app);
+            var storage = new CaltaZo.DTC.UniqueDTCStorage(new[] { new CaltaZo.OBD2.OBDRequest("19020C") { ECUHeader = "713" }, new CaltaZo.OBD2.OBDRequest("1902FF") { ECUHeader = "714" } });
+            var done = new System.Threading.ManualResetEventSlim();
+            storage.Finished += done.Set;
+            storage.ReadAllDTCs(new System.Progress<string>());
+            Assert.True(done.Wait(10000));
+            storage.Combine();
+            Assert.Contains(storage.UniqueDTCs, d => d.Code == "C10A000" && d.Type == CaltaZo.DTC.DTC_Type.Pending && d.ECU == "77D");
+            Assert.Contains(storage.UniqueDTCs, d => d.ToString() == "U012100 Confirmed Lost Communication With Anti-Lock Brake System (ABS) Control Module");
+            Assert.Contains(storage.UniqueDTCs, d => d.Code == "B116E29" && d.Description == "");
+        }
     }
 }
