@@ -414,6 +414,9 @@ namespace CaltaZo.OBD2
 						if (WorkingWithQueue)
 						{
 							WorkingWithQueue = false;
+							// nothing more to read: the link is connected and idle again
+							if (CurrentStatus == OBDDataReaderStatus.DataReceiving)
+								SetStatus(OBDDataReaderStatus.Connected);
 							QueueCompleted?.Invoke(this, EventArgs.Empty);
 						}
 						Thread.Sleep(5);
