@@ -13,6 +13,8 @@ namespace Tests
         readonly AppFixture app;
         public AreaDDashboardTests(AppFixture app) => this.app = app;
 
+        static string ViewModelsResponse() => CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.Response + " " + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).PID;
+
         static int Line(string shown, string start) => int.Parse(shown.Split('\n').Last(l => l.Contains(" " + start)).Split(' ')[0]);
 
         /// <summary>
@@ -30,9 +32,10 @@ namespace Tests
             // The main menu's Dashboard button is enabled only in the plain Connected state; the page it opens:
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new DashboardXamlPage()));
             var s = app.Run("wait 3", "show");
+            for (int i = 0; i < 5 && s.Contains("SfCircularGauge \"0\""); i++) s = app.Run("wait 1", "show");
             Assert.Contains("PAGE DashboardXamlPage", s);
             var gauge = s.Split('\n').First(l => l.Contains("SfCircularGauge"));
-            Assert.DoesNotContain("\"0\"", gauge);
+            Assert.True(!gauge.Contains("\"0\""), gauge + " " + Session.OBDReader.CurrentStatus + " " + ViewModelsResponse());
 
             s = app.Run("tap 0C", "answer Indicator", "wait 1", "tap 0C", "answer Color", "wait 1", "pick cboColors Red", "back", "wait 2", "show");
             Assert.DoesNotContain("SfCircularGauge", s);
@@ -45,6 +48,11 @@ namespace Tests
             s = app.Run($"tap {Line(app.Run("show"), "DashboardItem")}", "tap Delete", "wait 1", "tap Add page", "tap Dash_just1", "wait 1", "show");
             Assert.Contains("\"2 / 2\"", s);
             Assert.Equal("[{\"Name\":\"View0\",\"TemplateName\":null,\"Controls\":[]},{\"Name\":\"View1\",\"TemplateName\":\"Dash_just1\",\"Controls\":[]}]", Session.Settings.Dashboard);
+            // The item adder lists the car's PIDs; the type selector adds the chosen kind of tile for the chosen one.
+            CaltaZo.OBD2.PIDS.PIDs.CurrentPIDsSet.Add("010D", new CaltaZo.OBD2.PIDS.PIDWithFloatValueFormula { Id = 0x0D, Name = "Speed", Mode = 1, MaxValue = 240 });
+            s = app.Run("tap <", "wait 1", "tap +", "wait 1", "show", "tap 010D Speed", "wait 1", "show", "tap Linear gauge", "wait 2", "show");
+            Assert.Contains("SfLinearGauge", s.Substring(s.LastIndexOf("PAGE")));
+            Assert.Contains("\"PID_Id\":13", Session.Settings.Dashboard);
             app.Run("toggle swEdit", "back", "wait 1");
         }
 

@@ -12,6 +12,10 @@ namespace CaltaZo.Dashboard
             int[] ids;
             lock (LiveDataService.Instance.WantedPids) ids = LiveDataService.Instance.WantedPids.ToArray();
             var requests = ids.Select(id => LiveDataPIDModel.ForPid(id).Request).Where(r => r != null).ToList();
+            // OBD readings go to the functional (broadcast) address, whatever header another page left set.
+            int protocol = Session.OBDReader.CurrentProtocolNumber;
+            string header = protocol == 6 || protocol == 8 ? "7DF" : protocol == 7 || protocol == 9 ? "18DB33F1" : null;
+            requests.ForEach(r => r.ECUHeader = header);
             if (requests.Count > 0) Session.OBDReader.ReplaceQueue(requests);
         }
 
