@@ -5,7 +5,7 @@ namespace CaltaZo
     public partial class SimpleMainPage
     {
         /// <summary>Opens a settings section over the settings menu.</summary>
-        public void NavigationToCarScannerWindowPage(CurrentPage page)
+        public void NavigationToWindowPage(CurrentPage page)
         {
             Page p = page switch
             {
@@ -13,11 +13,11 @@ namespace CaltaZo
                 //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
-                //PENDING area B: CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
+                CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
                 _ => null
             };
             if (p != null)
-                Application.Current.MainPage.Navigation.ModalStack[^1].Navigation.PushAsync(p);
+                SettingsPage.Shown?.Navigation.PushAsync(p);
         }
     
         /// <summary>Lays the app out again at the font size now set.</summary>

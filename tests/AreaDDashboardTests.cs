@@ -11,7 +11,7 @@ namespace Tests
     public class AreaDDashboardTests
     {
         readonly AppFixture app;
-        public AreaDDashboardTests(AppFixture app) => this.app = app;
+        public AreaDDashboardTests(AppFixture app) => this.app = app.Home();
 
         static string ViewModelsResponse() => CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.Response + " " + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).PID;
 

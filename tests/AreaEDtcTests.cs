@@ -8,13 +8,13 @@ namespace Tests
     public class AreaEDtcTests
     {
         readonly AppFixture app;
-        public AreaEDtcTests(AppFixture app) => this.app = app;
+        public AreaEDtcTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>Connects the reader to the adapter stand-in once.</summary>
         internal static void Connect(AppFixture app)
         {
             if (Session.OBDReader.CurrentStatus == CaltaZo.OBD2.OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).GetAwaiter().GetResult();
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
             app.Run("wait 1");
         }
 
@@ -25,47 +25,69 @@ namespace Tests
             return app.Run("wait 1", "show");
         }
 
-        /// <summary>Back to the main menu, which opens the car's pages in the Connected state only (not after data came).</summary>
-        internal static void BackToMenu(AppFixture app, int pages)
+        /// <summary>Back to the main menu.</summary>
+        internal static void BackToMenu(AppFixture app)
         {
-            Session.OBDReader.SetStatusForTest(CaltaZo.OBD2.OBDDataReaderStatus.Connected);
-            for (int i = 0; i < pages; i++)
+            for (int i = 0; i < 6 && !(HostPlatform.Chain()[^1] is CaltaZo.SimpleMainPage); i++)
                 app.Run("back");
         }
 
-        /// <summary>The car's codes are read on the DTC page, then by the wizard, which clears them; the DTC page then finds none.</summary>
+        /// <summary>Gives the adapter stand-in's car its codes back (from car.json) for the other tests.</summary>
+        static void RestoreCar()
+        {
+            var car = typeof(Elm327.Elm327Server).Assembly.GetType("Elm327.Car");
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            var fresh = car.GetMethod("Load", flags).Invoke(null, new object[] { System.Environment.GetEnvironmentVariable("ELM_CAR") ?? System.IO.Path.Combine(System.AppContext.BaseDirectory, "Elm327", "car.json") });
+            var ecus = (System.Collections.IList)car.GetField("Ecus").GetValue(car.GetField("Instance", flags).GetValue(null));
+            ecus.Clear();
+            foreach (var e in (System.Collections.IList)car.GetField("Ecus").GetValue(fresh))
+                ecus.Add(e);
+        }
+
+        /// <summary>The car's codes are read on the DTC page, its freeze frame shown, then the wizard reads and clears the codes; the DTC page then finds none.</summary>
         [Fact]
         public void TroubleCodesAreReadDecodedAndCleared()
         {
             Connect(app);
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            var shown = app.Run("tap Read", "wait 3", "show", "tap OBD 7E8", "show");
-            Assert.Contains("DTC found: 3", shown);
-            Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
-            Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
-            BackToMenu(app, 1);
+            try
+            {
+                Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                var shown = app.Run("tap Read", "wait 3", "show", "tap OBD 7E8", "show");
+                Assert.Contains("DTC found: 3", shown);
+                Assert.Contains("P0301 Confirmed Cylinder 1 Misfire Detected", shown);
+                Assert.Contains("P0420 Pending Catalyst System Efficiency Below Threshold (Bank 1)", shown);
+                app.Run("tap Old style");
+                Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
+                BackToMenu(app);
 
-            GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            app.Run("tap Old style", "back");
-            Assert.False(GlobalSettings.Instance.Settings.IsNewStyleDTC);
-            Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
-            shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
-            Assert.Contains("Brand was not selected", shown);
-            // the car has no Toyota ABS unit (7B0)
-            GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
-            shown = app.Run("tap Read DTC", "tap Start", "wait 3", "show");
-            Assert.Contains("4/4 OK: read DTCs", shown);
-            Assert.Contains("P0171 Confirmed System Too Lean (Bank 1)", shown);
-            shown = app.Run("tap Clear", "wait 3", "show");
-            Assert.Contains("4/4 OK: clear DTCs", shown);
-            BackToMenu(app, 3);
-            GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+                Open(app, () => new CaltaZo.FreezeFramePage());
+                shown = app.Run("wait 3", "show");
+                Assert.Contains("DTC: P0301", shown);
+                BackToMenu(app);
 
-            Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
-            shown = app.Run("tap Read", "wait 3", "show");
-            Assert.Contains("DTC found: 0", shown);
-            BackToMenu(app, 1);
+                GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
+                Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+                shown = app.Run("tap Read DTC", "answer Ok", "tap Brand", "tap Toyota");
+                Assert.Contains("Brand was not selected", shown);
+                // the car has no Toyota ABS unit (7B0)
+                GlobalSettings.Instance.Settings.VehicleInEdit.GetAllECUModels().Find(u => u.Name == "ABS").IsEcuSelected = "0";
+                shown = app.Run("tap Read DTC", "tap Start", "wait 3", "show");
+                Assert.Contains("4/4 OK: read DTCs", shown);
+                Assert.Contains("P0171 Confirmed System Too Lean (Bank 1)", shown);
+                shown = app.Run("tap Clear", "wait 3", "show");
+                Assert.Contains("4/4 OK: clear DTCs", shown);
+                BackToMenu(app);
+
+                Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                shown = app.Run("tap Read", "wait 3", "show");
+                Assert.Contains("DTC found: 0", shown);
+            }
+            finally
+            {
+                BackToMenu(app);
+                GlobalSettings.Instance.Settings.IsNewStyleDTC = true;
+                RestoreCar();
+            }
         }
     }
 }

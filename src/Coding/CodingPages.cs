@@ -14,6 +14,8 @@ namespace CaltaZo.Coding
             switch (coding.ValueType)
             {
                 case AdaptationValueTypes.InputValueType: return new CodingWithInputDetailsPage(coding);
+                case AdaptationValueTypes.InputTextType: return new CodingWithTextInput(coding);
+                case AdaptationValueTypes.MQBFPAEditor: return new FPAProfileCodingPage(coding);
                 default: return new CodingWithOptionsDetailsPage(coding);
             }
         }
