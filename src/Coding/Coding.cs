@@ -35,6 +35,7 @@ namespace CaltaZo.Coding
         public virtual string GetTextPayload() => "";
         public virtual void SetTextPayload(string text) { }
         public virtual void SaveAsFile() { }
+        [Newtonsoft.Json.JsonIgnore]
         public Coding CurrentCoding => this;
 
         public event PropertyChangedEventHandler PropertyChanged;
