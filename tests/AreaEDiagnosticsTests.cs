@@ -6,19 +6,42 @@ namespace Tests
     public class AreaEDiagnosticsTests
     {
         readonly AppFixture app;
-        public AreaEDiagnosticsTests(AppFixture app) => this.app = app;
+        public AreaEDiagnosticsTests(AppFixture app) => this.app = app.Home();
 
         [Fact]
         public void Mode06ListsTestsWithLimitsAndResult()
         {
             AreaEDtcTests.Connect(app);
             AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
-            var shown = app.Run("wait 2", "show");
-            Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
-            Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
-            AreaEDtcTests.BackToMenu(app, 1);
+            try
+            {
+                var shown = app.Run("wait 4", "show");
+                Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
+                Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
+            }
+            finally
+            {
+                AreaEDtcTests.BackToMenu(app);
+            }
         }
     
+        [Fact]
+        public void EcuInfoShowsTheVinAndTheUnitsData()
+        {
+            AreaEDtcTests.Connect(app);
+            try
+            {
+                var shown = app.Run("tap EcuInfo", "tap Read", "wait 3", "show");
+                Assert.Contains("VIN: WVWZZZAUZKW123456", shown);
+                Assert.Contains("ECU name: ECM-EngineControl", shown);
+                Assert.Contains("ECU name: TCM-TransmisCtrl", shown);
+            }
+            finally
+            {
+                AreaEDtcTests.BackToMenu(app);
+            }
+        }
+
         [Fact]
         public void Mode06TestOutsideItsLimitsFails()
         {
