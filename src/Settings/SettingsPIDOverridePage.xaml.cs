@@ -1,7 +1,5 @@
 using Xamarin.Forms.Xaml;
-using CaltaZo.Common.Localization;
 using CaltaZo.OBD2;
-using CaltaZo.OBD2.ExtendedPIDs;
 using CaltaZo.OBD2.PIDS;
 using System;
 using Xamarin.Forms;
