@@ -120,6 +120,7 @@ namespace CaltaZo.Settings
         public ProfileSelectorV2()
         {
             InitializeComponent();
+            LoadLists();
         }
 
         /// <summary>

@@ -26,13 +26,14 @@ namespace CaltaZo.Settings
             Content = profileList;
         }
 
-        private void ProfileSelector_WindowCloseRequested(object sender, bool profileSelected)
+        private void ProfileSelector_WindowCloseRequested(object sender, bool cancelled)
         {
             // The modal is popped without waiting. Closing without a profile quits the app;
             // choosing one replaces the root with a new main page.
             _ = Application.Current.MainPage.Navigation.PopModalAsync();
-            if (profileSelected)
+            if (!cancelled)
             {
+                Choose(((IProfileSelector)sender).Model);
                 SimpleMainPage mainPage = new SimpleMainPage();
                 Application.Current.MainPage = new NavigationPage(mainPage);
             }

@@ -1,0 +1,33 @@
+using CaltaZo.ProfilesV2;
+using CaltaZo.Settings;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaB2Tests
+    {
+        readonly AppFixture app;
+        public AreaB2Tests(AppFixture app) => (this.app = app).Home();
+
+        [Fact]
+        public void ProfileSelectorPicksBrandAndProfile()
+        {
+            var shown = app.Run("wait 2", "tap Settings", "wait 1", "tap ConnectionSettings", "wait 1", "tap Profile", "wait 2", "show");
+            Assert.Contains("Row \"STOCK_OBD2_PROFILE\"", shown);
+            app.Run("tap 4", "wait 1", "tap 6", "wait 1");
+            Assert.Equal("STOCK_OBD2_PROFILE", Profiles.Current.SelectedProfileV2.Name);
+            Assert.Equal("STOCK_OBD2_PROFILE", SharedSettings.Current.SelectedProfileV2Name);
+            Assert.NotNull(Profiles.Current.SelectedProfileV2.PIDs[12]);
+            Assert.Contains("PAGE SimpleMainPage", app.Run("show"));
+        }
+
+        [Fact]
+        public void BrandSortPutsExperimentalProfilesLast()
+        {
+            var c = new BrandCollection("b", new[] { new OBDReaderProfileV2 { Name = "A_Experimental" }, new OBDReaderProfileV2 { Name = "Z" }, new OBDReaderProfileV2 { Name = "B" } });
+            c.Sort();
+            Assert.Equal(new[] { "B", "Z", "A_Experimental" }, System.Linq.Enumerable.Select(c, p => p.Name));
+        }
+    }
+}
