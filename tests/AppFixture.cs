@@ -18,6 +18,7 @@ namespace Tests
             free.Start();
             Environment.SetEnvironmentVariable("ELM_PORT", ((System.Net.IPEndPoint)free.LocalEndpoint).Port.ToString());
             free.Stop();
+            CaltaZo.Settings.GlobalSettings.IsEULAShow = false; // a returning user: the welcome page's test shows it itself
             Host.Program.Start();
         }
 

@@ -29,5 +29,37 @@ namespace Tests
             c.Sort();
             Assert.Equal(new[] { "B", "Z", "A_Experimental" }, System.Linq.Enumerable.Select(c, p => p.Name));
         }
+    
+        static void Welcome() => ((CaltaZo.App)Xamarin.Forms.Application.Current).ChangeLanguageAndGoToWelcomePage();
+
+        [Fact]
+        public void FirstLaunchShowsTheWelcomePageThenTheMainMenu()
+        {
+            GlobalSettings.IsEULAShow = true;
+            Welcome();
+            Assert.Contains("PAGE WelcomePage1V4", app.Run("wait 2", "show"));
+            app.Run("tap Agree", "tap Diesel", "tap FuelNext", "wait 1");
+            Assert.False(GlobalSettings.IsEULAShow);
+            var rows = app.Run("show");
+            Assert.DoesNotContain("Button \"Agree\"", rows);
+            app.Run("tap STOCK_OBD2_PROFILE", "wait 1", "tap 26", "wait 1");
+            Assert.Contains("PAGE SimpleMainPage", app.Run("show"));
+            Assert.Equal("STOCK_OBD2_PROFILE", Profiles.Current.SelectedProfileV2.Name);
+            Welcome();
+            Assert.Contains("PAGE SimpleMainPage", app.Run("wait 2", "show"));
+        }
+
+        [Fact]
+        public void DisagreeingKeepsTheWelcomePageAtTheNextStart()
+        {
+            GlobalSettings.IsEULAShow = true;
+            Welcome();
+            app.Run("wait 2", "tap Disagree");
+            Welcome();
+            Assert.Contains("PAGE WelcomePage1V4", app.Run("wait 2", "show"));
+            app.Run("tap Back", "wait 1");
+            Assert.Contains("PAGE SimpleMainPage", app.Run("show"));
+            GlobalSettings.IsDisagreeEULA = false;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using CaltaZo.OBD2;
-using CaltaZo.Pages.SettingsPages;
 using CaltaZo.Services;
 using CaltaZo.Settings;
 using System;
@@ -169,7 +168,7 @@ namespace CaltaZo.Pages
             // This unboxes the page's own BindingContext, not a control's, so it must hold a boxed
             // FuelConsumptionUnits. If it is null, the unbox to a value type throws
             // NullReferenceException before the save runs.
-            SaveFuelConsumptionUnits(CaltaZo.Settings.SharedSettings.Current, (CaltaZo.Settings.FuelConsumptionUnits)BindingContext); //Единицы расхода топлива: MPG, L/100km, S/A 
+            SaveFuelConsumptionUnits(CaltaZo.Settings.SharedSettings.Current, (CaltaZo.FuelConsumptionUnits)BindingContext); //Единицы расхода топлива: MPG, L/100km, S/A 
             // Server receipt time is always reset to false on this step.
             SaveCommandReceiptTimeOnServer(CaltaZo.Settings.SharedSettings.Current, false); //Дата и время приема команды от сервера в полях Date and Time в карточках DTC и Freeze Frame
         }
@@ -178,15 +177,16 @@ namespace CaltaZo.Pages
         /// Реакция на выбор примера профиля (или его отсутствие)
         /// </summary>
         /// <param name="sender"></param>
-        /// <param name="profileSelected"></param>
-        private async void ProfileSelector_NextRequested(object sender, bool profileSelected)
+        /// <param name="cancelled"></param>
+        private async void ProfileSelector_NextRequested(object sender, bool cancelled)
         {
             // When no profile was selected, nothing is written and any stored profile is kept.
-            if (profileSelected)
+            if (!cancelled)
             {
                 //Сохраняем настройки выбранного профиля
-                await SharedSettings.Current.SetProfileAsync(ProfileSelector.SelectedProfile);
+                await SharedSettings.Current.SetProfileAsync(ProfileSelector.Model);
             }
+            RootNavigationPage.ChangeRootPage(new SimpleMainPage());
 
         }
 
@@ -344,9 +344,9 @@ namespace CaltaZo.Pages
         /// The enum value is passed through unchanged. A value outside the declared members is
         /// stored as is.
         /// </summary>
-        private static void SaveFuelConsumptionUnits(CaltaZo.Settings.SharedSettings settings, CaltaZo.Settings.FuelConsumptionUnits value) {//Единицы расхода топлива: MPG, L/100km, S/A
+        private static void SaveFuelConsumptionUnits(CaltaZo.Settings.SharedSettings settings, CaltaZo.FuelConsumptionUnits value) {//Единицы расхода топлива: MPG, L/100km, S/A
         
-            async void Save(CaltaZo.Settings.SharedSettings target, CaltaZo.Settings.FuelConsumptionUnits newValue)
+            async void Save(CaltaZo.Settings.SharedSettings target, CaltaZo.FuelConsumptionUnits newValue)
             {
                 await target.NonGlobalStorage.SetFuelConsumptionUnitsAsync(newValue);
             }

@@ -1,3 +1,4 @@
+using CaltaZo.Settings;
 using Xamarin.Forms;
 
 namespace CaltaZo.Pages
@@ -16,7 +17,7 @@ namespace CaltaZo.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            RootNavigationPage.ChangeRootPage(new SimpleMainPage());
+            RootNavigationPage.ChangeRootPage(GlobalSettings.IsEULAShow || GlobalSettings.IsDisagreeEULA ? new WelcomePage1V4() : new SimpleMainPage());
         }
     }
 }

@@ -7,8 +7,8 @@ namespace CaltaZo.Settings
         /// <summary>The chosen profile becomes the one in use and its name is kept.</summary>
         void Choose(ProfileV2Model model)
         {
-            Profiles.Current.SelectedProfileV2 = model.Profile;
-            SharedSettings.Current.SelectedProfileV2Name = SelectedProfileName = model.Profile?.Name;
+            _ = SharedSettings.Current.SetProfileAsync(model);
+            SelectedProfileName = model.Profile?.Name;
             profileChanged?.Invoke(this, System.EventArgs.Empty);
         }
     }
