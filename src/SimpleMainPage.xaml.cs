@@ -1,4 +1,5 @@
 using CaltaZo.OBD2;
+using CaltaZo.OBD2.PIDS;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
 using SettingsView;
@@ -259,7 +260,7 @@ namespace CaltaZo
         /// Remembers the last ECU id whose PIDs were loaded. This avoids reloading the PID lists
         /// when the selection or status event fires without an actual change.
         /// </summary>
-        string _previousCurrectEcuId = "";
+        string _previousCurrectEcuId = null;
         void cbECUID_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -287,11 +288,11 @@ namespace CaltaZo
         {
             if (SingletonSettings.OBD_Reader != null)
             {
-                //PENDING area C: SingletonSettings.OBD_Reader.InitPIDLists();
-                //PENDING area C: SingletonSettings.OBD_Reader.FillCustomPIDS();
+                SingletonSettings.OBD_Reader.InitPIDLists();
+                SingletonSettings.OBD_Reader.FillCustomPIDS();
             }
 
-            //PENDING area C: PID.GetAllProtocolPIDS();
+            PID.GetAllProtocolPIDS();
 
             foreach (PageDisappearListener pageDisappeared in SingletonSettings.PageDisappearListeners)
                 pageDisappeared.PageDisappeared();

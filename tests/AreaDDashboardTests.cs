@@ -37,7 +37,7 @@ namespace Tests
             var gauge = s.Split('\n').First(l => l.Contains("SfCircularGauge"));
             Assert.True(!gauge.Contains("\"0\""), gauge + " " + Session.OBDReader.CurrentStatus + " " + ViewModelsResponse());
 
-            s = app.Run("tap 0C", "answer Indicator", "wait 1", "tap 0C", "answer Color", "wait 1", "pick cboColors Red", "back", "wait 2", "show");
+            s = app.Run("tap Engine speed", "answer Indicator", "wait 1", "tap Engine speed", "answer Color", "wait 1", "pick cboColors Red", "back", "wait 2", "show");
             Assert.DoesNotContain("SfCircularGauge", s);
             Assert.Contains("\"ChartItemType\":5", Session.Settings.Dashboard);
             Assert.Contains("\"ValueTextColor\":\"#FFFF0000\"", Session.Settings.Dashboard);
