@@ -449,10 +449,14 @@ namespace CaltaZo.OBD2
 			if (request.OBD2 == null)
 				request.OBD2 = this;
 
-			if (!string.IsNullOrEmpty(request.ECUHeader) && request.ECUHeader != ELM327_LastSentHeader && !request.IsATCommand)
+			var header = request.ECUHeader;
+			// a request for no unit in particular goes to all units again after one unit was addressed (CAN)
+			if (string.IsNullOrEmpty(header) && ELM327_LastSentHeader != null && CurrentProtocolNumber >= 6 && CurrentProtocolNumber <= 9)
+				header = string.IsNullOrEmpty(Settings.SharedSettings.Current.DefaultFunctionalHeader) ? (CurrentProtocolNumber % 2 == 0 ? "7DF" : "18DB33F1") : Settings.SharedSettings.Current.DefaultFunctionalHeader;
+			if (!string.IsNullOrEmpty(header) && header != ELM327_LastSentHeader && !request.IsATCommand)
 			{
-				if (SendAndReceive("AT SH " + request.ECUHeader, DefaultTimeout) != null)
-					ELM327_LastSentHeader = request.ECUHeader;
+				if (SendAndReceive("AT SH " + header, DefaultTimeout) != null)
+					ELM327_LastSentHeader = header;
 			}
 
 			int timeout = request.Timeout > 0 ? request.Timeout : _ReadDelay > TimeSpan.Zero ? (int)_ReadDelay.TotalMilliseconds : DefaultTimeout;
