@@ -30,6 +30,14 @@ namespace CaltaZo.ProfilesV2
         public bool AllFilesExist() => Directory.Exists(UserProfilesDefaultPath) && Directory.GetFiles(UserProfilesDefaultPath).Length > 0;
     }
 
+    public static partial class DefaultProfilesHelper
+    {
+        public const string EXTENSION_ZIP = ".zip";
+
+        /// <summary>The shown name of a profile file's brand.</summary>
+        public static string GetLocalname(string name) => name;
+    }
+
     public static partial class CollectionExtensions
     {
         public static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)

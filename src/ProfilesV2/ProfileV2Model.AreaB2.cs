@@ -34,10 +34,7 @@ namespace CaltaZo.ProfilesV2
     {
         public int Compare(OBDReaderProfileV2 x, OBDReaderProfileV2 y) => string.Compare(x?.Name, y?.Name, System.StringComparison.OrdinalIgnoreCase);
     }
-}
 
-namespace CaltaZo.Common
-{
     public static partial class DefaultProfilesHelper
     {
         /// <summary>Writes the profiles shipped with the app (zipped, as profile files are) into the default folder.</summary>

@@ -8,7 +8,7 @@ namespace CaltaZo.Settings
         /// <summary>Fills the brand list and the full profile list from the profile files.</summary>
         void LoadLists()
         {
-            Common.DefaultProfilesHelper.InstallDefaults();
+            DefaultProfilesHelper.InstallDefaults();
             var brands = new ProfileV2Model().BrandCollections();
             _fullProfileV2Collection.AddRange(brands.SelectMany(b => b.Select(p => new ProfileV2Model { Brand = p.Name, BrandKey = b.Name, Profile = p })));
             lvBrands.ItemsSource = brands.Select(b => new ProfileV2Model { Brand = b.Name, BrandKey = b.Name }).ToList();

@@ -1,6 +1,5 @@
 using CaltaZo.Common;
 using CaltaZo.OBD2.PIDS;
-using CaltaZo.Settings;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
