@@ -95,14 +95,7 @@ namespace Tests
             Assert.Contains("\"Golf GTI\"", shown);
             Assert.Equal(2015, App.MyGarage[0].Year);
 
-            var page = (Page)Application.Current.MainPage.Navigation.NavigationStack[^1];
-            var lv = page.FindByName<Syncfusion.ListView.XForms.SfListView>("lv");
-            void SwitchTo(string name)
-            {
-                app.Run("tap " + name);
-                HostPlatform.Run(() => lv.DoubleTapItem(lv.SelectedItem));
-                app.Run("wait 1", "answer yes", "wait 1");
-            }
+            void SwitchTo(string name) => app.Run("doubletap " + name, "wait 1", "answer yes", "wait 1");
             SwitchTo("Golf GTI");
             Session.Settings.SelectedBrand = "VW";
             SwitchTo("Polo");
@@ -114,9 +107,7 @@ namespace Tests
 
             // A car deleted elsewhere can't be chosen: the error is shown.
             App.MyGarage.DeleteCar(App.MyGarage[1]);
-            app.Run("tap Polo");
-            HostPlatform.Run(() => lv.DoubleTapItem(lv.SelectedItem));
-            shown = app.Run("wait 1", "answer yes", "wait 1", "answer OK", "wait 1", "answer OK", "back");
+            shown = app.Run("doubletap Polo", "wait 1", "answer yes", "wait 1", "answer OK", "wait 1", "answer OK", "back");
             Assert.Contains("text_error_conn_proceed", shown);
             Assert.Contains("text_error_selectcar", shown);
         }

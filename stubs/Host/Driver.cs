@@ -11,7 +11,7 @@ using Xamarin.Forms;
 
 public static class Driver
 {
-    class Item { public string Kind, Text, Name, Hint, Extra; public Element El; public Action Tap; }
+    class Item { public string Kind, Text, Name, Hint, Extra; public Element El; public Action Tap, DoubleTap; }
 
     const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
     static readonly Assembly XF = typeof(View).Assembly;
@@ -47,6 +47,7 @@ public static class Driver
         {
             case "show": Show(); break;
             case "tap": Tap(arg); break;
+            case "doubletap": DoubleTap(arg); break;
             case "type": TypeText(arg); break;
             case "toggle": Toggle(arg); break;
             case "pick": Pick(arg); break;
@@ -221,6 +222,7 @@ public static class Driver
     {
         var text = RowText(owner, item, tmpl, out var content);
         Add(L, content, "Row", text, null, () => TapRow(owner, item, g, i, content));
+        if (owner.GetType().GetEvent("ItemDoubleTapped") != null) L[L.Count - 1].DoubleTap = () => { TapRow(owner, item, g, i, content); Raise(owner, item, "ItemDoubleTapped"); };
     }
 
     // A row's text: its template built for the item (bound to it), else the item's text.
@@ -317,6 +319,19 @@ public static class Driver
         var act = it.Tap ?? Up(it.El).Select(e => TapAction(e)).FirstOrDefault(a => a != null);
         if (act == null) { P($"ERROR {it.Kind} \"{it.Text}\" takes no tap"); return; }
         P($"TAPPED {it.Kind} \"{it.Text}\"");
+        act();
+    }
+
+    // A double tap: a row's list raises ItemDoubleTapped for it; a view fires its two-tap recognizer or DoubleTapped event.
+    static void DoubleTap(string arg)
+    {
+        var it = Find(Items(out _), arg);
+        if (it == null) return;
+        var act = it.DoubleTap ?? Up(it.El).Select(e =>
+            e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(g => g.NumberOfTapsRequired == 2) is TapGestureRecognizer g ? () => g.SendTapped(v)
+            : e.GetType().GetEvent("DoubleTapped") != null ? () => Raise(e, null, "DoubleTapped") : (Action)null).FirstOrDefault(a => a != null);
+        if (act == null) { P($"ERROR {it.Kind} \"{it.Text}\" takes no double tap"); return; }
+        P($"DOUBLE TAPPED {it.Kind} \"{it.Text}\"");
         act();
     }
 

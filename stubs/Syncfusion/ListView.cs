@@ -135,7 +135,6 @@ namespace Syncfusion.ListView.XForms
             ItemTapped?.Invoke(this, new ItemTappedEventArgs { ItemData = item });
         }
 
-        public void DoubleTapItem(object item) => ItemDoubleTapped?.Invoke(this, new ItemDoubleTappedEventArgs { ItemData = item });
 
         // For the host: an item's row comes into view or leaves it.
         public void SetItemVisible(object item, bool visible)
