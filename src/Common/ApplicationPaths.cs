@@ -11,14 +11,14 @@ namespace CaltaZo.Common
 
 		public const string UserProfileExtension = ".cselprof";
 		public const string UserProfileExtensionOld = ".txt";
-		public static string UserProfilesPath => Path.Combine(FileSystem.AppDataDirectory, "Profiles");
-		public static string UserProfilesDefaultPath => Path.Combine(FileSystem.AppDataDirectory, "ProfilesDefault");
-		public static string ProfilesLocalizationPath => Path.Combine(UserProfilesDefaultPath, "ProfilesLocalization.xml");
-		public static string TempPath => Path.Combine(FileSystem.CacheDirectory, "Temp");
-		public static string UpdatingPath => Path.Combine(FileSystem.CacheDirectory, "Updating");
+		public static string UserProfilesPath => Path.Combine(FileSystem.AppDataDirectory, "profiles");
+		public static string UserProfilesDefaultPath => Path.Combine(UserProfilesPath, "default");
+		public static string ProfilesLocalizationPath => Path.Combine(UserProfilesPath, "localization.xml");
+		public static string TempPath => Path.Combine(FileSystem.CacheDirectory, "profiles");
+		public static string UpdatingPath => Path.Combine(UserProfilesPath, "updating");
 
-		/// <summary>The profile folders are there.</summary>
-		public bool AllFilesExist() => Directory.Exists(UserProfilesPath) && Directory.Exists(UserProfilesDefaultPath);
+		/// <summary>Whether the default profiles are there.</summary>
+		public bool AllFilesExist() => Directory.Exists(UserProfilesDefaultPath) && Directory.GetFiles(UserProfilesDefaultPath).Length > 0;
 	}
 
 	public static partial class DefaultProfilesHelper

@@ -1,3 +1,4 @@
+using CaltaZo.Common;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -35,6 +36,10 @@ namespace CaltaZo.ProfilesV2
         public int Compare(OBDReaderProfileV2 x, OBDReaderProfileV2 y) => string.Compare(x?.Name, y?.Name, System.StringComparison.OrdinalIgnoreCase);
     }
 
+}
+
+namespace CaltaZo.Common
+{
     public static partial class DefaultProfilesHelper
     {
         /// <summary>Writes the profiles shipped with the app (zipped, as profile files are) into the default folder.</summary>

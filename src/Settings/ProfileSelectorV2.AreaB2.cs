@@ -1,4 +1,5 @@
 using System.Linq;
+using CaltaZo.Common;
 using CaltaZo.ProfilesV2;
 
 namespace CaltaZo.Settings

@@ -1,5 +1,6 @@
 using CaltaZo.Common;
 using CaltaZo.OBD2.PIDS;
+using CaltaZo.Settings;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

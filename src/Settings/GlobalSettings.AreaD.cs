@@ -2,10 +2,10 @@ using System.Resources;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
-namespace CaltaZo.Common
+namespace CaltaZo.Settings
 {
     /// <summary>What the dashboard's item type selector reaches: the shown dashboard, navigation, texts, events and the pro check.</summary>
-    public static partial class GlobalSettings
+    public partial class GlobalSettings
     {
         public static ResourceManager rm => CaltaZo.Resources.ResourceManager;
         public static ResourceManager TextResources => CaltaZo.Resources.ResourceManager;
