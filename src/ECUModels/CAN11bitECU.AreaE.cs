@@ -32,9 +32,10 @@ namespace CaltaZo.ECUModels
 
         public OBDRequest GetDTCRequest(DTCContentType type) => GetDTCReadRequests(type).First();
 
-        /// <summary>Reads the unit's codes into DTCCollection through its decode step.</summary>
+        /// <summary>Reads the unit's codes into DTCCollection through its decode step (after Reset, where a model picks its transport).</summary>
         public async Task ReadDTCAsync(DTCContentType type)
         {
+            Reset();
             DTCCollection.Clear();
             foreach (var request in GetDTCReadRequests(type))
                 foreach (var reply in await Session.OBDReader.SendRequestAsync(request))

@@ -18,7 +18,7 @@ namespace CaltaZo.ECUModels
     /// Control unit for the VAG group, reachable either by UDS on an 11-bit CAN request address or
     /// by VW TP 2.0 on a separate address.
     /// </summary>
-    internal class VAGECU : CAN11bitECU, IVagECU
+    internal partial class VAGECU : CAN11bitECU, IVagECU
     {
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace CaltaZo.ECUModels
 		/// </summary>
 		protected override void DtcReadRequest_ResponseDecoded(OBDRequest request, byte[] data, bool decodeResult, string responseHeader)
         {
-            var dtcs = new List<CaltaZo.DTC.DTCItemV2>();
+            var dtcs = DTCCollection;
 
 
             //NOTE: No need to decode/parse PR and NR, because device wouldnt start requesting the +1 mode, if it doesnt support it.

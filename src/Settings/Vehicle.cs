@@ -27,6 +27,7 @@ namespace CaltaZo.Settings
         internal static readonly Dictionary<string, IEnumerable<IECU>> BrandUnits = new Dictionary<string, IEnumerable<IECU>>
         {
             { "Toyota", ToyotaCANECU.ECUs },
+            { "VAG", VAGECU.ECUs },
         };
 
         [JsonIgnore]
