@@ -19,13 +19,23 @@ namespace CaltaZo.ECUModels
 
         public List<OBDRequest> GetDTCReadRequests(DTCContentType type)
         {
+            if (_readDtcs != null)
+                return new[] { _openSession, _readDtcs }.Where(r => r != null).Select(OwnHeader).ToList();
             var cmds = readCommands ?? (IsOBDUnit ? (type == DTCContentType.Default ? new List<string> { "03", "07" } : new List<string> { "03", "07", "0A" })
                 : new List<string> { type == DTCContentType.Default ? "19020C" : "1902FF" });
             return cmds.Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();
         }
 
         public List<OBDRequest> GetDTCClearRequests()
-            => (clearCommands ?? (IsOBDUnit ? DEFAULT_DTC_CLEAR_COMMANDS.ToList() : new List<string> { "14FFFFFF" })).Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();
+            => clearRequests != null || _clearDtcs != null ? (clearRequests ?? new OBDRequest[0]).Append(_clearDtcs).Where(r => r != null).Select(OwnHeader).ToList()
+            : (clearCommands ?? (IsOBDUnit ? DEFAULT_DTC_CLEAR_COMMANDS.ToList() : new List<string> { "14FFFFFF" })).Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();
+
+        /// <summary>A unit's own command goes to its own header, else to the unit's.</summary>
+        OBDRequest OwnHeader(OBDRequest request)
+        {
+            request.ECUHeader ??= SendHeader;
+            return request;
+        }
 
         public List<OBDRequest> GetInfoRequests()
             => (IsOBDUnit ? new[] { "0902", "0904", "090A" } : new[] { "22F187", "22F189", "22F190", "22F197" }).Select(c => new OBDRequest(c) { ECUHeader = SendHeader }).ToList();

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace CaltaZo.ECUModels
 {
-    class SsangYongCANECU : CAN11bitECU
+    partial class SsangYongCANECU : CAN11bitECU
     {
         /// <summary>
         /// The 29-bit ids use the 18DA prefix, where the request ends in F1 and the response swaps

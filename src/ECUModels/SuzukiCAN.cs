@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace CaltaZo.ECUModels
 {
-    class SuzukiCAN : CAN11bitECU
+    partial class SuzukiCAN : CAN11bitECU
     {
         /// <summary>
         /// The protocol string sets SP6 and also the F7 header and flow-control header.

@@ -28,6 +28,9 @@ namespace CaltaZo.Settings
         {
             { "Toyota", ToyotaCANECU.ECUs },
             { "VAG", VAGECU.ECUs },
+            { "Suzuki", SuzukiCAN.ECUs },
+            { "SsangYong", SsangYongCANECU.ECUs },
+            { "Yamaha", YamahaCANECU.ECUs },
         };
 
         [JsonIgnore]
