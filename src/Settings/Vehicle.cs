@@ -27,6 +27,10 @@ namespace CaltaZo.Settings
         internal static readonly Dictionary<string, IEnumerable<IECU>> BrandUnits = new Dictionary<string, IEnumerable<IECU>>
         {
             { "Toyota", ToyotaCANECU.ECUs },
+            { "VAG", VAGECU.ECUs },
+            { "Suzuki", SuzukiCAN.ECUs },
+            { "SsangYong", SsangYongCANECU.ECUs },
+            { "Yamaha", YamahaCANECU.ECUs },
         };
 
         [JsonIgnore]
