@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syncfusion.SfPopupLayout.XForms;
 using Syncfusion.SfChart.XForms;
+using CaltaZo.ControlReader;
 
 namespace CaltaZo
 {

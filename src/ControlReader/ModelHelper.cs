@@ -9,7 +9,7 @@ namespace CaltaZo.ControlReader
     {
         public static DiagnosticDevice Device { get; set; } = new DiagnosticDevice();
 
-        public static class PopupInfo
+        public static partial class PopupInfo
         {
             public static string Mode06 => Localizer.Instance.Strings["Mode06Info"];
         }
