@@ -18,6 +18,7 @@ public static class Driver
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
     static readonly HashSet<Assembly> _scanned = new HashSet<Assembly>();
     static readonly List<FieldInfo> _popupLists = new List<FieldInfo>();
+    static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<DataTemplate, Element>> _rowViews = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<DataTemplate, Element>>();
 
     // Runs one command and returns everything printed meanwhile (alerts, toasts, exceptions included).
     public static string Execute(string commandLine)
@@ -229,9 +230,12 @@ public static class Driver
     static string RowText(Element owner, object item, object tmpl, out Element content)
     {
         var t = tmpl is DataTemplateSelector s ? s.SelectTemplate(item, owner) : tmpl as DataTemplate;
-        content = t?.CreateContent() as Element;
+        // One view per row and template, as on a phone: a second copy bound to the item would raise its handlers again.
+        var views = item == null || item.GetType().IsValueType ? null : _rowViews.GetOrCreateValue(item);
+        content = t == null ? null : views != null && views.TryGetValue(t, out var v) ? v : t.CreateContent() as Element;
         if (content == null)
             return Value(owner, "DisplayMemberPath") is string dm && dm != "" ? Value(item, dm)?.ToString() : item?.ToString();
+        if (views != null) views[t] = content;
         content.BindingContext = item;
         var L = new List<Item>();
         Walk(content, L);
