@@ -46,7 +46,7 @@ namespace Tests
             Assert.Contains("PAGE LiveMultiChartPage", s);
             string rpm = Row(s, "Series \"Engine speed\""), speed = Row(s, "Series \"Vehicle speed\"");
             Assert.True(Points(rpm) > 0 && Points(speed) > 0, s);
-            Assert.InRange(Last(rpm), 600, 1000);     // the car idles near 800 rpm
+            Assert.InRange(Last(rpm), 700, 900);      // the car idles near 780 rpm
             Assert.InRange(Last(speed), 0, 120);      // the speed ramps 0..120 km/h
             Assert.DoesNotContain("Series \"Calculated engine load\"", s);
             int before = Points(speed);
