@@ -44,6 +44,7 @@ namespace CaltaZo.Coding
             LoadedCollection = new List<ICodingContainer>();
             LoadVAG_MQB();
             LoadVAG_Other();
+            LoadOtherBrands();
             var custom = new CustomCodingsListViewModel();
             custom.Load();
             LoadedCollection.AddRange(custom);

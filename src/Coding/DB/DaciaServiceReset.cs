@@ -18,7 +18,7 @@ using static CaltaZo.OBD2.OBDDevice;
 namespace CaltaZo.Coding.DB
 {
     //! Класс сброса адаптаций CVT масла
-    class DaciaServiceReset : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
+    partial class DaciaServiceReset : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
     {
         /// <summary>
         /// BeforeCommandDefault and AfterCommandDefault are read when ReferenceAction is built

@@ -19,7 +19,7 @@ using static CaltaZo.OBD2.OBDDevice;
 namespace CaltaZo.Coding.DB
 {
     //! Класс сброса адаптаций CVT масла
-    class MitsuCVTOilReset : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
+    partial class MitsuCVTOilReset : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
     {
         /// <summary>
         /// BeforeCommandDefault and AfterCommandDefault are read when ReferenceAction is built

@@ -15,7 +15,7 @@ using static CaltaZo.OBD2.OBDDevice;
 namespace CaltaZo.Coding.DB
 {
     //! Класс сброса адаптаций CVT масла
-    class SiriusD42ResetThrottle : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
+    partial class SiriusD42ResetThrottle : MQBAdaptationTemplate, IServiceProcedure, ICodingContainer
     {
         /// <summary>
         /// ReferenceAction reads BeforeCommandDefault and AfterCommandDefault here, so both must

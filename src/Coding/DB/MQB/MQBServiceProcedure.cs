@@ -19,7 +19,7 @@ namespace CaltaZo.Coding.DB.MQB
         public List<MQBAdaptationOption> Options { get; } = new List<MQBAdaptationOption>();
 
         /// <summary>Sends the step's request; StateText shows the step and the unit's reply or refusal.</summary>
-        public async Task RunStep(MQBAdaptationOption option)
+        public virtual async Task RunStep(MQBAdaptationOption option)
         {
             var request = option.CustomAdaptationItem?.ActionGroupSelectionByteValue;
             if (request == null)

@@ -3,6 +3,7 @@ using CaltaZo.OBD2;
 using CaltaZo.Custom;
 using MoreLinq;
 using CaltaZo.Models;
+using CaltaZo.Coding.DB.MQB;
 
 namespace CaltaZo.Coding.DB.PQ26_NewRapid2020
 {
@@ -21,7 +22,7 @@ namespace CaltaZo.Coding.DB.PQ26_NewRapid2020
         System.Func<byte[], MQBDataSet2EWriteOnly, string> getCurrentStateDelegate;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public MQBDataSet2EWriteOnly(string address, Models.CodingGroup group, string name, string description, string innerDescription, string password, string preReadCommands, string preWriteCommands, string postWriteCommands, string unit, string path, string identsAddress, System.Func<byte[], MQBDataSet2EWriteOnly, string> getCurrentStateDelegate)
+        public MQBDataSet2EWriteOnly(string address, CodingGroup group, string name, string description, string innerDescription, string password, string preReadCommands, string preWriteCommands, string postWriteCommands, string unit, string path, string identsAddress, System.Func<byte[], MQBDataSet2EWriteOnly, string> getCurrentStateDelegate)
         {
         }
 
