@@ -1,0 +1,90 @@
+using System.Linq;
+using CaltaZo;
+using CaltaZo.Coding;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaFProceduresTests : System.IDisposable
+    {
+        readonly AppFixture app;
+        public AreaFProceduresTests(AppFixture app) => this.app = app.Home();
+        public void Dispose() => Session.OBDReader.Disconnect();
+
+        void Connect()
+        {
+            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
+            app.Run("wait 2");
+        }
+
+        // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
+        string OpenCoding(params string[] commands)
+        {
+            Connect();
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CodingModeSelection()));
+            return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
+        }
+
+        string RunProcedure(string name, int seconds) =>
+            OpenCoding("tap ServiceProcedures", "wait 2", "tap " + name, "wait 1", "tap Start", "wait " + seconds, "show", "back", "back");
+
+        [Fact]
+        public void NissanCvtResetReadsTheCounterSendsTheKeyAndReportsTheFailedCheck()
+        {
+            var shown = RunProcedure("NissanCVTReset", 3);
+            Assert.Contains("автомобиля Nissan", shown);
+            Assert.Contains("36FA: True / Отправляем Security Key / Security Key: True / Reset: True False / UnknownError: Reset", shown);
+            Assert.DoesNotContain("Сброс адаптаций успешно завершен", shown);
+        }
+
+        [Fact]
+        public void MitsubishiCvtOilResetSendsSeedAndKeyFramesToTheGearbox()
+        {
+            var shown = RunProcedure("MitsuCVTOilReset", 3);
+            Assert.Contains("3E: True / Читаем Security Acces / Отправляем Security Key / Security Key: False True / Reset: True False", shown);
+        }
+
+        [Fact]
+        public void DaciaServiceResetShowsItsOwnBeforeTextAndSteps()
+        {
+            var shown = RunProcedure("DaciaServiceReset", 3);
+            Assert.Contains("Включите зажигание и зафиксируйте педаль акселератора в 0% / 36FA: True / Отправляем Security Key / Security Key: True / Reset: True False", shown);
+        }
+
+        [Fact]
+        public void SiriusThrottleResetGoesThroughAndShowsTheAfterText()
+        {
+            var shown = RunProcedure("SiriusD42ResetThrottle", 5);
+            Assert.Contains("Включаем ДВС в турборежиме... / Читаем Security Acces / Отправляем Security Key / Security Key:  / Reset: True / Сброс адаптаций успешно завершен.", shown);
+        }
+
+        [Fact]
+        public void VolvoDashboardClockIsWrittenToTheClusterWhenItsStateIsRead()
+        {
+            var shown = OpenCoding("tap Dashboard", "wait 3", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "tap Status", "wait 3", "show", "back", "back");
+            Assert.Contains("Row \"VolvoP3SetTimeDashboard / 6E DD EE / 71 02 DD EE\"", shown);
+            Assert.Contains("Label \"6E DD EE / 71 02 DD EE\"", shown);
+            var (data, _) = Session.OBDReader.RequestAsync("714", "22DDEE").Result;
+            Assert.Equal("62-DD-EE-00-00", System.BitConverter.ToString(data));
+        }
+
+        [Fact]
+        public void CvtResetOnAUnitThatDoesNotAnswerFailsEachCheck()
+        {
+            Connect();
+            var model = new CodingListModel();
+            model.SetGroup(CodingGroup.ServiceProcedures);
+            var reset = (CaltaZo.Coding.Coding)model.FilteredCollection.First(c => c.Name == "NissanCVTReset");
+            reset.RequestHeader = "7E5";
+            Assert.False(reset.RunProcedure().Result);
+            app.Run("wait 1");
+            Assert.Contains("36FA: False", reset.StateText);
+            Assert.Contains("Reset: False False", reset.StateText);
+        }
+    }
+}
