@@ -64,9 +64,9 @@ namespace Tests
         }
 
         [Fact]
-        public void VolvoDashboardClockIsWrittenToTheClusterWhenItsStateIsRead()
+        public void VolvoDashboardClockIsWrittenToTheClusterWhenTheListReadsItsState()
         {
-            var shown = OpenCoding("tap Dashboard", "wait 3", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "tap Status", "wait 3", "show", "back", "back");
+            var shown = OpenCoding("tap ServiceProcedures", "wait 4", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "show", "back", "back");
             Assert.Contains("Row \"VolvoP3SetTimeDashboard / 6E DD EE / 71 02 DD EE\"", shown);
             Assert.Contains("Label \"6E DD EE / 71 02 DD EE\"", shown);
             var (data, _) = Session.OBDReader.RequestAsync("714", "22DDEE").Result;

@@ -9,7 +9,7 @@ namespace CaltaZo.Coding
     {
         public static Page Create(ICodingContainer coding)
         {
-            if (coding is MQBServiceProcedure || coding.CurrentCoding.ReferenceAction != null)
+            if (coding is MQBServiceProcedure)
                 return new CodingServiceProcedurePage(coding);
             switch (coding.ValueType)
             {
