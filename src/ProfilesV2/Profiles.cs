@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using CaltaZo.OBD2.PIDS;
 
 namespace CaltaZo.ProfilesV2
@@ -7,7 +8,22 @@ namespace CaltaZo.ProfilesV2
 	public partial class Profiles
 	{
 		public static Profiles Current { get; } = new Profiles();
-		public OBDReaderProfileV2 SelectedProfileV2 { get; set; }
+		OBDReaderProfileV2 selectedProfileV2;
+		bool savedProfileLooked;
+		/// <summary>The profile in use; at a new start, the one whose name the settings kept.</summary>
+		public OBDReaderProfileV2 SelectedProfileV2
+		{
+			get
+			{
+				if (selectedProfileV2 == null && !savedProfileLooked && CaltaZo.Settings.SharedSettings.Current.SelectedProfileV2Name is string name)
+				{
+					savedProfileLooked = true;
+					selectedProfileV2 = new ProfileV2Model().BrandCollections().SelectMany(b => b).FirstOrDefault(p => p.Name == name);
+				}
+				return selectedProfileV2;
+			}
+			set => selectedProfileV2 = value;
+		}
 		public PIDCollection CustomPIDs { get; } = new PIDCollection();
 	}
 

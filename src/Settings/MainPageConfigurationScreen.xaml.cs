@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Syncfusion.Data.Extensions;
 
 namespace CaltaZo.Settings
 {
