@@ -54,10 +54,15 @@ namespace Tests
         public void KeptProfileIsInUseAfterARestart()
         {
             CaltaZo.Common.DefaultProfilesHelper.InstallDefaults();
-            SharedSettings.Current.SelectedProfileV2Name = "STOCK_OBD2_PROFILE";
-            var restarted = new Profiles();
-            Assert.Equal("STOCK_OBD2_PROFILE", restarted.SelectedProfileV2?.Name);
-            Assert.NotNull(restarted.SelectedProfileV2.PIDs[12]);
+            var kept = SharedSettings.Current.SelectedProfileV2Name;
+            try
+            {
+                SharedSettings.Current.SelectedProfileV2Name = "STOCK_OBD2_PROFILE";
+                var restarted = new Profiles();
+                Assert.Equal("STOCK_OBD2_PROFILE", restarted.SelectedProfileV2?.Name);
+                Assert.NotNull(restarted.SelectedProfileV2.PIDs[12]);
+            }
+            finally { SharedSettings.Current.SelectedProfileV2Name = kept; }
         }
     }
 }
