@@ -31,6 +31,9 @@ namespace CaltaZo.Settings
             { "Suzuki", SuzukiCAN.ECUs },
             { "SsangYong", SsangYongCANECU.ECUs },
             { "Yamaha", YamahaCANECU.ECUs },
+            { "Subaru", SubaruCANECU.ECUs },
+            { "Renault", RenaultDaciaCAN11bitECU.ECUs },
+            { "Dacia", RenaultDaciaCAN11bitECU.ECUs },
         };
 
         [JsonIgnore]
