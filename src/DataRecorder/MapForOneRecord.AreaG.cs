@@ -15,15 +15,15 @@ namespace CaltaZo.DataRecorder
         readonly List<Polyline> onLoadLines = new List<Polyline>();
 
         /// <summary>The record's place on the trip (the current position), the current position, its start and its finish.</summary>
-        List<PointWithTime> OurPlaceMarkers(int recordIndex, Color color)
+        internal static List<PointWithTime> OurPlaceMarkers(int recordIndex, Color color)
         {
             var points = MapClassWithTI.GetPointsConstrainedForOneRecord();
             return new List<PointWithTime> { MapClassWithTI.GetCurrentPosition(), MapClassWithTI.GetCurrentPosition(), points[0], points[^1] };
         }
 
-        static string LocationToString(double latitude, double longitude) => $"{latitude:0.00000}, {longitude:0.00000}";
+        internal static string LocationToString(double latitude, double longitude) => $"{latitude:0.00000}, {longitude:0.00000}";
 
         /// <summary>Steps the slider in a hundredth of its range.</summary>
-        static void SliderToIntervalIncrement(SfRangeSlider slider, int steps) => slider.Interval = (slider.Maximum - slider.Minimum) / steps;
+        internal static void SliderToIntervalIncrement(SfRangeSlider slider, int steps) => slider.Interval = (slider.Maximum - slider.Minimum) / steps;
     }
 }

@@ -42,7 +42,8 @@ namespace CaltaZo.ViewModels
             string map = CaltaZo.Resources.ResourceManager.GetString("records_MapWithChart"), chart = "Chart", dtc = "DTC", speed = "SpeedTest";
             // The map is offered when the trip has positions.
             var choice = await page.DisplayActionSheet(cycle, "Cancel", null, (c.points.Count > 0 ? new[] { map } : new string[0]).Concat(new[] { chart, dtc, speed }).ToArray());
-            if (choice == map) await page.Navigation.PushAsync(new MapForOneRecord(c, c.points));
+            // The paid version opens the richer map with its charts; the free version the simple one.
+            if (choice == map) await page.Navigation.PushAsync(App.IsPaid ? new MapWithMultiChartV2(c, c.points) : (Page)new MapForOneRecord(c, c.points));
             else if (choice == chart) await page.Navigation.PushAsync(new DataRecorderSingleChartViewerPage(c));
             else if (choice == dtc)
                 await page.Navigation.PushAsync(new DataRecorderDTCPage(cycle, c.RecordedDataRows.Where(r => r.DTCs != null).SelectMany(r => r.DTCs).Distinct()
