@@ -1,4 +1,4 @@
-using CaltaZo.Resources;
+using static CaltaZo.Resources;
 using CaltaZo.UserControls;
 using CsvHelper;
 using CsvHelper.Configuration;
@@ -291,7 +291,7 @@ namespace CaltaZo
                 {
                     // Header names are matched in lower case and values are read with invariant
                     // culture, the same settings the import uses.
-                    CsvHelper.Configuration.Configuration config = new CsvHelper.Configuration.Configuration() { PrepareHeaderForMatch = (args) => args.Header.ToLower(), CultureInfo = System.Globalization.CultureInfo.InvariantCulture };
+                    CsvHelper.Configuration.Configuration config = new CsvHelper.Configuration.Configuration() { PrepareHeaderForMatch = (args, i) => args.ToLower(), CultureInfo = System.Globalization.CultureInfo.InvariantCulture };
                     string separator = config.Delimiter;
 
                     string file_name = FileSystem.AppDataDirectory + "/" + "User_custom_PIDs_template.csv";
@@ -344,14 +344,14 @@ namespace CaltaZo
                 StreamReader strreader = new StreamReader(stream);
                 HashSet<string> available_columns = new HashSet<string>();
                 HashSet<PIDInfo> imported_pids = new HashSet<PIDInfo>();
-                using (var csv = new CsvReader(strreader, new CsvHelper.Configuration.Configuration() { PrepareHeaderForMatch = (e) => e.Header.ToLower(), HasHeaderRecord = true, CultureInfo = System.Globalization.CultureInfo.InvariantCulture }))
+                using (var csv = new CsvReader(strreader, new CsvHelper.Configuration.Configuration() { PrepareHeaderForMatch = (e, i) => e.ToLower(), HasHeaderRecord = true, CultureInfo = System.Globalization.CultureInfo.InvariantCulture }))
                 {
                     // With HasHeaderRecord, the first line of the file is read as the header row.
                     csv.Read();
                     csv.ReadHeader();
                     while (csv.Read())
                     {
-                        foreach (string field_name in csv.Context.Reader.HeaderRecord)
+                        foreach (string field_name in csv.Context.HeaderRecord)
                         {
                             // The header is added again on every row; the HashSet ignores the
                             // repeats.

@@ -10,7 +10,7 @@ namespace CaltaZo
             Page p = page switch
             {
                 CurrentPage.ConnectionOptionsPage => new SettingsConnectionPage(),
-                //PENDING area C: CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
+                CurrentPage.CustomObdPidsPage => new CustomPIDsListPage(),
                 CurrentPage.InterfaceOptionsPage => new SettingsInterfacePage(),
                 CurrentPage.FuelRateCalculationOptionsPage => new Settings.SettingsV3.SettingsFuelRateV3(),
                 CurrentPage.VehicleOptionsPage => new SettingsVehicleOptions(),
