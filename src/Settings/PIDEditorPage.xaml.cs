@@ -63,7 +63,8 @@ namespace CaltaZo.Settings
                 pids.Add(edited);
             Prefs.SerializeCustomPIDs(pids);
             Util.Analitycs_TrackEvent("CPIDC_saved", "Saved PID '" + edited.OriginalName + "'");
-            await Navigation.PopModalAsync();
+            // the editor is the top modal page of the app's window
+            await Application.Current.MainPage.Navigation.PopModalAsync();
         }
     }
 }
