@@ -426,6 +426,9 @@ namespace CaltaZo.OBD2
 					// In terminal mode the adapter serves the typed commands only; other requests are dropped.
 					if (_CurrentMode == OBDModes.Terminal && !request.IsTerminal)
 						continue;
+					// A disabled PID is no longer requested (and leaves the queue).
+					if (RequestsDisabledPID(request))
+						continue;
 
 					SetRunning(true, predstavsa_mraz);
 					WorkingWithQueue = true;
