@@ -11,7 +11,7 @@ namespace CaltaZo
     /// formula over the reply's data bytes A, B, C, ... that gives its value.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
-    public partial class PIDInfo : PIDWithFloatValueFormula
+    public partial class PIDInfo : OBD2.PIDS.CustomPID
     {
         [JsonProperty] public int PIDId { get => Id; set => Id = value; }
         [JsonProperty] public string OriginalName { get => Name; set => Name = value; }

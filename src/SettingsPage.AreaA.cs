@@ -19,6 +19,7 @@ namespace CaltaZo
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
+            new SettingsPageElement("PIDOverrides", null, typeof(Settings.SettingsPIDOverrideListPage)),
         };
 
         /// <summary>The settings menu on screen, over which its sections open.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace CaltaZo.Settings
@@ -50,7 +51,9 @@ namespace CaltaZo.Settings
                 return;
             }
 
-            var edited = pid ?? new PIDInfo { CustomPID = true, PIDId = ++SharedSettings.Current.CustomPidLastId };
+            var edited = pid ?? new PIDInfo { CustomPID = true };
+            if (edited.PIDId == 0)
+                edited.PIDId = ++SharedSettings.Current.CustomPidLastId;
             edited.OriginalName = name;
             edited.ShortName = string.IsNullOrWhiteSpace(entShortName.Text) ? name : entShortName.Text.Trim();
             edited.RequestString = request.ToUpperInvariant();
@@ -59,12 +62,14 @@ namespace CaltaZo.Settings
             edited.UnitsStringInit = entUnits.Text?.Trim() ?? "";
             edited.Min = Number(entMin.Text);
             edited.Max = Number(entMax.Text);
-            if (pid == null)
+            if (!pids.Contains(edited))
                 pids.Add(edited);
             Prefs.SerializeCustomPIDs(pids);
             Util.Analitycs_TrackEvent("CPIDC_saved", "Saved PID '" + edited.OriginalName + "'");
-            // the editor is the top modal page of the app's window
-            await Application.Current.MainPage.Navigation.PopModalAsync();
+            await Close();
         }
+
+        /// <summary>The editor opened from the custom PID list is the top modal page of the app's window.</summary>
+        protected virtual Task Close() => Application.Current.MainPage.Navigation.PopModalAsync();
     }
 }
