@@ -38,7 +38,7 @@ namespace CaltaZo.Settings
 
         static double Number(string text) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
 
-        async void btnOK_Clicked(object sender, EventArgs e)
+        protected async void btnOK_Clicked(object sender, EventArgs e)
         {
             var name = entName.Text?.Trim();
             var request = entRequest.Text?.Replace(" ", "");
