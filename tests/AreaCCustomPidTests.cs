@@ -31,7 +31,7 @@ namespace Tests
         public void CustomPidIsCreatedEditedAndListed()
         {
             OpenList();
-            app.Run("tap New", "wait 1", "type entName Manifold", "type entRequest 010B", "type entFormula A-100", "type entUnits kPa", "tap CustomPidEditor_tbOK_Text", "wait 1");
+            app.Run("tap New", "wait 1", "type entName Manifold", "type entRequest 2211A0", "type entFormula A-100", "type entUnits kPa", "tap CustomPidEditor_tbOK_Text", "wait 1");
             app.Run("back", "tap CustomPIDs", "wait 1", "tap Manifold", "tap Edit", "wait 1", "type entFormula A*2-100", "tap CustomPidEditor_tbOK_Text", "wait 1");
             app.Home();
             var shown = OpenList();
@@ -48,7 +48,7 @@ namespace Tests
         public void EditorRefusesAFormulaItCannotRead()
         {
             OpenList();
-            var shown = app.Run("tap New", "wait 1", "type entName Broken", "type entRequest 0105", "type entFormula (A-40", "tap CustomPidEditor_tbOK_Text", "wait 1");
+            var shown = app.Run("tap New", "wait 1", "type entName Broken", "type entRequest 2211A1", "type entFormula (A-40", "tap CustomPidEditor_tbOK_Text", "wait 1");
             Assert.Contains("CustomPidEditor_tbError_Text", shown);
             app.Run("answer OK", "back");
             Assert.DoesNotContain(Prefs.GetCustomPIDs(), p => p.OriginalName == "Broken");
@@ -61,11 +61,11 @@ namespace Tests
             var pids = Prefs.GetCustomPIDs();
             if (!pids.Any(p => p.OriginalName == "Known"))
             {
-                pids.Add(new PIDInfo { OriginalName = "Known", RequestString = "0105", FormulaInit = "A", PIDId = ++SharedSettings.Current.CustomPidLastId });
+                pids.Add(new PIDInfo { OriginalName = "Known", RequestString = "2211A2", FormulaInit = "A", PIDId = ++SharedSettings.Current.CustomPidLastId });
                 Prefs.SerializeCustomPIDs(pids);
             }
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(file, "name,shortname,request,header,equation,units,min,max\nOil,OilT,015C,,A-40,C,-40,210\nKnown,K,0105,,A,C,0,1\nBad,B,0133,,A+,kPa,0,1\nOil,Again,0105,,A,C,0,1\n");
+            File.WriteAllText(file, "name,shortname,request,header,equation,units,min,max\nOil,OilT,2211A3,,A-40,C,-40,210\nKnown,K,2211A2,,A,C,0,1\nBad,B,2211A4,,A+,kPa,0,1\nOil,Again,2211A5,,A,C,0,1\n");
             Environment.SetEnvironmentVariable("APP_PICK", file);
             try
             {
@@ -74,7 +74,7 @@ namespace Tests
                 var shown = app.Run("answer OK", "wait 1", "show");
                 Assert.Contains("OilT", shown);
                 var oil = Prefs.GetCustomPIDs().Single(p => p.OriginalName == "Oil");
-                Assert.Equal("015C", oil.RequestString);
+                Assert.Equal("2211A3", oil.RequestString);
                 Assert.DoesNotContain(Prefs.GetCustomPIDs(), p => p.OriginalName == "Bad");
                 Assert.Single(Prefs.GetCustomPIDs(), p => p.OriginalName == "Known");
             }
@@ -98,6 +98,81 @@ namespace Tests
             var reply = await Session.OBDReader.SendRequestAsync(pid.req);
             pid.Decode(reply.First().Value.Skip(3).ToArray(), TimeSpan.Zero, reply.First().Key);
             Assert.Equal(30, pid.Value);
+        }
+
+        /// <summary>An override made from the override list's profile PIDs replaces the standard PID's decoding once the main page loads the PID set.</summary>
+        [Fact]
+        public async Task OverrideOfAProfilePidChangesItsDecoding()
+        {
+            Connect();
+            app.Run("wait 1", "tap Settings", "tap PIDOverrides", "wait 1", "tap ProfilePIDs", "wait 1", "tap Engine speed", "wait 1",
+                "type entFormula (A*256+B)/40", "tap CustomPidEditor_tbOK_Text", "wait 1");
+            try
+            {
+                Assert.Contains("Engine speed", app.Run("back", "show"));
+                // as the main page does when the selected unit changes (GetPidsForEcuSelected)
+                Session.OBDReader.InitPIDLists();
+                Session.OBDReader.FillCustomPIDS();
+                PID.GetAllProtocolPIDS();
+                var rpm = (PIDWithFloatValueFormula)PIDs.CurrentPIDsSet["010C"];
+                Assert.IsType<PIDInfo>(rpm);
+                Assert.Equal(0x0C, rpm.Id);
+                var reply = await Session.OBDReader.SendRequestAsync(new OBDRequest("010C"));
+                rpm.Decode(reply.First().Value.Skip(2).ToArray(), TimeSpan.Zero, reply.First().Key);
+                Assert.InRange(rpm.Value, 70, 90);
+            }
+            finally
+            {
+                Prefs.GetCustomPIDs().RemoveAll(p => p.RequestString == "010C");
+                Prefs.SerializeCustomPIDs(Prefs.GetCustomPIDs());
+                Session.OBDReader.InitPIDLists();
+                Session.OBDReader.FillCustomPIDS();
+                PID.GetAllProtocolPIDS();
+            }
+            Assert.IsNotType<PIDInfo>(PIDs.CurrentPIDsSet["010C"]);
+        }
+
+        /// <summary>The override list exports the custom PIDs as a CSV file it shares; importing that file brings a removed PID back.</summary>
+        [Fact]
+        public void OverrideListExportsTheCustomPidsAndImportsThemBack()
+        {
+            var pids = Prefs.GetCustomPIDs();
+            pids.RemoveAll(p => p.OriginalName == "Gear");
+            pids.Add(new PIDInfo { OriginalName = "Gear", ShortName = "G", RequestString = "2211B0", Header = "7E1", FormulaInit = "A/2", UnitsStringInit = "", PIDId = ++SharedSettings.Current.CustomPidLastId });
+            Prefs.SerializeCustomPIDs(pids);
+            var shown = app.Run("wait 1", "tap Settings", "tap PIDOverrides", "wait 1", "tap Export", "wait 1");
+            var file = Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "Payload", "Mode_34.csv");
+            Assert.Contains("SHARE Mode_34: " + file, shown);
+            Assert.Contains("Gear,G,2211B0,7E1,A/2", File.ReadAllText(file));
+
+            pids.RemoveAll(p => p.OriginalName == "Gear");
+            Prefs.SerializeCustomPIDs(pids);
+            Environment.SetEnvironmentVariable("APP_PICK", file);
+            try
+            {
+                Assert.Contains("Gear", app.Run("tap Import", "wait 1", "show"));
+                var gear = Prefs.GetCustomPIDs().Single(p => p.OriginalName == "Gear");
+                Assert.Equal("7E1", gear.Header);
+                Assert.Equal("A/2", gear.FormulaInit);
+            }
+            finally { Environment.SetEnvironmentVariable("APP_PICK", null); }
+        }
+
+        /// <summary>A picked file that is not a custom PID file is refused with the reading error, and nothing changes.</summary>
+        [Fact]
+        public void OverrideListRefusesAFileWithoutPidColumns()
+        {
+            var count = Prefs.GetCustomPIDs().Count;
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "a,b\n1,2\n");
+            Environment.SetEnvironmentVariable("APP_PICK", file);
+            try
+            {
+                Assert.Contains("ALERT ErrorPIDFileReadingTitle", app.Run("wait 1", "tap Settings", "tap PIDOverrides", "wait 1", "tap Import", "wait 1"));
+                app.Run("answer OK");
+                Assert.Equal(count, Prefs.GetCustomPIDs().Count);
+            }
+            finally { Environment.SetEnvironmentVariable("APP_PICK", null); }
         }
 
         /// <summary>A PID disabled for the profile is no longer requested; the others still are.</summary>

@@ -69,6 +69,13 @@ namespace CaltaZo.Settings
             await Close();
         }
 
+        /// <summary>Back leaves the editor without keeping the changes.</summary>
+        protected override bool OnBackButtonPressed()
+        {
+            Close();
+            return true;
+        }
+
         /// <summary>The editor opened from the custom PID list is the top modal page of the app's window.</summary>
         protected virtual Task Close() => Application.Current.MainPage.Navigation.PopModalAsync();
     }
