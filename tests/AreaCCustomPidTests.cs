@@ -16,7 +16,13 @@ namespace Tests
     public class AreaCCustomPidTests
     {
         readonly AppFixture app;
-        public AreaCCustomPidTests(AppFixture app) => this.app = app.Home();
+        public AreaCCustomPidTests(AppFixture app)
+        {
+            this.app = app.Home();
+            // another test leaves the last custom PID id in the negative range; new ids go on after the stored ones
+            if (SharedSettings.Current.CustomPidLastId < 256)
+                SharedSettings.Current.CustomPidLastId = Math.Max(300, Prefs.GetCustomPIDs().Select(p => p.PIDId).DefaultIfEmpty(0).Max());
+        }
 
         string OpenList() => app.Run("wait 1", "tap Settings", "tap CustomPIDs", "wait 1", "show");
 
