@@ -33,7 +33,8 @@ namespace CaltaZo
             var cmd = (RequestString ?? "").Replace(" ", "").ToUpperInvariant();
             Mode = cmd.Length >= 2 && int.TryParse(cmd.Substring(0, 2), NumberStyles.HexNumber, null, out var m) ? m : 0;
             req = cmd.Length == 0 ? null : new OBDRequest(cmd) { Repeat = true, ECUHeader = string.IsNullOrWhiteSpace(Header) ? null : Header.Trim().ToUpperInvariant() };
-            Formula = data => Evaluate(FormulaInit, data);
+            // a reply without the bytes the formula names gives no value
+            Formula = data => { try { return Evaluate(FormulaInit, data); } catch (FormatException) { return double.NaN; } };
         }
 
         /// <summary>

@@ -104,6 +104,8 @@ namespace Tests
             var reply = await Session.OBDReader.SendRequestAsync(pid.req);
             pid.Decode(reply.First().Value.Skip(3).ToArray(), TimeSpan.Zero, reply.First().Key);
             Assert.Equal(30, pid.Value);
+            pid.Decode(new byte[] { 0x01 }, TimeSpan.Zero, null); // a reply one byte short
+            Assert.True(double.IsNaN(pid.Value));
         }
 
         /// <summary>An override made from the override list's profile PIDs replaces the standard PID's decoding once the main page loads the PID set.</summary>
