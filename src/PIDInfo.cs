@@ -27,6 +27,9 @@ namespace CaltaZo
         [JsonProperty] public int DisplayPriority { get; set; }
         [JsonProperty] public bool CustomPID { get; set; }
 
+        public override string IDPID => RequestString;
+        public override string Description => ShortName;
+
         /// <summary>The request of this PID to the car, repeated while its value is read.</summary>
         public void BuildRequest()
         {

@@ -183,6 +183,34 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("APP_PICK", null); }
         }
 
+        /// <summary>
+        /// The supported-PID test requests the custom PIDs and keeps what answered: a unit's reply decodes, an
+        /// unknown identifier gives the error text; a second start while it runs is refused, and cancelling ends it.
+        /// </summary>
+        [Fact]
+        public async Task SupportedPidTestRequestsTheCustomPids()
+        {
+            Connect();
+            var pids = Prefs.GetCustomPIDs();
+            foreach (var (name, request, header) in new[] { ("Cluster word", "222203", "714"), ("Nothing", "22ABCD", "714") })
+                if (!pids.Any(p => p.OriginalName == name))
+                    pids.Add(new PIDInfo { OriginalName = name, RequestString = request, Header = header, FormulaInit = "(A*256+B)*2", PIDId = ++SharedSettings.Current.CustomPidLastId });
+            Prefs.SerializeCustomPIDs(pids);
+            var tester = typeof(PIDInfo).Assembly.GetType("CaltaZo.ProfilesV2.ProfileSupportedPidsTester");
+            Task<string> Test(System.Threading.CancellationToken token) => (Task<string>)tester.GetMethod("TestPidsAsync").Invoke(null, new object[] { token, null });
+            using (var cancel = new System.Threading.CancellationTokenSource())
+            {
+                var run = Test(cancel.Token);
+                Assert.Equal("Already testing", await Test(System.Threading.CancellationToken.None));
+                app.Run("wait 3");
+                cancel.Cancel();
+                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
+            }
+            Assert.False((bool)tester.GetProperty("IsTesting").GetValue(null));
+            Assert.Equal("30", pids.Single(p => p.OriginalName == "Cluster word").DecodedValue);
+            Assert.StartsWith(OBDInfo.ERROR_PREFIX, pids.Single(p => p.OriginalName == "Nothing").DecodedValue);
+        }
+
         /// <summary>A PID disabled for the profile is no longer requested; the others still are.</summary>
         [Fact]
         public void DisabledPidIsNoLongerRequested()

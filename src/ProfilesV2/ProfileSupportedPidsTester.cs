@@ -106,7 +106,7 @@ namespace CaltaZo.ProfilesV2
             }
             void infrmProgr()
             {
-                progress?.Report(Convert.ToInt32(((double)current / (double)total) * 100));
+                progress?.Report(System.Convert.ToInt32(((double)current / (double)total) * 100));
                 // Resetting here starts a new count of 10 after every progress report.
                 responseReceivedCounter = 0;
             }
