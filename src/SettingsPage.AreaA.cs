@@ -20,6 +20,7 @@ namespace CaltaZo
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("PIDOverrides", null, typeof(Settings.SettingsPIDOverrideListPage)),
+            new SettingsPageElement("DisabledPIDs", null, typeof(Settings.SettingsDisabledPids)),
         };
 
         /// <summary>The settings menu on screen, over which its sections open.</summary>

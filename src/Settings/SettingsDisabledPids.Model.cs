@@ -1,0 +1,9 @@
+using CaltaZo.Customization;
+
+namespace CaltaZo.Settings
+{
+    public partial class SettingsDisabledPids
+    {
+        public DisabledPidsViewModel Model { get; private set; }
+    }
+}
