@@ -211,6 +211,33 @@ namespace Tests
             Assert.StartsWith(OBDInfo.ERROR_PREFIX, pids.Single(p => p.OriginalName == "Nothing").DecodedValue);
         }
 
+        /// <summary>Settings > DisabledPIDs lists the profile's disabled PIDs; Enable on a selected one gives it back to the reader.</summary>
+        [Fact]
+        public void DisabledPidsPageEnablesASelectedPid()
+        {
+            var savedProfile = Profiles.Current.SelectedProfileV2;
+            var profile = new OBDReaderProfileV2();
+            profile.PIDs.Add(new PIDWithFloatValueFormula { Id = 0x0D, Name = "Speed", Mode = 1 });
+            Profiles.Current.SelectedProfileV2 = profile;
+            try
+            {
+                SharedSettings.Current.DisabledProfilePIDsCollection = "13";
+                Assert.Contains(0x0D, SettingsV2.Current.Profile.DisabledPIDs);
+                var shown = app.Run("wait 1", "tap Settings", "tap DisabledPIDs", "wait 1", "tap Disabled", "show");
+                Assert.Contains("010D Vehicle speed (disabled)", shown);
+                Assert.Contains("ALERT alert_disabledpids_result_title_1", app.Run("tap 010D Vehicle speed", "tap Enable", "wait 1"));
+                app.Run("answer OK");
+                Assert.DoesNotContain(0x0D, SettingsV2.Current.Profile.DisabledPIDs);
+                Assert.DoesNotContain("010D Vehicle speed (disabled)", app.Run("show"));
+            }
+            finally
+            {
+                SettingsV2.Current.Profile.DisabledPIDs.Remove(0x0D);
+                SharedSettings.Current.DisabledProfilePIDsCollection = null;
+                Profiles.Current.SelectedProfileV2 = savedProfile;
+            }
+        }
+
         /// <summary>A PID disabled for the profile is no longer requested; the others still are.</summary>
         [Fact]
         public void DisabledPidIsNoLongerRequested()
