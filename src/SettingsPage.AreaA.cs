@@ -21,6 +21,7 @@ namespace CaltaZo
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("PIDOverrides", null, typeof(Settings.SettingsPIDOverrideListPage)),
             new SettingsPageElement("DisabledPIDs", null, typeof(Settings.SettingsDisabledPids)),
+            new SettingsPageElement("CustomCodings", null, typeof(Settings.SettingsCustomCodingsListPage)),
         };
 
         /// <summary>The settings menu on screen, over which its sections open.</summary>

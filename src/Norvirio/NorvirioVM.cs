@@ -14,6 +14,9 @@ namespace CaltaZo.Norvirio
             set => currentReadingProfile = value;
         }
 
+        /// <summary>The reading profile of the app (the current one).</summary>
+        public static ReadingProfiles.ReadingProfile CurrentAppProfile => App.PidProfiles.Profiles[CurrentReadingProfile.GetHashCode()];
+
         /// <summary>0: the active PIDs are shown, 1: the disabled ones.</summary>
         public static int PidVisibilityMode { get; set; }
 

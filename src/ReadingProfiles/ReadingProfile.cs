@@ -17,7 +17,7 @@ namespace CaltaZo.ReadingProfiles
         public bool? DisabledSetLock { get; set; }
         public Dictionary<ushort, int> Disabled { get; set; } = new Dictionary<ushort, int>();
 
-        public ReadingProfile Clone() => new ReadingProfile { Name = Name, ECU_ID = ECU_ID, PidVisibilityMode = PidVisibilityMode, DisabledSetLock = DisabledSetLock, Disabled = new Dictionary<ushort, int>(Disabled) };
+        public ReadingProfile Clone() => new ReadingProfile { Name = Name, ECU_ID = ECU_ID, PidVisibilityMode = PidVisibilityMode, DisabledSetLock = DisabledSetLock, Disabled = new Dictionary<ushort, int>(Disabled), CustomPidList = CustomPidList };
 
         public bool IsDisabled(int id) => id >= 0 && id <= ushort.MaxValue && Disabled.TryGetValue((ushort)id, out var v) && v != 0;
     }
@@ -33,7 +33,7 @@ namespace CaltaZo.ReadingProfiles
             {
                 var name = NorvirioVM.CurrentReadingProfile;
                 if (!profiles.ContainsKey(name.GetHashCode()))
-                    profiles[name.GetHashCode()] = new ReadingProfile { Name = name, Disabled = SettingsV2.Current.Profile.DisabledPIDs.Where(id => id >= 0 && id <= ushort.MaxValue).Distinct().ToDictionary(id => (ushort)id, id => 1) };
+                    profiles[name.GetHashCode()] = new ReadingProfile { Name = name, Disabled = SettingsV2.Current.Profile.DisabledPIDs.Where(id => id >= 0 && id <= ushort.MaxValue).Distinct().ToDictionary(id => (ushort)id, id => 1), CustomPidList = StoredCustomPidList(name) };
                 return profiles;
             }
         }
