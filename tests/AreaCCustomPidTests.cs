@@ -238,6 +238,50 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Settings > CustomCodings exports the profile's custom PID list as hash-marked records and a JSON header to a shared
+        /// file; a file in the import's layout (header, then records) brings entries back, a disabled one still disabled.
+        /// </summary>
+        [Fact]
+        public void CustomPidCodingListIsExportedAndImported()
+        {
+            var pids = CaltaZo.Norvirio.NorvirioVM.CurrentAppProfile.CustomPidList.Pids;
+            pids.Clear();
+            pids[0] = new CaltaZo.Classes.Custompid(0x714, 0x62, "222203", 0, "", temp3: 0x1234);
+            try
+            {
+                var shown = app.Run("wait 1", "tap Settings", "tap CustomCodings", "wait 1", "tap Export", "wait 1");
+                var file = Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "custom_pid_list.Customcoding");
+                Assert.Contains("SHARE Custom PiDs list coding: " + file, shown);
+                using (var r = new BinaryReader(File.OpenRead(file)))
+                    Assert.Equal(new uint[] { 9999, 0, 0x1234 ^ 0x215464, 9998, 0x77 }, Enumerable.Range(0, 5).Select(_ => r.ReadUInt32()).ToArray());
+
+                var import = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".Customcoding");
+                using (var w = new BinaryWriter(File.Create(import)))
+                {
+                    var json = System.Text.Encoding.Unicode.GetBytes("{\"listname\":\"Imported\"}");
+                    w.Write(0x77u); w.Write((uint)json.Length); w.Write(json);
+                    foreach (var (marker, index, hash, end) in new[] { (9999u, 3u, 0x55u, 9998u), (9997u, 4u, 0x66u, 9996u) })
+                    { w.Write(marker); w.Write(index); w.Write(hash ^ 0x215464); w.Write(end); }
+                }
+                Environment.SetEnvironmentVariable("APP_PICK", import);
+                Assert.Contains("menu_confirm_overwrite", app.Run("tap Import", "wait 1"));
+                Assert.Contains("ALERT info: alert_custompidsimport_ok: Imported", app.Run("answer button_yes", "wait 1"));
+                app.Run("answer OK", "wait 1");
+                pids = CaltaZo.Norvirio.NorvirioVM.CurrentAppProfile.CustomPidList.Pids;
+                Assert.Equal(0x55u, pids[3].Hash);
+                Assert.False(pids[3].Disabled);
+                Assert.Equal("29010003", pids[3].Request);
+                Assert.True(pids[4].Disabled);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("APP_PICK", null);
+                CaltaZo.Norvirio.NorvirioVM.CurrentAppProfile.CustomPidList.Pids.Clear();
+                CaltaZo.Norvirio.NorvirioVM.CurrentReadingProfile = null;
+            }
+        }
+
         /// <summary>A PID disabled for the profile is no longer requested; the others still are.</summary>
         [Fact]
         public void DisabledPidIsNoLongerRequested()

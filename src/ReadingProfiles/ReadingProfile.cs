@@ -27,13 +27,22 @@ namespace CaltaZo.ReadingProfiles
     {
         readonly Dictionary<int, ReadingProfile> profiles = new Dictionary<int, ReadingProfile>();
 
+        /// <summary>The settings' disabled PIDs as the profiles last took or gave them.</summary>
+        List<int> synced = new List<int>();
+
         public Dictionary<int, ReadingProfile> Profiles
         {
             get
             {
                 var name = NorvirioVM.CurrentReadingProfile;
-                if (!profiles.ContainsKey(name.GetHashCode()))
-                    profiles[name.GetHashCode()] = new ReadingProfile { Name = name, Disabled = SettingsV2.Current.Profile.DisabledPIDs.Where(id => id >= 0 && id <= ushort.MaxValue).Distinct().ToDictionary(id => (ushort)id, id => 1), CustomPidList = StoredCustomPidList(name) };
+                var settings = SettingsV2.Current.Profile.DisabledPIDs;
+                if (!profiles.TryGetValue(name.GetHashCode(), out var current))
+                    profiles[name.GetHashCode()] = current = new ReadingProfile { Name = name, CustomPidList = StoredCustomPidList(name) };
+                else if (settings.SequenceEqual(synced))
+                    return profiles;
+                // first use, or the settings' disabled PIDs were changed elsewhere: the current profile takes them
+                current.Disabled = settings.Where(id => id >= 0 && id <= ushort.MaxValue).Distinct().ToDictionary(id => (ushort)id, id => 1);
+                synced = settings.ToList();
                 return profiles;
             }
         }
@@ -46,6 +55,7 @@ namespace CaltaZo.ReadingProfiles
             disabled.Clear();
             disabled.AddRange(current.Disabled.Where(d => d.Value != 0).Select(d => (int)d.Key));
             Settings.SharedSettings.Current.DisabledProfilePIDsCollection = string.Join(",", disabled);
+            synced = disabled.ToList();
         }
     }
 }
