@@ -19,6 +19,9 @@ namespace CaltaZo
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
+            new SettingsPageElement("PIDOverrides", null, typeof(Settings.SettingsPIDOverrideListPage)),
+            new SettingsPageElement("DisabledPIDs", null, typeof(Settings.SettingsDisabledPids)),
+            new SettingsPageElement("CustomCodings", null, typeof(Settings.SettingsCustomCodingsListPage)),
         };
 
         /// <summary>The settings menu on screen, over which its sections open.</summary>
