@@ -145,6 +145,11 @@ namespace CaltaZo.Coding
             LoadedCollection.Add(new DB.MQB.DSGAdaptationRoutine());
             LoadedCollection.Add(new DB.MQB.DSGDQ381AdaptationRoutine());
             LoadedCollection.Add(new DB.MQB.ControlSupplyVoltageTest());
+            LoadedCollection.Add(new StateCoding { Name = "HexCoding", Group = CodingGroup.Dashboard, RequestHeader = "714", Address = "2210", ValueType = AdaptationValueTypes.InputHexDataType });
+            LoadedCollection.Add(new StateCoding { Name = "ColorCoding", Group = CodingGroup.InteriorLights, RequestHeader = "714", Address = "2211", ValueType = AdaptationValueTypes.MQBColorList });
+            LoadedCollection.Add(new StateCoding { Name = "A5Customization", Group = CodingGroup.Dashboard, RequestHeader = "714", Address = "2212", ValueType = AdaptationValueTypes.MQBA5Customization });
+            LoadedCollection.Add(new StateCoding { Name = "LongCoding", Group = CodingGroup.LongCoding, RequestHeader = "714", Address = "0600", ValueType = AdaptationValueTypes.InputHexDataType });
+            LoadedCollection.Add(new TPMSCodingBase { Name = "TPMS4Wheels", RequestHeader = "713", Address = "0A10" });
         }
         private void LoadVAG_MEB()
         {

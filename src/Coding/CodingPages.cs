@@ -11,11 +11,17 @@ namespace CaltaZo.Coding
         {
             if (coding is MQBServiceProcedure)
                 return new CodingServiceProcedurePage(coding);
+            if (coding.Group == CodingGroup.LongCoding)
+                return new LongCodingPage(coding);
             switch (coding.ValueType)
             {
                 case AdaptationValueTypes.InputValueType: return new CodingWithInputDetailsPage(coding);
                 case AdaptationValueTypes.InputTextType: return new CodingWithTextInput(coding);
                 case AdaptationValueTypes.MQBFPAEditor: return new FPAProfileCodingPage(coding);
+                case AdaptationValueTypes.InputHexDataType: return new CodingWithHexInput(coding);
+                case AdaptationValueTypes.MQBColorList: return new CodingWithColorSelectionPage(coding);
+                case AdaptationValueTypes.TPMS: return new TPMS4WheelsPage(coding);
+                case AdaptationValueTypes.MQBA5Customization: return new PagesV2.CodingA5CustomizationPage(coding);
                 default: return new CodingWithOptionsDetailsPage(coding);
             }
         }

@@ -80,7 +80,7 @@ namespace CaltaZo.Coding.Pages
 
             // The "X2" format gives two uppercase hex digits, so 5 becomes "05", the same shape
             // the hex entry commits.
-            string hexString = Convert.ToByte(binString, 2).ToString("X2");
+            string hexString = System.Convert.ToByte(binString, 2).ToString("X2");
             ((LongCodingModel.BitParameter)entry.BindingContext).UpdateStateByHex(hexString);
         }
 

@@ -1,5 +1,4 @@
 using CaltaZo.Coding;
-using CaltaZo.Resx;
 using Newtonsoft.Json;
 using System;
 using Xamarin.Essentials;

@@ -1,0 +1,19 @@
+using System;
+using System.Linq;
+
+namespace CaltaZo.Coding
+{
+    /// <summary>The hex page's value: its payload slots in hex and the same value in binary digits.</summary>
+    public partial class HexCodingModel
+    {
+        public string[] HexPayload { get; set; } = new string[0];
+
+        string hexBinPayload = "";
+        /// <summary>The binary digits set, else those of the payload (eight a byte).</summary>
+        public string HexBinPayload
+        {
+            get => hexBinPayload.Length > 0 ? hexBinPayload : string.Concat(string.Concat(HexPayload ?? new string[0]).ToHexCodingString().Select(b => Convert.ToString(b, 2).PadLeft(8, '0')));
+            set => hexBinPayload = value ?? "";
+        }
+    }
+}
