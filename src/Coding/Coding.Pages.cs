@@ -25,3 +25,12 @@ namespace CaltaZo.Coding
         }
     }
 }
+
+namespace CaltaZo.Coding
+{
+    public partial class Coding
+    {
+        /// <summary>The kind of the coding, as the data set dumper's title shows it.</summary>
+        public AdaptationValueTypes CodingType => ValueType;
+    }
+}

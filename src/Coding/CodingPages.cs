@@ -9,6 +9,7 @@ namespace CaltaZo.Coding
     {
         public static Page Create(ICodingContainer coding)
         {
+            Session.OBDReader.CurrentCoding = coding.CurrentCoding;
             if (coding is MQBServiceProcedure)
                 return new CodingServiceProcedurePage(coding);
             if (coding.Group == CodingGroup.LongCoding)
@@ -21,6 +22,7 @@ namespace CaltaZo.Coding
                 case AdaptationValueTypes.InputHexDataType: return new CodingWithHexInput(coding);
                 case AdaptationValueTypes.MQBColorList: return new CodingWithColorSelectionPage(coding);
                 case AdaptationValueTypes.TPMS: return new TPMS4WheelsPage(coding);
+                case AdaptationValueTypes.MQBParametrizeDump: return new DataSetDumperPage((MQBParametrizeBase)coding);
                 case AdaptationValueTypes.MQBA5Customization: return new PagesV2.CodingA5CustomizationPage(coding);
                 default: return new CodingWithOptionsDetailsPage(coding);
             }
