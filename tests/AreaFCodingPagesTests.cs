@@ -92,7 +92,7 @@ namespace Tests
             var dump = File.ReadAllText(file);
             Assert.Contains("TOAST " + file, shown);
             Assert.Contains("\"Description\": \"stock\"", dump);
-            Assert.Contains("\"Hex\": \"4D59204341522020\"", dump);
+            Assert.Contains("\"Hex\": \"250B0100040000000002001000000000\"", dump);
             Assert.Contains("2203: ", shown);
 
             // the file read back shows its values, with the brakes' data set shown before
@@ -100,7 +100,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("APP_PICK", file);
             try { shown = app.Run("tap Import", "wait 1", "show", "back", "back"); }
             finally { Environment.SetEnvironmentVariable("APP_PICK", null); }
-            Assert.Contains("2405: 4D59204341522020", shown);
+            Assert.Contains("[0600: 250B0100040000000002001000000000 | 2203: ", shown);
         }
 
         [Fact]
