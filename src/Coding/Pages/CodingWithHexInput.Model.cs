@@ -14,7 +14,8 @@ namespace CaltaZo.Coding.Pages
         void SetUpFromBin()
         {
             var bin = BinEntry.Text ?? "";
-            if (bin.Length == 0)
+            // only binary digits are taken
+            if (bin.Length == 0 || bin.Any(c => c != '0' && c != '1'))
                 return;
             bin = bin.PadLeft((bin.Length + 7) / 8 * 8, '0');
             var hex = Enumerable.Range(0, bin.Length / 8).Select(i => Convert.ToByte(bin.Substring(i * 8, 8), 2)).ToArray().ToHexString();
