@@ -177,7 +177,7 @@ namespace CaltaZo
             if (_controller == null)
             {
                 _obd2.IntrantField.IsConnected = true;
-                NavigationPage np = (NavigationPage)((MasterDetailPage)Application.Current.MainPage).Detail;
+                NavigationPage np = (NavigationPage)Application.Current.MainPage;
                 _controller = np.CurrentPage.FindByName<ConnectController>("_controller");
 
                 btnPause.BackgroundColor = Color.LightSalmon;
@@ -251,7 +251,7 @@ namespace CaltaZo
             this._lm = ((MainPageController)Application.Current.MainPage).LanguageManager;
 
             this.NavigationPage.HideTabBarAndBottomNavigation(true);
-            NavigationPage np = (NavigationPage)((MasterDetailPage)Application.Current.MainPage).Detail;
+            NavigationPage np = (NavigationPage)Application.Current.MainPage;
             _controller = np.CurrentPage.FindByName<ConnectController>("_controller");
             _sm = ((MainPageController)Application.Current.MainPage).SettingsManager;
             _logger = ((MainPageController)Application.Current.MainPage).LoggerRepository.AddReturn(@"Pages\LiveDataChartsPage.xaml");

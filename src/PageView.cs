@@ -9,7 +9,7 @@ namespace CaltaZo
 
         public void LaunchPage(int page, Frame host)
         {
-            //PENDING area C: if (page == LIVE_DATA) host.Content = new LiveDataListPage().Content;
+            if (page == LIVE_DATA) host.Content = new LiveDataListPage().Content;
         }
     }
 

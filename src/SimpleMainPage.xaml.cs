@@ -449,7 +449,7 @@ namespace CaltaZo
 
         internal void btnLiveDataTable_Clicked(object sender, EventArgs e)
         {
-            //PENDING area C: Navigation.PushAsync(new LiveDataListPage());
+            Navigation.PushAsync(new LiveDataListPage());
         }
 
         internal void btnDTC_Clicked(object sender, EventArgs e)

@@ -7,7 +7,7 @@ namespace CaltaZo.OBD2.PIDS
 	{
 		/// <summary>A mode 01 PID decoded by one of the standard formulas.</summary>
 		static PIDWithFloatValueFormula Mode01(int id, string name, string unit, double min, double max, Func<byte[], double> formula) =>
-			new PIDWithFloatValueFormula { Id = id, Name = name, Unit = unit, Mode = 1, MinValue = min, MaxValue = max, Formula = formula, req = new OBDRequest("01" + id.ToString("X2")) { Repeat = true } };
+			new PIDWithFloatValueFormula { Standard = true, Id = id, Name = name, Unit = unit, Mode = 1, MinValue = min, MaxValue = max, Formula = formula, req = new OBDRequest("01" + id.ToString("X2")) { Repeat = true } };
 
 		/// <summary>The standard mode 01 PIDs (SAE J1979) with their formulas.</summary>
 		internal static IEnumerable<PIDWithFloatValueFormula> StandardPIDs() => new[]

@@ -1,0 +1,8 @@
+namespace CaltaZo.OBD2.PIDS
+{
+	public partial interface IPID
+	{
+		/// <summary>The PID's text as the live data pages show it.</summary>
+		string Description { get; }
+	}
+}
