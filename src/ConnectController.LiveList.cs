@@ -55,12 +55,15 @@ namespace CaltaZo
             }
         }
 
-        /// <summary>Stops what this page polls.</summary>
+        /// <summary>Stops what this page polls (also a request being read now: it is not queued again).</summary>
         public void Disconnect()
         {
-            if (polled.Count > 0)
-                Session.OBDReader.RemoveFromQueue(r => polled.Contains(r));
+            var stopped = polled;
             polled = new List<OBDRequest>();
+            foreach (var r in stopped)
+                r.Repeat = false;
+            if (stopped.Count > 0)
+                Session.OBDReader.RemoveFromQueue(r => stopped.Contains(r));
         }
     }
 }

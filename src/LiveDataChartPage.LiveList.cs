@@ -10,6 +10,8 @@ using Xamarin.Forms;
 
 namespace CaltaZo
 {
+    // Compiled, so its XAML's handlers are wired also when the page is a board page (a subclass).
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class LiveDataChartPage
     {
         IOBD2InterfaceService _obd2;

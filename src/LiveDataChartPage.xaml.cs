@@ -435,7 +435,7 @@ namespace CaltaZo
                     {
                         await Task.Run(async () =>
                         {
-                            if (ModelRepository.UpdateIsActive == false)
+                            if (ModelRepository.UpdateIsActive == false && _controller != null)
                             {
                                 var requestCommand = new RequestCommand(_model1.Pid.HeaderRow, "", Utils.BytesToString, null);
 
