@@ -9,7 +9,15 @@ namespace CaltaZo
 
         public void LaunchPage(int page, Frame host)
         {
-            if (page == LIVE_DATA) host.Content = new LiveDataListPage().Content;
+            if (page == LIVE_DATA)
+            {
+                var livePage = new LiveDataListPage();
+                host.Content = livePage.Content;
+                Element owner = host;
+                while (owner != null && !(owner is Page)) owner = owner.Parent;
+                livePage.Parent = owner;
+                livePage.SendAppearing();
+            }
         }
     }
 
