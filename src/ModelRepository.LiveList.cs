@@ -43,12 +43,15 @@ namespace CaltaZo
     {
         static readonly Dictionary<CaltaZo.OBD2.PIDS.PID, LiveDataPIDModel> listModels = new Dictionary<CaltaZo.OBD2.PIDS.PID, LiveDataPIDModel>();
 
-        /// <summary>The live list's model of a PID: one per PID, so a rebuilt list keeps its values and disabled rows.</summary>
+        /// <summary>
+        /// The live list's model of a PID: one per PID, so a rebuilt list keeps its values and disabled rows;
+        /// a new one when the settings changed the units since.
+        /// </summary>
         public static LiveDataPIDModel GetListModel(CaltaZo.OBD2.PIDS.PID pid, PageLogger logger, Services.Settings.SettingsManager sm)
         {
             lock (listModels)
             {
-                if (!listModels.TryGetValue(pid, out var model))
+                if (!listModels.TryGetValue(pid, out var model) || model.Imperial != LiveDataPIDModel.ImperialUnits(sm))
                     listModels[pid] = model = new LiveDataPIDModel(pid, logger, sm);
                 return model;
             }

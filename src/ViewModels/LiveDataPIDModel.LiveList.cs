@@ -22,7 +22,7 @@ namespace CaltaZo.ViewModels
             Pid = pid;
             PID = pid;
             Logger = logger;
-            Imperial = sm != null && sm.GetData<UnitType>("UnitType") == UnitType.Imperial;
+            Imperial = ImperialUnits(sm);
             if (pid != null)
             {
                 Name = pid.Name;
@@ -62,6 +62,9 @@ namespace CaltaZo.ViewModels
             Changed(nameof(DisplayValue));
             PidChanged?.Invoke(Pid, this);
         }
+
+        /// <summary>The settings choose imperial units (the welcome page's and settings' UnitType).</summary>
+        public static bool ImperialUnits(Services.Settings.SettingsManager sm) => sm != null && sm.GetData<UnitType>("UnitType") == UnitType.Imperial;
 
         static string ImperialUnit(string unit) => unit == "km/h" ? "mph" : unit == "°C" ? "°F" : unit == "kPa" ? "psi" : unit == "km" ? "mi" : unit;
 

@@ -1,0 +1,179 @@
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using CaltaZo;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("app")]
+    public class AreaCLiveListTests
+    {
+        readonly AppFixture app;
+        public AreaCLiveListTests(AppFixture app) => this.app = app.Home();
+
+        static async Task Connect()
+        {
+            if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
+                await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
+        }
+
+        /// <summary>The row of a PID as the host shows it: "Vehicle speed | 45 | km/h".</summary>
+        static string[] Row(string shown, string name) =>
+            shown.Split('\n').Last(l => l.Contains("Row \"" + name + " | ")).Split('"')[1].Split(" | ");
+
+        static double Value(string shown, string name) => double.Parse(Row(shown, name)[1], CultureInfo.InvariantCulture);
+
+        static int Points(string shown) => int.Parse(shown.Split('\n').Last(l => l.Contains("Series \"Data\"")).Split("points=")[1].Split(' ')[0]);
+
+        /// <summary>The main menu's live data list shows the car's PIDs with their units, and their values follow the car's.</summary>
+        [Fact]
+        public async Task LiveDataListShowsTheCarsChangingValues()
+        {
+            app.Run("wait 1");
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "show");
+            Assert.Contains("PAGE LiveDataListPage", s);
+            Assert.Equal("rpm", Row(s, "Engine speed")[2]);
+            Assert.InRange(Value(s, "Engine speed"), 700, 900);
+            Assert.Equal("km/h", Row(s, "Vehicle speed")[2]);
+            double speed = Value(s, "Vehicle speed");
+            s = app.Run("wait 2", "show");
+            Assert.NotEqual(speed, Value(s, "Vehicle speed"));
+        }
+
+        /// <summary>The LiveData button shows the same list in the main menu's frame, polled live, and its rows open charts.</summary>
+        [Fact]
+        public async Task LiveDataButtonShowsTheListInTheMainMenu()
+        {
+            await Connect();
+            app.Run("wait 1");
+            var main = (Xamarin.Forms.Page)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage;
+            try
+            {
+                var s = app.Run("tap LiveData", "wait 2", "show");
+                Assert.Contains("PAGE SimpleMainPage", s);
+                double speed = Value(s, "Vehicle speed");
+                s = app.Run("wait 2", "show");
+                Assert.NotEqual(speed, Value(s, "Vehicle speed"));
+                s = app.Run("tap Vehicle speed", "wait 2", "show");
+                Assert.Contains("PAGE LiveDataBoardPage", s);
+            }
+            finally
+            {
+                // The frame stays on the main menu: the test puts the menu back for the next ones.
+                Xamarin.Forms.DependencyService.Get<IOBD2InterfaceService>().ResetControllerLiveDataListPage();
+                Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+                {
+                    Xamarin.Forms.NameScopeExtensions.FindByName<Xamarin.Forms.View>(main, "frmMaximizedLiveData").IsVisible = false;
+                    Xamarin.Forms.NameScopeExtensions.FindByName<Xamarin.Forms.View>(main, "grdMainButtons").IsVisible = true;
+                });
+                app.Run("back", "wait 1");
+            }
+        }
+
+        /// <summary>A tapped row opens the chart of that PID, which plots the values the car sends over time.</summary>
+        [Fact]
+        public async Task TappedPidOpensItsChartPlottingItsValues()
+        {
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "tap Vehicle speed", "wait 2", "show");
+            Assert.Contains("PAGE LiveDataBoardPage", s);
+            Assert.Contains("Label \"Vehicle speed\"", s);
+            int points = Points(s);
+            Assert.True(points >= 2, s);
+            s = app.Run("wait 2", "show");
+            Assert.True(Points(s) > points, s);
+            var last = s.Split('\n').Last(l => l.Contains("Series \"Data\"")).Split("last=")[1].Trim();
+            Assert.InRange(double.Parse(last, CultureInfo.InvariantCulture), 0, 120);
+            Assert.Contains("Label \"" + last + " km/h\"", s);
+        }
+
+        /// <summary>Pause stops the chart's reads (its plot stands still), Play takes them up again.</summary>
+        [Fact]
+        public async Task ChartPauseStopsReadingAndPlayResumes()
+        {
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 2", "tap Pause", "wait 1", "show");
+            Assert.Contains("Button \"▶ Play\"", s);
+            int paused = Points(s);
+            s = app.Run("wait 2", "show");
+            Assert.Equal(paused, Points(s));
+            s = app.Run("tap Play", "wait 2", "show");
+            Assert.Contains("Button \"⌛ Pause\"", s);
+            Assert.True(Points(s) > paused, s);
+        }
+
+        /// <summary>Leaving the list stops its polling: the reader goes idle (Connected) and the car's buttons are enabled again.</summary>
+        [Fact]
+        public async Task ClosingTheListStopsItsPolling()
+        {
+            await Connect();
+            app.Run("tap LiveDataList", "wait 2", "tap Vehicle speed", "wait 2", "back", "wait 2");
+            Assert.Equal(OBDDataReaderStatus.DataReceiving, Session.OBDReader.CurrentStatus);
+            var s = app.Run("back", "wait 2", "show");
+            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.CurrentStatus);
+            Assert.DoesNotContain("Button \"DTC\" (disabled)", s);
+        }
+
+        /// <summary>A PID disabled from its row's menu is no longer read: its value stands while the others move.</summary>
+        [Fact]
+        public async Task DisabledPidIsNotPolled()
+        {
+            await Connect();
+            app.Run("tap LiveDataList", "wait 2");
+            var model = ModelRepository.ShownListModels.First(m => m.Name == "Vehicle speed");
+            model.Enabled = false;
+            var s = app.Run("wait 1", "show");
+            double speed = Value(s, "Vehicle speed"), rpm = Value(s, "Engine speed");
+            s = app.Run("wait 2", "show");
+            Assert.Equal(speed, Value(s, "Vehicle speed"));
+            Assert.NotEqual(rpm, Value(s, "Engine speed"));
+            model.Enabled = true;
+        }
+
+        /// <summary>The search keeps the rows whose description holds the text.</summary>
+        [Fact]
+        public async Task SearchNarrowsTheList()
+        {
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "type searchBar speed", "wait 2", "show");
+            var rows = s.Split('\n').Where(l => l.Contains(" Row \"")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.Contains(rows, r => r.Contains("Vehicle speed"));
+            Assert.Contains(rows, r => r.Contains("Engine speed"));
+        }
+
+        /// <summary>With imperial units chosen in the settings, the list shows speed in mph and temperatures in °F.</summary>
+        [Fact]
+        public async Task ImperialUnitsFromTheSettings()
+        {
+            await Connect();
+            await Session.Settings.NonGlobalStorage.SetUnitTypeAsync(UnitType.Imperial);
+            try
+            {
+                var s = app.Run("tap LiveDataList", "wait 2", "show");
+                Assert.Equal("mph", Row(s, "Vehicle speed")[2]);
+                Assert.Equal("°F", Row(s, "Ambient air temperature")[2]);
+                Assert.Equal(17 * 1.8 + 32, Value(s, "Ambient air temperature"), 1);
+            }
+            finally
+            {
+                await Session.Settings.NonGlobalStorage.SetUnitTypeAsync(UnitType.Metric);
+            }
+        }
+
+        /// <summary>More than two charts are for the paid version: the free one is asked to buy it.</summary>
+        [Fact]
+        public async Task MoreThanTwoChartsAskForThePaidVersion()
+        {
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 1", "tap 3 charts", "wait 1");
+            Assert.Contains("ALERT Attention", s);
+            s = app.Run("answer Yes", "wait 1", "show");
+            Assert.Contains("PAGE BuyProPage", s);
+        }
+    }
+}
