@@ -11,8 +11,6 @@ namespace CaltaZo.ViewModels
 
     public partial class LiveDataPIDModel
     {
-        public LiveDataPIDModel() { }
-
         /// <summary>
         /// A live list or chart row of a PID: its own repeating request, its value in the units the
         /// settings choose (imperial: mph, °F, psi).
