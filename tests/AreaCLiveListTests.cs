@@ -14,8 +14,10 @@ namespace Tests
         readonly AppFixture app;
         public AreaCLiveListTests(AppFixture app) => this.app = app.Home();
 
+        /// <summary>The car connected, and the standard PIDs loaded as the main page loads them (other tests change the set).</summary>
         static async Task Connect()
         {
+            CaltaZo.OBD2.PIDS.PID.GetAllProtocolPIDS();
             if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
         }
@@ -106,16 +108,20 @@ namespace Tests
             Assert.True(Points(s) > paused, s);
         }
 
-        /// <summary>Leaving the list stops its polling: the reader goes idle (Connected) and the car's buttons are enabled again.</summary>
+        /// <summary>Leaving the list stops its polling, also of the request being read at that moment: its rows' values stand still.</summary>
         [Fact]
         public async Task ClosingTheListStopsItsPolling()
         {
             await Connect();
             app.Run("tap LiveDataList", "wait 2", "tap Vehicle speed", "wait 2", "back", "wait 2");
-            Assert.Equal(OBDDataReaderStatus.DataReceiving, Session.OBDReader.CurrentStatus);
-            var s = app.Run("back", "wait 2", "show");
-            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.CurrentStatus);
-            Assert.DoesNotContain("Button \"DTC\" (disabled)", s);
+            var rpm = ModelRepository.ShownListModels.First(m => m.Name == "Engine speed");
+            var polled = rpm.Request;
+            Assert.True(polled.Repeat);
+            app.Run("back", "wait 1");
+            var value = rpm.PIDValue;
+            app.Run("wait 2");
+            Assert.Equal(value, rpm.PIDValue);
+            Assert.False(polled.Repeat);
         }
 
         /// <summary>A PID disabled from its row's menu is no longer read: its value stands while the others move.</summary>
