@@ -15,8 +15,9 @@ namespace Tests
         public AreaCLiveListTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>The car connected, and the standard PIDs loaded as the main page loads them (other tests change the set).</summary>
-        static async Task Connect()
+        async Task Connect()
         {
+            app.Run("wait 1");
             CaltaZo.OBD2.PIDS.PID.GetAllProtocolPIDS();
             if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
@@ -34,7 +35,6 @@ namespace Tests
         [Fact]
         public async Task LiveDataListShowsTheCarsChangingValues()
         {
-            app.Run("wait 1");
             await Connect();
             var s = app.Run("tap LiveDataList", "wait 2", "show");
             Assert.Contains("PAGE LiveDataListPage", s);
@@ -51,7 +51,6 @@ namespace Tests
         public async Task LiveDataButtonShowsTheListInTheMainMenu()
         {
             await Connect();
-            app.Run("wait 1");
             var main = (Xamarin.Forms.Page)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage;
             try
             {
