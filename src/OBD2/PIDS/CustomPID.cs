@@ -26,11 +26,6 @@ namespace CaltaZo.OBD2.PIDS
         public RequestCommand Request { get; set; }
     }
 
-    public partial class RequestCommand
-    {
-        public string CommandId { get; set; }
-    }
-
     public partial class CustomPIDResponse
     {
         public string Value { get; set; }
