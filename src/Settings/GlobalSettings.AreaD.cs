@@ -15,7 +15,7 @@ namespace CaltaZo.Settings
         public static Events GA { get; } = new Events();
         public static Subscription SubscriptionService { get; } = new Subscription();
 
-        public class DataSetAccess { public CaltaZo.Dashboard.DashboardPage Dashboard => CaltaZo.Dashboard.Dashboard.CurrentView; }
+        public partial class DataSetAccess { public CaltaZo.Dashboard.DashboardPage Dashboard => CaltaZo.Dashboard.Dashboard.CurrentView; }
 
         public class Events { public void LogEventAsyncWithNoParam(string name) => Analytics.TrackEvent(name); }
 

@@ -1,6 +1,6 @@
 namespace CaltaZo.OBD2.PIDS
 {
-	public abstract partial class PID
+	public partial class PID
 	{
 		/// <summary>Adds the protocol's standard PIDs to the set in use, keyed by their request ("010C").</summary>
 		public static void GetAllProtocolPIDS()

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace CaltaZo.OBD2.PIDS
 {
-	public abstract partial class PID
+	public partial class PID
 	{
 		/// <summary>Raised after any PID decoded a new reading; the sender and the argument are that PID.</summary>
 		public static event EventHandler<PID> ValueChanged;

@@ -6,7 +6,7 @@ using System.Globalization;
 namespace CaltaZo.OBD2.PIDS
 {
 	/// <summary>Base of every PID: its identity, request and decoding parameters, and its reading.</summary>
-	public abstract partial class PID : IPID, INotifyPropertyChanged
+	public partial class PID : IPID, INotifyPropertyChanged
 	{
 		public int Id { get; set; }
 		public string Name { get; set; }

@@ -9,6 +9,8 @@ using Newtonsoft.Json;
 using CaltaZo.OBD2.DataList;
 using System;
 using CaltaZo.ViewModels;
+using CaltaZo.Settings;
+using CaltaZo.UserControls;
 
 namespace CaltaZo.Pages.Dashboard
 {
