@@ -15,7 +15,12 @@ namespace CaltaZo.Pages.Dashboard
             CacheModelsList = JsonConvert.DeserializeObject<List<LiveDataPIDModel>>(GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2 ?? "[]") ?? new List<LiveDataPIDModel>()
         };
 
-        /// <summary>A row ticked or unticked (its PID joined or left the scan list): the OK button shows the new count.</summary>
-        private void Row_Toggled(object sender, ToggledEventArgs e) => SetSelectedCount();
+        /// <summary>A tapped row is ticked or unticked (its PID joins or leaves the scan list); the OK button shows the new count.</summary>
+        private void Row_Tapped(object sender, ItemTappedEventArgs e)
+        {
+            if (e.Item is PIDProxy row)
+                row.Selected = !row.Selected;
+            SetSelectedCount();
+        }
     }
 }
