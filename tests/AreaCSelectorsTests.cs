@@ -67,5 +67,62 @@ namespace Tests
             Assert.Contains("Vehicle speed:", s);
             app.Run("back", "back", "back", "wait 1");
         }
+
+        /// <summary>Dashboard with the live data toolbar (the multi-chart selector confirmed once) and an empty scan list.</summary>
+        async Task<string> OpenLiveDataDashboard()
+        {
+            CaltaZo.ViewModels.PIDProxy.FillFalseOtherList(false, false);
+            await OpenDashboard();
+            return app.Run("tap MultiChart", "wait 3", "tap OKCount", "back", "wait 1", "show");
+        }
+
+        static List<string> ScanList() => CaltaZo.ViewModels.PIDProxy.ScanList(false).Select(p => p.Name).ToList();
+
+        /// <summary>AddPID with the plain picker (V2): the search narrows the list, the tapped PID joins the scan list and is charted.</summary>
+        [Fact]
+        public async Task PlainPickerAddsThePidToTheCharts()
+        {
+            Session.Settings.PIDSelectorWithValuePreview = false;
+            var s = await OpenLiveDataDashboard();
+            Assert.Contains("AddPID", s);
+            s = app.Run("tap AddPID", "wait 1", "type searchBar SPEED", "show");
+            Assert.Contains("PAGE PIDSelectorV2", s);
+            var lv = (Syncfusion.ListView.XForms.SfListView)((Xamarin.Forms.Page)Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.Last()).FindByName("lv");
+            Assert.Equal(new[] { "Engine speed", "Vehicle speed" }, lv.DataSource.DisplayItems.Cast<CaltaZo.ViewModels.PIDProxy>().Select(p => p.Name));
+            s = app.Run("tap Vehicle speed", "wait 1", "show");
+            Assert.Contains("PAGE DashboardXamlPage", s);
+            Assert.Equal(new[] { "Vehicle speed" }, ScanList());
+            s = app.Run("tap Charts", "wait 4", "show");
+            var speed = Row(s, "Series \"Vehicle speed\"");
+            Assert.True(Points(speed) > 0, s);
+            Assert.InRange(Last(speed), 0, 120);
+            app.Run("back", "back", "wait 1");
+        }
+
+        /// <summary>AddPID with the value picker (V3): a tapped row is read from the car while the picker is open; on closing the queue is handed back and the PID joins the scan list.</summary>
+        [Fact]
+        public async Task ValuePickerReadsTheTappedPidAndAddsIt()
+        {
+            Session.Settings.PIDSelectorWithValuePreview = true;
+            try
+            {
+                await OpenLiveDataDashboard();
+                var s = app.Run("tap AddPID", "wait 1", "show");
+                Assert.Contains("PAGE PIDSelectorV3", s);
+                Assert.Contains("Engine speed | ... | off", s);
+                app.Run("tap Engine speed", "wait 3");
+                s = app.Run("wait 1", "show");
+                Assert.Equal(1, Requests.count);
+                var rpm = double.Parse(Row(s, "Engine speed").Split('|')[1].Trim().Trim('"'), System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange(rpm, 700, 900);
+                Assert.Contains("Vehicle speed | ... | off", s);
+                s = app.Run("back", "wait 1", "show");
+                Assert.Contains("PAGE DashboardXamlPage", s);
+                Assert.Equal(0, Requests.count);
+                Assert.Equal(new[] { "Engine speed" }, ScanList());
+            }
+            finally { Session.Settings.PIDSelectorWithValuePreview = false; }
+            app.Run("back", "wait 1");
+        }
     }
 }

@@ -36,6 +36,9 @@ namespace CaltaZo.ViewModels
         /// <summary>The PID is in the queue that the reader polls.</summary>
         public virtual bool IsInQueue { get => inQueue; set { if (inQueue != value) { inQueue = value; Changed(nameof(IsInQueue)); } } }
 
+        /// <summary>A derived row reads this PID.</summary>
+        protected void SetPID(IPID pid) => PID = pid;
+
         /// <summary>Tells the bindings that a property of a derived row changed.</summary>
         protected void RaiseChanged(string name) => Changed(name);
 

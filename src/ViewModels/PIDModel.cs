@@ -17,6 +17,7 @@ namespace CaltaZo.ViewModels
         public PIDModel(PID pid, string title, Action tapped, Action requestsChanged, Func<Action<PID>> selectedAdder)
         {
             PID = pid;
+            SetPID(pid);
             Title = title;
             Name = pid?.Name;
             Tapped = tapped;
