@@ -124,5 +124,105 @@ namespace Tests
             finally { Session.Settings.PIDSelectorWithValuePreview = false; }
             app.Run("back", "wait 1");
         }
+
+        /// <summary>The support bitmaps are read bit by bit over every range the car announces; the range markers are not PIDs.</summary>
+        [Fact]
+        public async Task SupportedPidsComeFromTheBitmaps()
+        {
+            await Connect();
+            await CaltaZo.OBD2.DataList.PIDService.Instance.WaitForMode1SupportedPIDs();
+            var supported = CaltaZo.OBD2.DataList.PIDService.Instance.Supported.ToList();
+            Assert.Contains(0x01, supported);
+            Assert.Contains(0x0D, supported);
+            Assert.Contains(0x46, supported);
+            Assert.Contains(0x5C, supported);   // in the 0140 range, reached through the 0120 range's last bit
+            Assert.DoesNotContain(0x0A, supported);
+            Assert.DoesNotContain(0x20, supported);
+            Assert.DoesNotContain(0x40, supported);
+        }
+
+        /// <summary>Six charts is the limit the OK button still takes; a seventh disables it.</summary>
+        [Fact]
+        public async Task SelectorOkTakesAtMostSixCharts()
+        {
+            GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2 = "[]";
+            CaltaZo.ViewModels.PIDProxy.FillFalseOtherList(false, false);
+            await OpenDashboard();
+            app.Run("tap MultiChart", "wait 3");
+            var page = (Xamarin.Forms.Page)Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last();
+            var ok = (Xamarin.Forms.Button)page.FindByName("btnOK");
+            foreach (var name in new[] { "Engine speed", "Vehicle speed", "Throttle position", "Timing advance", "Engine coolant temperature", "Intake air temperature" })
+                app.Run("tap " + name);
+            Assert.Equal(6, CaltaZo.ViewModels.PIDProxy.SelectedCount);
+            Assert.True(ok.IsEnabled);
+            app.Run("tap MAF air flow rate");
+            Assert.False(ok.IsEnabled);
+            app.Run("tap MAF air flow rate");
+            Assert.True(ok.IsEnabled);
+            app.Run("back", "back", "wait 1");
+        }
+
+        /// <summary>Saved charts start ticked; one unticked is dropped from the saved charts and the scan list, the others stay.</summary>
+        [Fact]
+        public async Task UntickedSavedChartIsDropped()
+        {
+            CaltaZo.ViewModels.PIDProxy.FillFalseOtherList(false, false);
+            GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2 = "[{\"Mode\":1,\"PIDCode\":12,\"IsImperialProperty\":0},{\"Mode\":1,\"PIDCode\":13,\"IsImperialProperty\":0}]";
+            await OpenDashboard();
+            var s = app.Run("tap MultiChart", "wait 3", "show");
+            Assert.Contains("Engine speed | on", s);
+            Assert.Contains("Vehicle speed | on", s);
+            Assert.Contains("Throttle position | off", s);
+            app.Run("tap Vehicle speed", "tap OKCount");
+            var saved = GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2;
+            Assert.Contains("\"PIDCode\":12", saved);
+            Assert.DoesNotContain("\"PIDCode\":13", saved);
+            Assert.Equal(new[] { "Engine speed" }, ScanList());
+            Assert.Equal(saved, Xamarin.Essentials.Preferences.Get("LiveDataDateSetChartsV2", null));
+            app.Run("back", "back", "wait 1");
+        }
+
+        /// <summary>The plain picker's cancel keeps the preselected PID; the value picker's list of nothing shows one error row whose tap ends it with no PID.</summary>
+        [Fact]
+        public async Task PickersEndWithoutAChoice()
+        {
+            await Connect();
+            var nav = Xamarin.Forms.Application.Current.MainPage.Navigation;
+            var pids = PIDs.CurrentPIDsSet.PIDs.Values.ToList();
+            var rpm = PIDs.FindPID(1, 0x0C);
+            Task<IPID> plain = null;
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() => plain = PIDSelectorV2.SelectAsync(nav, pids, null, rpm));
+            var s = app.Run("wait 1", "show");
+            Assert.Contains("PAGE PIDSelectorV2", s);
+            app.Run("tap Cancel", "wait 1");
+            Assert.Same(rpm, await plain);
+
+            Task<IList<PID>> values = null;
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() => values = PIDSelectorV3.SelectAsync(nav, new PID[0]));
+            s = app.Run("wait 1", "show");
+            Assert.Contains("PAGE PIDSelectorV3", s);
+            Assert.Contains("Row \"Error", s);
+            s = app.Run("tap Error", "wait 1", "show");
+            Assert.Empty(await values);
+            Assert.DoesNotContain("PIDSelectorV3", s);
+        }
+
+        /// <summary>A single chart flips its direction with the zoom mode, which is kept in the preferences.</summary>
+        [Fact]
+        public async Task ZoomModeFlipsASingleChart()
+        {
+            await Connect();
+            Xamarin.Essentials.Preferences.Remove("ZoomMode");
+            var page = new LiveDataMultiChartPageV2(new List<IPIDFloatValue> { (IPIDFloatValue)PIDs.FindPID(1, 0x0D) }, null);
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(page));
+            app.Run("wait 1", "tap Zoom");
+            var list = (Xamarin.Forms.View)page.FindByName("chartListView");
+            Assert.Equal(Xamarin.Forms.FlowDirection.RightToLeft, list.FlowDirection);
+            Assert.Equal(LiveDataMultiChartPageV2.ZoomMode.Bottom, CaltaZo.Common.PreferencesHandling.ZoomMode);
+            app.Run("tap Zoom");
+            Assert.Equal(Xamarin.Forms.FlowDirection.LeftToRight, list.FlowDirection);
+            Assert.Equal(LiveDataMultiChartPageV2.ZoomMode.Top, CaltaZo.Common.PreferencesHandling.ZoomMode);
+            app.Run("back", "wait 1");
+        }
     }
 }
