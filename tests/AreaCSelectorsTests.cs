@@ -23,6 +23,7 @@ namespace Tests
             if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
             app.Run("wait 1");
+            PID.GetAllProtocolPIDS(); // the protocol's standard PIDs (another test may have put its own in)
         }
 
         static string Row(string shown, string text) => shown.Split('\n').FirstOrDefault(l => l.Contains(text)) ?? "";
@@ -43,6 +44,7 @@ namespace Tests
         [Fact]
         public async Task MultiChartSelectorV3ChartsTheChosenPids()
         {
+            CaltaZo.ViewModels.PIDProxy.FillFalseOtherList(false, false);
             GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2 = "[]";
             var s = await OpenDashboard();
             Assert.Contains("PAGE DashboardXamlPage", s);
