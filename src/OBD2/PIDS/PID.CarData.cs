@@ -3,7 +3,7 @@ using System;
 namespace CaltaZo.OBD2.PIDS
 {
 	/// <summary>A PID as one of a car's PIDs (CarData): its support state, scheduling and raw reply.</summary>
-	public abstract partial class PID
+	public partial class PID
 	{
 		/// <summary>The car answered this PID (the same as IsAvailable).</summary>
 		public bool Available { get => IsAvailable; set => IsAvailable = value; }

@@ -1,6 +1,6 @@
 namespace CaltaZo.OBD2.PIDS
 {
-	public abstract partial class PID
+	public partial class PID
 	{
 		/// <summary>The request row sent for the PID ("010D").</summary>
 		public string HeaderRow => req?.CmdNoSpaces ?? Mode.ToString("X2") + Id.ToString("X2");
