@@ -49,8 +49,9 @@ namespace Tests
             Assert.Contains("\"2 / 2\"", s);
             Assert.Equal("[{\"Name\":\"View0\",\"TemplateName\":null,\"Controls\":[]},{\"Name\":\"View1\",\"TemplateName\":\"Dash_just1\",\"Controls\":[]}]", Session.Settings.Dashboard);
             // The item adder lists the car's PIDs; the type selector adds the chosen kind of tile for the chosen one.
-            CaltaZo.OBD2.PIDS.PIDs.CurrentPIDsSet.Add("010D", new CaltaZo.OBD2.PIDS.PIDWithFloatValueFormula { Id = 0x0D, Name = "Speed", Mode = 1, MaxValue = 240 });
-            s = app.Run("tap <", "wait 1", "tap +", "wait 1", "show", "tap 010D Speed", "wait 1", "show", "tap Linear gauge", "wait 2", "show");
+            if (CaltaZo.OBD2.PIDS.PIDs.CurrentPIDsSet["010D"] == null)
+                CaltaZo.OBD2.PIDS.PIDs.CurrentPIDsSet.Add("010D", new CaltaZo.OBD2.PIDS.PIDWithFloatValueFormula { Id = 0x0D, Name = "Speed", Mode = 1, MaxValue = 240 });
+            s = app.Run("tap <", "wait 1", "tap +", "wait 1", "show", "tap 010D", "wait 1", "show", "tap Linear gauge", "wait 2", "show");
             Assert.Contains("SfLinearGauge", s.Substring(s.LastIndexOf("PAGE")));
             Assert.Contains("\"PID_Id\":13", Session.Settings.Dashboard);
             app.Run("toggle swEdit", "back", "wait 1");
