@@ -149,6 +149,7 @@ namespace CaltaZo.Coding
             LoadedCollection.Add(new StateCoding { Name = "HexCoding", Group = CodingGroup.Dashboard, RequestHeader = "714", Address = "2210", ValueType = AdaptationValueTypes.InputHexDataType });
             LoadedCollection.Add(new StateCoding { Name = "ColorCoding", Group = CodingGroup.InteriorLights, RequestHeader = "714", Address = "2211", ValueType = AdaptationValueTypes.MQBColorList });
             LoadedCollection.Add(new StateCoding { Name = "A5Customization", Group = CodingGroup.Dashboard, RequestHeader = "714", Address = "2212", ValueType = AdaptationValueTypes.MQBA5Customization });
+            LoadedCollection.Add(new StateCoding { Name = "LightConfiguration", Group = CodingGroup.ManualLightConfiguration, RequestHeader = "714", Address = "2213", ValueType = AdaptationValueTypes.MQBLightConfiguration });
             LoadedCollection.Add(new StateCoding { Name = "LongCoding", Group = CodingGroup.LongCoding, RequestHeader = "714", Address = "0600", ValueType = AdaptationValueTypes.InputHexDataType });
             LoadedCollection.Add(new TPMSCodingBase { Name = "TPMS4Wheels", RequestHeader = "713", Address = "0A10" });
             LoadedCollection.Add(new MQBParametrizeBase { Name = "DataSetDump", RequestHeader = "714", Address = "0600", Units = { "714", "713" }, DataSetAddresses = { "0600", "2203", "22E6", "2405", "0413" } });
