@@ -206,8 +206,8 @@ public static class HostPlatform
         public Task PushModalAsync(Page p) => PushModalAsync(p, true);
         public Task PushModalAsync(Page p, bool animated)
         {
-            p.NavigationProxy.Inner = this;
             if (p.Parent == null) p.Parent = Application.Current;
+            p.NavigationProxy.Inner = this;
             lock (Modals) Modals.Add(p);
             _wake.Set();
             return Task.CompletedTask;
