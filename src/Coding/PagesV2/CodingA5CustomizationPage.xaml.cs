@@ -153,7 +153,7 @@ namespace CaltaZo.Coding.PagesV2
 
         private void optionCell_Tapped(object sender, EventArgs e)
         {
-            
+            Navigation.PushAsync(new CodingModeSelectionV2());
         }
     }
 }

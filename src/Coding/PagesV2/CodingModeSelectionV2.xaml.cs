@@ -15,6 +15,7 @@ using CaltaZo.Coding.Export;
 using CaltaZo.Coding.Restore;
 using CaltaZo.Coding.Files;
 using CaltaZo.Coding;
+using CaltaZo.Localization;
 
 namespace CaltaZo.Coding.PagesV2
 {
