@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
 namespace CaltaZo.Coding.Files
 {
     /// <summary>The backup files saved for a unit.</summary>
@@ -6,8 +10,8 @@ namespace CaltaZo.Coding.Files
         public string RequestHeader { get; set; }
 
         /// <summary>The unit's saved backups whose files are there.</summary>
-        public System.Collections.Generic.List<CodingLogItem> GetSavedProxyIdentifierFilesWithFiles() =>
-            System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(CodingBackupModel.Instance.RawItems ?? new CodingLogItem[0],
-                x => x.RequestHeader == RequestHeader && System.IO.File.Exists(CodingBackupModel.Instance.BackupFilePath(x))));
+        public List<CodingLogItem> GetSavedProxyIdentifierFilesWithFiles() =>
+            (CodingBackupModel.Instance.RawItems ?? new List<CodingLogItem>())
+                .Where(x => x.RequestHeader == RequestHeader && File.Exists(CodingBackupModel.Instance.BackupFilePath(x))).ToList();
     }
 }
