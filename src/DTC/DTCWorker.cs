@@ -1,3 +1,4 @@
+using CaltaZo.Localization;
 using CaltaZo.OBD2;
 using CaltaZo.OBD2.PIDS;
 using System;
