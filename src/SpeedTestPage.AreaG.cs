@@ -16,7 +16,7 @@ namespace CaltaZo
             App.OBDReader.AddRequestToQueue(request);
             done.Wait(2000);
             request.ResponseReceived -= handler;
-            return request.Response;
+            return request.ReceivedResponse;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Tests
         readonly AppFixture app;
         public AreaDDashboardTests(AppFixture app) => this.app = app.Home();
 
-        static string ViewModelsResponse() => CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.Response + " " + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).PID;
+        static string ViewModelsResponse() => CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.ReceivedResponse + " " + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).PID;
 
         static int Line(string shown, string start) => int.Parse(shown.Split('\n').Last(l => l.Contains(" " + start)).Split(' ')[0]);
 

@@ -51,22 +51,22 @@ namespace Tests
             Worker.GetField("DTC_PIDS", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, new[] { "43", "47", "4A" });
             AppSettings.EchoOn = false;
             var r = Replied("03", "DTC stored", "7E8 06 43 02 01 33 03 00", 2);
-            Call("Request_ResponseReceivedCheckForNR78", r, r.Response);
-            Assert.Equal(r.Response.Length, r.BytesReceived);
+            Call("Request_ResponseReceivedCheckForNR78", r, r.ReceivedResponse);
+            Assert.Equal(r.ReceivedResponse.Length, r.BytesReceived);
 
             // nothing expected yet: left alone
             var none = Replied("03", "DTC stored", "7E8 06 43 02 01 33 03 00", 0);
-            Call("Request_ResponseReceivedCheckForNR78", none, none.Response);
+            Call("Request_ResponseReceivedCheckForNR78", none, none.ReceivedResponse);
             Assert.Equal(0, none.BytesReceived);
 
             // still pending (7F 03 78 holds the reject marker too): the whole reply counts
             var pending = Replied("03", "DTC stored", "7E8 03 7F 03 78", 1);
-            Call("Request_ResponseReceivedCheckForNR78", pending, pending.Response);
-            Assert.Equal(pending.Response.Length, pending.BytesReceived);
+            Call("Request_ResponseReceivedCheckForNR78", pending, pending.ReceivedResponse);
+            Assert.Equal(pending.ReceivedResponse.Length, pending.BytesReceived);
 
             // no marker: left alone
             var other = Replied("0100", "Supported", "7E8 06 41 00 BE 3F A8 13", 2);
-            Call("Request_ResponseReceivedCheckForNR78", other, other.Response);
+            Call("Request_ResponseReceivedCheckForNR78", other, other.ReceivedResponse);
             Assert.Equal(2, other.BytesReceived);
         }
 
@@ -79,12 +79,12 @@ namespace Tests
             try
             {
                 var dtc = Replied("0300", "DTC stored", "0300\r7E8 06 43 02 01 33 03 00", 2);
-                Call("Request_ResponseReceivedCheckForNR78", dtc, dtc.Response);
-                Assert.Equal(dtc.Response.Length - 2, dtc.BytesReceived);
+                Call("Request_ResponseReceivedCheckForNR78", dtc, dtc.ReceivedResponse);
+                Assert.Equal(dtc.ReceivedResponse.Length - 2, dtc.BytesReceived);
 
                 var pend = Replied("0300", "Pending", "0300\r7E8 06 43 02 01 33 03 00", 2);
-                Call("Request_ResponseReceivedCheckForNR78", pend, pend.Response);
-                Assert.Equal(pend.Response.Length, pend.BytesReceived);
+                Call("Request_ResponseReceivedCheckForNR78", pend, pend.ReceivedResponse);
+                Assert.Equal(pend.ReceivedResponse.Length, pend.BytesReceived);
             }
             finally { AppSettings.EchoOn = false; }
         }

@@ -54,7 +54,7 @@ namespace CaltaZo.Coding
             var (data, request) = await Session.OBDReader.RequestAsync(RequestHeader, "22" + Address);
             if (data == null || data.Length < 3 || data[0] != 0x62)
             {
-                StateText = request.CANResponseHasNegativeResponse(request.Response)?.Message ?? "NO DATA";
+                StateText = request.CANResponseHasNegativeResponse(request.ReceivedResponse)?.Message ?? "NO DATA";
                 return;
             }
             long value = 0;

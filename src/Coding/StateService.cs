@@ -33,7 +33,7 @@ namespace CaltaZo.Coding
                     SharedSettings.Current.CodingsCounter++;
                 return null;
             }
-            return request.CANResponseHasNegativeResponse(request.Response)?.Message ?? CodingRequestResult.NoData.ToString();
+            return request.CANResponseHasNegativeResponse(request.ReceivedResponse)?.Message ?? CodingRequestResult.NoData.ToString();
         }
     }
 }

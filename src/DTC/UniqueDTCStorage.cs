@@ -60,7 +60,7 @@ namespace CaltaZo.DTC
                 var replies = await Session.OBDReader.SendRequestAsync(request);
                 bool ok = replies.Any(d => d.Value[0] == (byte)(request.Mode + 0x40));
                 if (!ok)
-                    lock (Errors) Errors.Add($"{request.ECUHeader} {request.Cmd}: {request.Error?.Message ?? request.CANResponseHasNegativeResponse(request.Response)?.Message ?? request.Response}");
+                    lock (Errors) Errors.Add($"{request.ECUHeader} {request.Cmd}: {request.Error?.Message ?? request.CANResponseHasNegativeResponse(request.ReceivedResponse)?.Message ?? request.ReceivedResponse}");
                 else if (mode == DTCMode.Read)
                     lock (found)
                         foreach (var reply in replies)

@@ -21,7 +21,7 @@ namespace CaltaZo.ECUModels
         /// <summary>The header the unit answered the request from (first field of the reply's first line), else its own response header, else defaultHeader.</summary>
         public string GetResponseHeader(OBDRequest request, string defaultHeader)
         {
-            var first = request?.Response?.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries).FirstOrDefault()?.Trim().Split(' ').FirstOrDefault();
+            var first = request?.ReceivedResponse?.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries).FirstOrDefault()?.Trim().Split(' ').FirstOrDefault();
             if (first != null && (first.Length == 3 || first.Length == 8) && HexHelper.IsHex(first))
                 return first;
             return string.IsNullOrEmpty(responseHeader) ? defaultHeader : responseHeader;

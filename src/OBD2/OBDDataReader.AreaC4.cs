@@ -33,7 +33,7 @@ namespace CaltaZo.OBD2
 					else
 						pid.DecodedValue = OBDInfo.ERROR_PREFIX + (r.Error?.GetType().Name ?? "NO DATA");
 					if (pid is CustomPID custom)
-						custom.LastReply = new OBDResponse { RawData = r.Response };
+						custom.LastReply = new OBDResponse { RawData = r.ReceivedResponse };
 					pidReceived?.Invoke(this, pid);
 				};
 				requests.Add(request);

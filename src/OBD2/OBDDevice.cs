@@ -31,14 +31,14 @@ namespace CaltaZo.OBD2
 		public void SendRequestAndParseStringWithoutRequestConversion(OBDRequest request, OBDRequestResponseReceived callback)
 		{
 			var (_, sent) = Send(request);
-			callback(sent, sent.Response);
+			callback(sent, sent.ReceivedResponse);
 		}
 
 		/// <summary>The parser gets the payload in hex, or the unit's refusal, or NO DATA; the error is the refusal or NO DATA.</summary>
 		public (T Result, string Error) SendRequestAndParseString<T>(OBDRequest request, Func<OBDRequest, string, T> parse)
 		{
 			var (reply, sent) = Send(request);
-			var refusal = sent.CANResponseHasNegativeResponse(sent.Response)?.Message ?? (reply == null ? "NO DATA" : null);
+			var refusal = sent.CANResponseHasNegativeResponse(sent.ReceivedResponse)?.Message ?? (reply == null ? "NO DATA" : null);
 			return (parse(sent, refusal ?? BitConverter.ToString(reply).Replace("-", " ")), refusal);
 		}
 

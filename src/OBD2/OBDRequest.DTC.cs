@@ -2,9 +2,6 @@ namespace CaltaZo.OBD2
 {
 	public partial class OBDRequest
 	{
-		/// <summary>The reply received so far for this request (lines joined with '\r').</summary>
-		public string ReceivedResponse => Response;
-
 		/// <summary>Takes bytes that are not the reply's (e.g. the echoed command) off the received count.</summary>
 		public void DecreaseBytesReceived(int count) => BytesReceived -= count;
 	}

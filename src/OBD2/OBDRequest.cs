@@ -65,7 +65,7 @@ namespace CaltaZo.OBD2
 		public bool ThisRequestPIDIsPartOfDefaultSetThatWillNeverBeRemoved { get; set; }
 
 		/// <summary>Last raw reply, lines joined with '\r'.</summary>
-		public string Response { get; private set; }
+		public string ReceivedResponse { get; private set; }
 		public OBDError Error { get; private set; }
 		public int BytesReceived { get; set; }
 
@@ -92,7 +92,7 @@ namespace CaltaZo.OBD2
 		/// <summary>Called by the reader with the whole reply and its decoded payloads (one per responding header).</summary>
 		internal void OnResponse(string raw, OBDError error, IList<KeyValuePair<string, byte[]>> decoded)
 		{
-			Response = raw;
+			ReceivedResponse = raw;
 			Error = error;
 			ResponseReceived?.Invoke(this, raw);
 

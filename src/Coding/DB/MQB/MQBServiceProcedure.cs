@@ -38,7 +38,7 @@ namespace CaltaZo.Coding.DB.MQB
         async Task<string> Send(byte[] request)
         {
             var (data, req) = await Session.OBDReader.RequestAsync(RequestHeader, BitConverter.ToString(request).Replace("-", ""));
-            return req.CANResponseHasNegativeResponse(req.Response)?.Message ?? (data == null ? "NO DATA" : BitConverter.ToString(data).Replace("-", " "));
+            return req.CANResponseHasNegativeResponse(req.ReceivedResponse)?.Message ?? (data == null ? "NO DATA" : BitConverter.ToString(data).Replace("-", " "));
         }
     }
 
