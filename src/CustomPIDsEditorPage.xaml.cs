@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using numericEntry = CaltaZo.UserControls.NumericEntry;
 
 namespace CaltaZo
 {

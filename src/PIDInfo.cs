@@ -37,7 +37,7 @@ namespace CaltaZo
             Mode = cmd.Length >= 2 && int.TryParse(cmd.Substring(0, 2), NumberStyles.HexNumber, null, out var m) ? m : 0;
             req = cmd.Length == 0 ? null : new OBDRequest(cmd) { Repeat = true, ECUHeader = string.IsNullOrWhiteSpace(Header) ? null : Header.Trim().ToUpperInvariant() };
             // a reply without the bytes the formula names gives no value
-            Formula = data => { try { return Evaluate(FormulaInit, data); } catch (FormatException) { return double.NaN; } };
+            Decoder = data => { try { return Evaluate(FormulaInit, data); } catch (FormatException) { return double.NaN; } };
         }
 
         /// <summary>

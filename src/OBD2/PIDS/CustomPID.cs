@@ -3,11 +3,11 @@ using System.Collections.Generic;
 namespace CaltaZo.OBD2.PIDS
 {
     /// <summary>A PID the user defined or overrode; its data and decoding are PIDInfo's (the custom PID list's entries).</summary>
-    public abstract partial class CustomPID : PIDWithFloatValueFormula
+    public partial class CustomPID : PIDWithFloatValueFormula
     {
         /// <summary>The request the PID was defined with (mode and PID, "222203").</summary>
-        public abstract string IDPID { get; }
-        public abstract string Description { get; }
+        public virtual string IDPID => PIDSentToECU;
+        public virtual string Description => DescriptionEN;
 
         /// <summary>The request as the reader sends it.</summary>
         public CustomPIDRequest Request => new CustomPIDRequest { Request = new RequestCommand { CommandId = req?.CmdNoSpaces } };
