@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using CaltaZo;
 using CaltaZo.OBD2;
+using CaltaZo.OBD2.PIDS;
+using CaltaZo.Settings;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Tests
@@ -87,6 +91,94 @@ namespace Tests
                 Assert.Equal(pend.ReceivedResponse.Length, pend.BytesReceived);
             }
             finally { AppSettings.EchoOn = false; }
+        }
+            static void Connect()
+        {
+            if (Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+                Assert.NotEqual(OBDDataReaderStatus.Disconnected, Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Result);
+        }
+
+        CustomPIDsEditorPage OpenEditor(CustomPID cpid)
+        {
+            var page = new CustomPIDsEditorPage(cpid);
+            app.Run("wait 1");
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page));
+            app.Run("wait 1");
+            return page;
+        }
+
+        /// <summary>The editor's Test sends the typed request once to the car and shows the decoded reply with the answering header; nothing is stored.</summary>
+        [Fact]
+        public void EditorTestSendsTheRequestOnceAndShowsTheReply()
+        {
+            Connect();
+            var cpid = new CustomPID();
+            var stored = Prefs.GetCustomPIDs().Count;
+            OpenEditor(cpid);
+            var shown = app.Run("pick pickerFormulaDataType Bytes", "type txtPIDSentToECU 010D", "type txtFormula A", "type entMinValue 0 km/h", "type entMaxValue 255",
+                "type entXMLName Speed", "type entXMLUnit km/h", "tap Test", "wait 3", "show");
+            Assert.Contains("CSS_CustomCommandResult", shown);
+            Assert.DoesNotContain("CSS_CustomCommandResultErr", shown);
+            Assert.Contains("TX: 0x7E8010D", shown);
+            Assert.Equal("Speed", cpid.Name);
+            Assert.Equal(stored, Prefs.GetCustomPIDs().Count);
+        }
+
+        /// <summary>A unit that is not the minimum value's kind, or an empty name, keeps Test from sending anything.</summary>
+        [Fact]
+        public void EditorTestRefusesAUnitOfAnotherKindOrNoName()
+        {
+            Connect();
+            OpenEditor(new CustomPID());
+            var shown = app.Run("pick pickerFormulaDataType Bytes", "type txtPIDSentToECU 010D", "type txtFormula A", "type entMinValue 0 km/h",
+                "type entXMLName Speed", "type entXMLUnit °C", "tap Test", "wait 2", "show");
+            Assert.DoesNotContain("TX:", shown);
+            shown = app.Run("type entXMLUnit km/h", "type entXMLName", "tap Test", "wait 2", "show");
+            Assert.DoesNotContain("TX:", shown);
+        }
+
+        /// <summary>The chosen custom PID goes into the formula as {Id} at its end; without a choice nothing is added.</summary>
+        [Fact]
+        public void InsertPidAppendsTheChosenPidsIdToTheFormula()
+        {
+            var pids = Prefs.GetCustomPIDs();
+            var known = pids.FirstOrDefault(p => p.OriginalName == "R3aBoost");
+            if (known == null)
+            {
+                pids.Add(known = new PIDInfo { OriginalName = "R3aBoost", RequestString = "2211B0", FormulaInit = "A", PIDId = ++SharedSettings.Current.CustomPidLastId });
+                Prefs.SerializeCustomPIDs(pids);
+            }
+            OpenEditor(new CustomPID());
+            Assert.DoesNotContain("{", app.Run("type txtFormula A*2+", "tap InsertPidInFormula", "show").Split('\n').First(l => l.Contains("A*2+")));
+            var shown = app.Run("pick pickerFormulaTargetPID R3aBoost", "tap InsertPidInFormula", "show");
+            Assert.Contains("A*2+{" + known.PIDId + "}", shown);
+        }
+
+        /// <summary>
+        /// A tested PID's reply is read after the echoed mode and PID, XORed when its data type says so, and a {Id} in
+        /// its formula takes that custom PID's current value; a formula the reply can't fill gives NaN.
+        /// </summary>
+        [Fact]
+        public void EditorPidDecodesAfterModeAndPidWithXorAndReferencedPid()
+        {
+            var pids = Prefs.GetCustomPIDs();
+            var other = pids.FirstOrDefault(p => p.OriginalName == "R3aOffset");
+            if (other == null)
+            {
+                pids.Add(other = new PIDInfo { OriginalName = "R3aOffset", RequestString = "2211B1", FormulaInit = "A", PIDId = ++SharedSettings.Current.CustomPidLastId });
+                Prefs.SerializeCustomPIDs(pids);
+            }
+            other.Decode(new byte[] { 7 }, TimeSpan.Zero, null);
+            var type = new DataType("Bytes") { ApplyXORToPreDataRead = true, PreDataXORValue = DataTypeXORValues.FF };
+            var cpid = new CustomPID { PIDSentToECU = "22 F1 90", Formula = "A*256+B+{" + other.PIDId + "}", DataType = type, Units = "rpm",
+                ResponseFormat = new ResponseFormat { ResponseEnd = (int)ResponseFormat3.MODE_AND_PID } };
+            cpid.Decode(new byte[] { 0x62, 0xF1, 0x90, 0xFE, 0xFD }, TimeSpan.Zero, "7E8");
+            Assert.Equal(1 * 256 + 2 + 7, cpid.Value);
+            Assert.Equal("265 rpm", cpid.GetValue(new CustomPID.FormulaState()));
+
+            type.ApplyXORToPreDataRead = false;
+            cpid.Decode(new byte[] { 0x62, 0xF1, 0x90, 0x01 }, TimeSpan.Zero, "7E8");
+            Assert.True(double.IsNaN(cpid.Value));
         }
     }
 }
