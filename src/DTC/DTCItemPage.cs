@@ -8,6 +8,7 @@ namespace CaltaZo.DTC
         public DTCItemPage(DTCItemV2 dtc, DTCContentType contentType)
         {
             Title = dtc.Code;
+            ToolbarItems.Add(new ToolbarItem { Text = "GoogleForDTC", Command = new Command(() => DTCWorker.GoogleForDTC(dtc.Code)) });
             Content = new StackLayout
             {
                 Children =
