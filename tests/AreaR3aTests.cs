@@ -29,22 +29,29 @@ namespace Tests
             return r;
         }
 
-        /// <summary>Looking a code up asks first; OK opens the code's page on the configured server (this machine), metric path.</summary>
-        [Fact]
-        public void GoogleForDtcOpensTheServersPageAfterOk()
+        void OpenCode(string code)
         {
-            AppSettings.EchoOn = false;
-            Call("GoogleForDTC", "P0-300");
-            var output = app.Run("show", "answer OK");
-            Assert.Contains("LongTimePIDResponse", output);
+            app.Run("wait 1");
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CaltaZo.DTC.DTCItemPage(new CaltaZo.DTC.DTCItemV2(code, "Confirmed", "Cylinder 1 Misfire Detected", "7E8"), CaltaZo.DTC.DTCContentType.Default)));
+            app.Run("wait 1");
+        }
+
+        /// <summary>A trouble code's page looks the code up: it asks first, and OK opens the code's page on the configured server (this machine).</summary>
+        [Fact]
+        public void CodePageLooksTheCodeUpOnTheServerAfterOk()
+        {
+            OpenCode("P0-301");
+            var output = app.Run("tap GoogleForDTC", "show", "answer OK");
+            Assert.Contains("ALERT LongTimePIDResponse: GoogleInfo", output);
             Assert.Contains("OPEN https://localhost/tools/DTCURL", output);
         }
 
         [Fact]
-        public void GoogleForDtcCancelOpensNothing()
+        public void CodePageLookUpCancelledOpensNothing()
         {
-            Call("GoogleForDTC", "P0300");
-            var output = app.Run("answer Cancel");
+            OpenCode("P0301");
+            var output = app.Run("tap GoogleForDTC", "answer Cancel");
+            Assert.Contains("ALERT LongTimePIDResponse", output);
             Assert.DoesNotContain("OPEN", output);
         }
 
