@@ -17,6 +17,7 @@ namespace CaltaZo
             new SettingsPageElement("FuelCalibration", null, typeof(SettingsFuelCalibrationPage)),
             new SettingsPageElement("InitSequence", null, typeof(Settings.InitSequenceEditorPage)),
             new SettingsPageElement("S_String_Info", null, typeof(InfoPage)),
+            new SettingsPageElement("Information", null, typeof(Settings.SettingsV3.SettingsInfoV3)),
             new SettingsPageElement("ContactDeveloper", null, typeof(Settings.ContactDeveloperPage)),
             new SettingsPageElement("SettingsBackup", null, typeof(Settings.SettingsBackup)),
             new SettingsPageElement("PIDOverrides", null, typeof(Settings.SettingsPIDOverrideListPage)),

@@ -117,6 +117,7 @@ namespace Xamarin.Essentials
     {
         public static string VersionString => "1.0";
         public static string BuildString => "1";
+        public static string PackageName => "com.example.app";
         public static void ShowSettingsUI() => Console.WriteLine("OPEN app settings");
     }
 

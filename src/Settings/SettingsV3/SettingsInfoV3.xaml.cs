@@ -2,11 +2,10 @@ using System;
 using Xamarin.Forms;
 using System.CodeDom.Compiler;
 using Xamarin.Forms.Xaml;
-using SettingsV2 = CaltaZo.Settings.SettingsV2;
+using SettingsV2 = CaltaZo.AppDataHolder.SettingsV2;
 using Xamarin.Essentials;
 using System.ComponentModel;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
-using CarScannerServices;
 using MR.Gestures;
 using CaltaZo.Views;
 using CaltaZo.Settings;
@@ -86,12 +85,12 @@ namespace CaltaZo.Settings.SettingsV3
     }
     private void Image_CellTapped(object sender, EventArgs e)
     {
-      Shared.CarScannerUrl.OpenWithCustomTabs();
+      Shared.AppWebPage.OpenWithCustomTabs();
     }
 
     private void Image_Tapped(object sender, TapEventArgs e)
     {
-      Shared.CarScannerUrl.OpenWithCustomTabs();
+      Shared.AppWebPage.OpenWithCustomTabs();
     }
 
     private void Image_DoubleTapped(object sender, TapEventArgs e)
@@ -173,7 +172,7 @@ namespace CaltaZo.Settings.SettingsV3
 
     private void CarScannerInfo_Tapped(object sender, object arg)
     {
-      Shared.CarScannerPro();
+      SimpleMainPage.Instance.btnPurchase_Clicked(sender, EventArgs.Empty);
     }
 
     private void iOSTermsOfUse_Tapped(object sender, object arg)
@@ -188,7 +187,7 @@ namespace CaltaZo.Settings.SettingsV3
 
     private void icons8Button_Tapped(object sender, object arg)
     {
-      Shared.LaunchUrl(Shared.CarScannerManual);
+      Shared.LaunchUrl(Shared.ManualUrl);
     }
 
     private void adsSettingsButton_Clicked(object sender, EventArgs e)
