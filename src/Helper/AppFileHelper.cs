@@ -8,7 +8,15 @@ namespace CaltaZo.Helper
     public static class AppFileHelper
     {
         public static string AppDataFolder => FileSystem.AppDataDirectory;
-        public static string AppWorkFolder => FileSystem.CacheDirectory;
+        /// <summary>The work folder, with its lib folder in place.</summary>
+        public static string AppWorkFolder
+        {
+            get
+            {
+                Directory.CreateDirectory(Path.Combine(FileSystem.CacheDirectory, "lib"));
+                return FileSystem.CacheDirectory;
+            }
+        }
         public static string AppDocsFolder => Path.Combine(Path.GetDirectoryName(FileSystem.AppDataDirectory), "Documents");
 
         /// <summary>Deletes the files of a folder (not its subfolders), if it exists.</summary>

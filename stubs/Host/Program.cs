@@ -33,6 +33,7 @@ namespace Host
             DependencyService.Register<IBackgroundService, BackgroundService>();
             DependencyService.Register<CaltaZo.Bluetooth2.IBluetooth2Manager, Bluetooth2Manager>();
             DependencyService.Register<IScreenKeeper, ScreenKeeper>();
+            DependencyService.Register<ILocalize, Localize>();
             Elm327.Elm327Server.Start(int.TryParse(Environment.GetEnvironmentVariable("ELM_PORT"), out var port) ? port : 35000);
             CaltaZo.Settings.SharedSettings.Current.WiFiServer = Environment.GetEnvironmentVariable("ELM_HOST") ?? "127.0.0.1"; CaltaZo.Settings.SharedSettings.Current.WiFiPort = port > 0 ? port.ToString() : "35000";
             var app = new App();
@@ -59,5 +60,11 @@ namespace Host
         public bool IsScreenForcedOn { get; private set; }
         public void KeepScreenOn() => IsScreenForcedOn = true;
         public void LetScreenOff() => IsScreenForcedOn = false;
+    }
+
+    /// <summary>The phone's language services: on this machine they print what they do.</summary>
+    public class Localize : ILocalize
+    {
+        public void CreateTextToSpeechButton() => HostPlatform.Out.WriteLine("TTS button created");
     }
 }
