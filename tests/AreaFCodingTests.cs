@@ -43,11 +43,13 @@ namespace Tests
             try
             {
                 AddCustomCoding("Gauge test", "2203");
-                var shown = OpenCoding("tap Other", "wait 3", "tap Gauge test", "wait 1", "tap 3", "tap Update", "wait 2", "back", "tap Backup", "wait 3", "show", "back",
-                    "tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
-                    "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap #0001", "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
+                var shown = OpenCoding("tap Other", "wait 3", "tap Gauge test", "wait 1", "tap 3", "tap Update", "wait 2", "back", "tap Backup", "wait 3", "show", "back");
+                // The backup just made is the newest one (other jobs may have made earlier ones).
+                var backup = System.Text.RegularExpressions.Regex.Matches(shown, @"#\d{4} 714 \(WVWZZZAUZKW123456\)").Select(m => m.Value).Max();
+                Assert.NotNull(backup);
+                shown += app.Run("tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
+                    "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap " + backup.Substring(0, 5), "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
                 shown += OpenCoding("tap Other", "wait 3", "show", "back");
-                Assert.Contains("#0001 714 (WVWZZZAUZKW123456)", shown);
                 Assert.Contains("Label \"0 mes_new\"", shown);
                 Assert.Contains("714 2203 = 1: OK", shown);
                 Assert.Contains("Gauge test / 1 mes_new", shown);
