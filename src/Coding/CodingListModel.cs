@@ -152,6 +152,7 @@ namespace CaltaZo.Coding
             LoadedCollection.Add(new StateCoding { Name = "LightConfiguration", Group = CodingGroup.ManualLightConfiguration, RequestHeader = "714", Address = "2213", ValueType = AdaptationValueTypes.MQBLightConfiguration });
             LoadedCollection.Add(new StateCoding { Name = "LongCoding", Group = CodingGroup.LongCoding, RequestHeader = "714", Address = "0600", ValueType = AdaptationValueTypes.InputHexDataType });
             LoadedCollection.Add(new TPMSCodingBase { Name = "TPMS4Wheels", RequestHeader = "713", Address = "0A10" });
+            LoadedCollection.Add(new DB.MQB.RKDSDatasetCoding { RequestHeader = "713", Address = "0A11" });
             LoadedCollection.Add(new MQBParametrizeBase { Name = "DataSetDump", RequestHeader = "714", Address = "0600", Units = { "714", "713" }, DataSetAddresses = { "0600", "2203", "22E6", "2405", "0413" } });
         }
         private void LoadVAG_MEB()

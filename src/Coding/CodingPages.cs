@@ -22,6 +22,7 @@ namespace CaltaZo.Coding
                 case AdaptationValueTypes.InputHexDataType: return new CodingWithHexInput(coding);
                 case AdaptationValueTypes.MQBColorList: return new CodingWithColorSelectionPage(coding);
                 case AdaptationValueTypes.TPMS: return new TPMS4WheelsPage(coding);
+                case AdaptationValueTypes.MQBRKDSGenerator: return new VagRKDSPage(coding);
                 case AdaptationValueTypes.MQBParametrizeDump: return new DataSetDumperPage((MQBParametrizeBase)coding);
                 case AdaptationValueTypes.MQBLightConfiguration: return new CodingLightConfigurationPage(coding);
                 case AdaptationValueTypes.MQBA5Customization: return new PagesV2.CodingA5CustomizationPage(coding);

@@ -1,5 +1,5 @@
 using CaltaZo.Coding.DB.MQB;
-using CaltaZo.Resx;
+using static CaltaZo.Common.Resx;
 using Newtonsoft.Json;
 using System;
 using Xamarin.Essentials;
