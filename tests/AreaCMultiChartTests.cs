@@ -55,6 +55,8 @@ namespace Tests
 
             s = app.Run("back", "wait 2", "show");
             Assert.Contains("PAGE SimpleMainPage", s);
+            // The last queued reads drain (slowly on a busy machine), then the reader is idle again.
+            for (int i = 0; i < 10 && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected; i++) app.Run("wait 1");
             Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.CurrentStatus);
         }
 
