@@ -9,7 +9,7 @@ using Xamarin.Forms;
 
 namespace CaltaZo
 {
-    public enum SpecialCommand { UpdatePIDs }
+    public enum SpecialCommand { UpdatePIDs, UpdateStatusAlertSwitches }
 
     /// <summary>What the connection settings pages do: connect, export the log, stop the running jobs.</summary>
     public static partial class Globals

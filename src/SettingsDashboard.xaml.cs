@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using CarScanner.Common.ViewModels;
 
 namespace CaltaZo
 {

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
-using CarScanner.Common.ViewModels;
 
 namespace CaltaZo
 {
@@ -93,8 +92,8 @@ namespace CaltaZo
             double fuelEnt;
 
             // Unparseable text leaves the value at 0, which the check below treats as not entered.
-            _ = double.TryParse(numericEntry.Text, out numEnt);
-            _ = double.TryParse(fuelEntry.Text, out fuelEnt);
+            double.TryParse(numericEntry.Text, out numEnt);
+            double.TryParse(fuelEntry.Text, out fuelEnt);
             // Saves and refreshes alerts only when both values are non-zero, so empty or partial
             // input is not applied.
             if (numEnt != 0 && fuelEnt != 0)
@@ -119,7 +118,7 @@ namespace CaltaZo
             //Make sure needed data can be read before proceeding to clear counting
             if (!Globals.CheckPIDsStatus(Global_Procedures.MinPull, true))
             {
-                _ = await DisplayAlert(""
+                await DisplayAlert(""
                     , string.Format(_("Engine RPM, MAP, IAT and PIDs analysis must be enabled")), _("Ok"));
 
                 return;
@@ -191,7 +190,7 @@ namespace CaltaZo
                     btnCalibration.IsEnabled = btnResetStatistics.IsEnabled = rbClearByParameters.IsEnabled = false;
 
                     var viewPage = new ClearChartPage(Globals.MyCommonEvents_Event);
-                    _ = Navigation.PushAsync(viewPage);
+                    Navigation.PushAsync(viewPage);
                 });
             }
         }
