@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace CaltaZo
 {
     /// <summary>The pages that the app opens as wrapped modal views.</summary>
-    public static partial class AppShell
+    public partial class AppShell
     {
         public static PageWrapper SettingsPageWrapper => new PageWrapper(new SettingsPage());
     }
