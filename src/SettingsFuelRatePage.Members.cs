@@ -8,10 +8,11 @@ namespace CaltaZo
         /// <summary>The page's texts, from the app's resources.</summary>
         static string _(string text) => Globals._(text);
 
-        /// <summary>Shows the stored calculation scheme each time the page opens.</summary>
+        /// <summary>Shows the stored settings each time the page opens: the entries are bound to them.</summary>
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            BindingContext = Globals.bjSettings;
             calculationSchemePicker.SelectedIndex = Globals.bjSettings.FuelFlowCalculationSchemeIdx;
         }
 
