@@ -63,8 +63,7 @@ namespace CaltaZo
         /// <summary>Writes the app's settings to the settings file in the documents folder.</summary>
         public static Task SaveGlobalSettings(bool isTrim)
         {
-            bjSettings.Save();
-            File.WriteAllText(SettingsFile, Prefs.GetStoredSettingsJSON());
+            File.WriteAllText(SettingsFile, bjSettings.ExportJSON());
             return Task.CompletedTask;
         }
 
@@ -86,7 +85,7 @@ namespace CaltaZo
         public static Task LoadGlobalSettingsLegacy()
         {
             if (File.Exists(SettingsFile))
-                Prefs.StoreSettingsJSON(File.ReadAllText(SettingsFile));
+                bjSettings.ImportJSON(File.ReadAllText(SettingsFile));
             return Task.CompletedTask;
         }
 

@@ -18,8 +18,10 @@ namespace Tests
 
         string Open(Func<Xamarin.Forms.Page> page)
         {
+            // at the app's first start the main menu replaces the start page's root a moment later
+            for (int i = 0; i < 10 && !app.Run("show").Contains("PAGE SimpleMainPage"); i++) app.Run("wait 1");
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(page()));
-            var shown = app.Run("wait 1", "show"); File.AppendAllText("/tmp/setdash_out.txt", shown + "\n----\n"); return shown;
+            return app.Run("wait 2", "show");
         }
 
         /// <summary>The fuel rate page stores the correction factor, AFR and scheme in the app's settings; the V3 page and the reopened page show them.</summary>
@@ -52,21 +54,21 @@ namespace Tests
             Session.OBDReader.Disconnect();
             app.Run("wait 1");
             var s = Open(() => new SettingsFuelRatePage());
-            s = app.Run("tap btnCalibration", "wait 2", "show");
+            s = app.Run("tap Calibration", "wait 2", "show");
             Assert.Contains("PAGE BluetoothCommunicatorPage", s);
             s = app.Run("back", "wait 1", "show");
             Assert.Contains("PAGE SettingsFuelRatePage", s);
             Assert.DoesNotContain("WAITING", s); // not connected: the calibration does not resume
 
             await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
-            s = app.Run("tap btnCalibration", "wait 1", "show");
+            s = app.Run("tap Calibration", "wait 1", "show");
             Assert.Contains("WAITING", s);
             Assert.Contains("Instant fuel consumption calibration", s);
             s = app.Run("answer Cancel", "wait 1", "show");
             Assert.Contains("PAGE SettingsFuelRatePage", s);
             Assert.DoesNotContain("(disabled)", s);
 
-            s = app.Run("tap btnCalibration", "wait 1", "answer Ok", "wait 1", "show");
+            s = app.Run("tap Calibration", "wait 1", "answer Ok", "wait 1", "show");
             Assert.Contains("PAGE SettingsFuelCalibrationPage", s);
             Assert.True(Globals.StatusAlertStartupConsumption);
         }
@@ -77,10 +79,10 @@ namespace Tests
         {
             Statistics.Instance.FuelConsumptions.Add(7.5);
             Open(() => new SettingsFuelRatePage());
-            var s = app.Run("tap btnResetStatistics", "wait 1", "answer Cancel", "wait 1", "show");
+            var s = app.Run("tap ResetStatistics", "wait 1", "answer Cancel", "wait 1", "show");
             Assert.Contains("PAGE SettingsFuelRatePage", s);
             Assert.Single(Statistics.Instance.FuelConsumptions);
-            s = app.Run("tap btnResetStatistics", "wait 1", "answer Ok", "wait 1", "show");
+            s = app.Run("tap ResetStatistics", "wait 1", "answer Ok", "wait 1", "show");
             Assert.Contains("PAGE ClearChartPage", s);
             s = app.Run("tap Reset", "wait 1", "show");
             Assert.Contains("PAGE SettingsFuelRatePage", s);
@@ -140,10 +142,10 @@ namespace Tests
             Session.Settings.FuelFlowCorrectionFactor = 1.5;
             var s = Open(() => new SettingsDashboard());
             s = app.Run("tap Backup", "wait 1", "show");
-            var line = s.Split('\n').First(l => l.StartsWith("WAITING"));
-            var backup = line.Substring(line.IndexOf(".Backup")).Split(' ', '"', '\\')[0];
-            var path = Directory.GetFiles(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, ".Backup")).Single(f => f.EndsWith(Path.GetFileName(backup)));
-            Assert.Contains("\"FuelFlowCorrectionFactor\":1.5", File.ReadAllText(path));
+            Assert.Contains("WAITING ALERT : Saved at:", s);
+            var path = s.Split('\n').Last(l => l.Contains("/.Backup/")).Replace(" [Ok]", "").Trim();
+            Assert.True(File.Exists(path), path);
+            Assert.Contains("\"FuelFlowCorrectionFactor\":\"1.5\"", File.ReadAllText(path));
             app.Run("answer Ok", "wait 1");
 
             Session.Settings.FuelFlowCorrectionFactor = 2;

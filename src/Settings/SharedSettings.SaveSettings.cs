@@ -1,9 +1,31 @@
+using System.Linq;
+
 namespace CaltaZo.Settings
 {
     public partial class SharedSettings
     {
         /// <summary>Writes the settings to storage (the older pages' name for Save).</summary>
         public void SaveSettings() => Save();
+
+        /// <summary>The stored settings as one JSON object: each setting's name with its stored value.</summary>
+        public string ExportJSON()
+        {
+            Save();
+            var values = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (var f in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.Name.StartsWith("_")))
+                if (Xamarin.Essentials.Preferences.Get(f.Name.Substring(1), (string)null) is string v)
+                    values[f.Name.Substring(1)] = v;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(values);
+        }
+
+        /// <summary>Stores the settings of an exported JSON object and reads all settings afresh.</summary>
+        public void ImportJSON(string json)
+        {
+            foreach (var kv in Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(json))
+                Xamarin.Essentials.Preferences.Set(kv.Key, kv.Value);
+            AutoInit();
+            NotifyPropertyChanged(nameof(SelectedTheme));
+        }
 
         /// <summary>The image the dashboard shows as its background; empty for none.</summary>
         string _DashboardBackgroundImage;
