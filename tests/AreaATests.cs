@@ -52,7 +52,7 @@ namespace Tests
             var size = (double)Application.Current.Resources["FontSizeTitle"];
             var percent = Session.Settings.FontScaleModifierPercent;
             var shown = app.Run("tap Settings", "tap InterfaceSettings", "pick pickTheme Gold", "tap Settings_IncreaseFont", "show");
-            Assert.Contains($"Label \"{percent + 10} %\"", shown);
+            Assert.True(shown.Contains($"Label \"{percent + 10} %\""), shown);
             Assert.Equal(new GoldTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
             Assert.Equal(size * (percent + 10) / percent, (double)Application.Current.Resources["FontSizeTitle"], 3);
             Assert.Equal("2", Xamarin.Essentials.Preferences.Get("SelectedTheme", ""));
@@ -67,7 +67,7 @@ namespace Tests
         {
             ToMainMenu();
             var shown = app.Run("tap Settings", "tap welcome_InitialSetup", "tap Agree", "tap Next", "tap LightStrong", "show");
-            Assert.Contains("rbThemeLightStrong \"LightStrong\" on", shown);
+            Assert.True(shown.Contains("rbThemeLightStrong \"LightStrong\" on"), shown);
             Assert.Equal(1, Session.Settings.SelectedTheme);
             Assert.Equal(new LightTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
             app.Run("tap Dark");

@@ -181,7 +181,15 @@ public static class HostPlatform
         var old = _shown;
         _shown = chain;
         foreach (var p in Enumerable.Reverse(old)) if (!chain.Contains(p)) p.SendDisappearing();
-        foreach (var p in chain) if (!old.Contains(p)) p.SendAppearing();
+        foreach (var p in chain)
+            if (!old.Contains(p))
+            {
+                // A page on screen has the screen's size, as a phone's renderer gives it.
+                if (p.Height < 0)
+                    try { p.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize)); }
+                    catch (Exception e) { Print("EXCEPTION " + e.GetType().Name + ": " + e.Message); }
+                p.SendAppearing();
+            }
     }
 
     class Ctx : SynchronizationContext
