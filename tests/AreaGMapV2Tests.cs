@@ -148,7 +148,7 @@ namespace Tests
             var before = DataRecorderLibrary.currentTheme;
             var other = DataRecorderLibrary.themeManager.Themes.First(t => t.background != before.background);
             OpenSavedTrip();
-            var shown = app.Run($"pick accentPicker {other.name}", "wait 1", "show");
+            var shown = app.Run("tap Expand", "wait 1", $"pick accentPicker {other.name}", "wait 1", "show");
             var refused = Regex.IsMatch(shown, "ALERT Error2: ThemeLoadError");
             var kept = DataRecorderLibrary.currentTheme;
             app.Run("answer OK", "wait 1", "back");
