@@ -53,11 +53,15 @@ namespace Tests
             s = app.Run("wait 2", "show");
             Assert.True(Points(Row(s, "Series \"Vehicle speed\"")) > before, s);
 
+            var chart = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last();
+            var requests = (List<OBDRequest>)chart.GetType().GetProperty("Requests", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chart);
             s = app.Run("back", "wait 2", "show");
             Assert.Contains("PAGE SimpleMainPage", s);
-            // The last queued reads drain (slowly on a busy machine), then the reader is idle again.
-            for (int i = 0; i < 10 && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected; i++) app.Run("wait 1");
-            Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.CurrentStatus);
+            // The chart's reads are no longer repeated nor queued (other pages' reads may still run).
+            var queue = (System.Collections.Concurrent.ConcurrentQueue<OBDRequest>)typeof(OBDDataReader).GetField("_CommandQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Session.OBDReader);
+            Assert.NotEmpty(requests);
+            Assert.All(requests, r => Assert.False(r.Repeat));
+            Assert.DoesNotContain(queue, requests.Contains);
         }
 
         /// <summary>The selector lists only the readings it was given; favourites saved under either separator start chosen.</summary>
