@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using CaltaZo;
+using CaltaZo.OBD2;
+using CaltaZo.Settings;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Tests
@@ -29,6 +34,40 @@ namespace Tests
                 Driver.Execute(HostPlatform.Dialogs.Count > 0 ? "answer Cancel" : "back");
             return this;
         }
+
+        /// <summary>Connects to the adapter stand-in over Wi-Fi, unless the reader is connected there already.</summary>
+        public void Connect()
+        {
+            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
+                Session.OBDReader.Connect(ConnectionTypes.WiFi, Adapter).Wait();
+        }
+
+        /// <summary>Connected, the page pushed onto the main page as its opener pushes it; then the commands.</summary>
+        public string Open(Func<Page> page, params string[] commands)
+        {
+            Connect();
+            Run("wait 2");
+            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
+            return Run(new[] { "wait 1" }.Concat(commands).ToArray());
+        }
+
+        /// <summary>Connected, the coding page opened as the main menu opens it.</summary>
+        public string OpenCoding(params string[] commands) => Open(() => new CaltaZo.Coding.CodingModeSelection(), commands);
+
+        /// <summary>A write within a purchase, so the free version's limit doesn't count other tests' writes.</summary>
+        public static string Purchased(Func<string> run)
+        {
+            SingletonSettings.FreeVersion = false;
+            try { return run(); }
+            finally { SingletonSettings.FreeVersion = true; }
+        }
+
+        /// <summary>The first line of the shown text that holds the text ("" when none does).</summary>
+        public static string Row(string shown, string text) => shown.Split('\n').FirstOrDefault(l => l.Contains(text)) ?? "";
+
+        /// <summary>A chart series' point count and last value, as `show` prints them ("points=7 last=68").</summary>
+        public static int Points(string series) => int.Parse(series.Split("points=")[1].Split(' ')[0]);
+        public static double Last(string series) => double.Parse(series.Split("last=")[1].Trim(), System.Globalization.CultureInfo.InvariantCulture);
 
         public string Run(params string[] commands)
         {

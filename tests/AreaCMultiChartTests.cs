@@ -8,6 +8,7 @@ using CaltaZo.OBD2.PIDS;
 using CaltaZo.Pages;
 using CaltaZo.Settings;
 using Xunit;
+using static Tests.AppFixture;
 
 namespace Tests
 {
@@ -24,12 +25,6 @@ namespace Tests
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
             app.Run("wait 1");
         }
-
-        static string Row(string shown, string text) => shown.Split('\n').FirstOrDefault(l => l.Contains(text)) ?? "";
-
-        static int Points(string series) => int.Parse(series.Split(new[] { "points=" }, StringSplitOptions.None)[1].Split(' ')[0]);
-
-        static double Last(string series) => double.Parse(series.Split(new[] { "last=" }, StringSplitOptions.None)[1].Trim(), System.Globalization.CultureInfo.InvariantCulture);
 
         /// <summary>Main menu MultiChart: two PIDs chosen in the selector are charted with the car's values; leaving the chart stops their polling.</summary>
         [Fact]

@@ -8,6 +8,7 @@ using CaltaZo.OBD2.PIDS;
 using CaltaZo.Pages;
 using CaltaZo.Settings;
 using Xunit;
+using static Tests.AppFixture;
 
 namespace Tests
 {
@@ -26,11 +27,7 @@ namespace Tests
             PID.GetAllProtocolPIDS(); // the protocol's standard PIDs (another test may have put its own in)
         }
 
-        static string Row(string shown, string text) => shown.Split('\n').FirstOrDefault(l => l.Contains(text)) ?? "";
         static int Line(string shown, string text) => int.Parse(Row(shown, text).Trim().Split(' ')[0]);
-        static int Points(string series) => int.Parse(series.Split(new[] { "points=" }, StringSplitOptions.None)[1].Split(' ')[0]);
-        static double Last(string series) => double.Parse(series.Split(new[] { "last=" }, StringSplitOptions.None)[1].Trim(), System.Globalization.CultureInfo.InvariantCulture);
-
         /// <summary>Opens the dashboard (a pro function: the purchase is set as the dashboard's tests do).</summary>
         async Task<string> OpenDashboard()
         {

@@ -8,6 +8,7 @@ using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Xamarin.Forms;
 using Xunit;
+using static Tests.AppFixture;
 
 namespace Tests
 {
@@ -18,28 +19,10 @@ namespace Tests
         public AreaFCodingPagesTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
-        // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
-        string OpenCoding(params string[] commands)
-        {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
-            app.Run("wait 2");
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CodingModeSelection()));
-            return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
-        }
-
-        // A write within a purchase, so the free version's limit doesn't count other tests' writes.
-        string Purchased(Func<string> run)
-        {
-            SingletonSettings.FreeVersion = false;
-            try { return run(); }
-            finally { SingletonSettings.FreeVersion = true; }
-        }
-
         [Fact]
         public void HexCodingIsWrittenAndReadBack()
         {
-            var shown = Purchased(() => OpenCoding("tap Dashboard", "wait 3", "show", "tap HexCoding", "wait 2", "show", "type HexEntry 5678", "tap Update", "wait 2", "back", "show", "back"));
+            var shown = Purchased(() => app.OpenCoding("tap Dashboard", "wait 3", "show", "tap HexCoding", "wait 2", "show", "type HexEntry 5678", "tap Update", "wait 2", "back", "show", "back"));
             Assert.Contains("Entry HexEntry \"1234\"", shown);
             Assert.Contains("Entry BinEntry \"0001001000110100\"", shown);
             Assert.Contains("Row \"HexCoding / 22136 \"", shown);
@@ -48,7 +31,7 @@ namespace Tests
         [Fact]
         public void ColourCodingShowsItsDigitsAndIsWrittenAndReadBack()
         {
-            var shown = Purchased(() => OpenCoding("tap InteriorLights", "wait 3", "tap ColorCoding", "wait 2", "show", "type resultEntry 81", "tap Update", "wait 2", "back", "show",
+            var shown = Purchased(() => app.OpenCoding("tap InteriorLights", "wait 3", "tap ColorCoding", "wait 2", "show", "type resultEntry 81", "tap Update", "wait 2", "back", "show",
                 "tap ColorCoding", "wait 2", "show", "back", "back"));
             var pages = shown.Split("PAGE CodingWithColorSelectionPage");
             // 0x40 = 01000000: position 1 takes digit 0, position 2 digit 1
@@ -63,7 +46,7 @@ namespace Tests
         [Fact]
         public void TPMSWheelIsWrittenAndReadBack()
         {
-            var shown = Purchased(() => OpenCoding("tap TPMS", "wait 3", "tap TPMS4Wheels", "wait 2", "show", "type RearLeft 2A", "tap Save", "wait 2", "tap Read", "wait 2", "show", "back", "back"));
+            var shown = Purchased(() => app.OpenCoding("tap TPMS", "wait 3", "tap TPMS4Wheels", "wait 2", "show", "type RearLeft 2A", "tap Save", "wait 2", "tap Read", "wait 2", "show", "back", "back"));
             Assert.Contains("Entry FrontLeft \"24\"", shown);
             Assert.Contains("Entry RearLeft \"2A\"", shown);
             Assert.Contains("Label \"606349862 \"", shown); // 24 24 2A 26
@@ -72,7 +55,7 @@ namespace Tests
         [Fact]
         public void A5CustomizationPageNamesTheUnitItsCodingIsAt()
         {
-            var shown = OpenCoding("tap Dashboard", "wait 3", "tap A5Customization", "wait 2", "show", "back", "back");
+            var shown = app.OpenCoding("tap Dashboard", "wait 3", "tap A5Customization", "wait 2", "show", "back", "back");
             Assert.Contains("PAGE CodingA5CustomizationPage \"EF - KOMBI\"", shown);
             Assert.Contains("RadioButton tab0SelectMethod \"SelectMethod\" (checked)", shown);
         }
@@ -80,14 +63,14 @@ namespace Tests
         [Fact]
         public void LongCodingOpensItsOwnPage()
         {
-            var shown = OpenCoding("tap LongCoding", "wait 3", "tap LongCoding", "wait 2", "show", "back", "back");
+            var shown = app.OpenCoding("tap LongCoding", "wait 3", "tap LongCoding", "wait 2", "show", "back", "back");
             Assert.Contains("PAGE LongCodingPage", shown);
         }
 
         [Fact]
         public void DataSetIsDumpedToAFileAndImported()
         {
-            var shown = OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "pick UnitPicker 714", "wait 3", "show", "type UIStateDescription stock", "tap Export", "wait 1");
+            var shown = app.OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "pick UnitPicker 714", "wait 3", "show", "type UIStateDescription stock", "tap Export", "wait 1");
             var file = Directory.GetFiles(DataSetDumperMgr.DumpFolder, "714_*.json").OrderBy(File.GetLastWriteTime).Last();
             var dump = File.ReadAllText(file);
             Assert.Contains("TOAST " + file, shown);
@@ -106,7 +89,7 @@ namespace Tests
         [Fact]
         public void DataSetDumpLeavesOutAddressesTheUnitRefuses()
         {
-            var shown = OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "pick UnitPicker 713", "wait 3", "show", "back", "back");
+            var shown = app.OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "pick UnitPicker 713", "wait 3", "show", "back", "back");
             Assert.Contains("[0600: 003B6A00280248140", shown);
             Assert.Contains("0413: 01]", shown);
             Assert.DoesNotContain("2203: ", shown);
@@ -116,7 +99,7 @@ namespace Tests
         public void NothingIsExportedBeforeAUnitIsRead()
         {
             var before = Directory.Exists(DataSetDumperMgr.DumpFolder) ? Directory.GetFiles(DataSetDumperMgr.DumpFolder).Length : 0;
-            var shown = OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "tap Export", "wait 1", "back", "back");
+            var shown = app.OpenCoding("tap DatasetDump", "wait 3", "tap DataSetDump", "wait 2", "tap Export", "wait 1", "back", "back");
             Assert.Contains("TOAST InitialDataEmpty", shown);
             Assert.Equal(before, Directory.Exists(DataSetDumperMgr.DumpFolder) ? Directory.GetFiles(DataSetDumperMgr.DumpFolder).Length : 0);
         }
@@ -127,7 +110,7 @@ namespace Tests
             var counter = SharedSettings.Current.CodingsCounter;
             SharedSettings.Current.CodingsCounter = SharedSettings.CODING_LIMIT;
             string shown;
-            try { shown = OpenCoding("tap Dashboard", "wait 3", "tap HexCoding", "wait 2", "type HexEntry 0BAD", "tap Update", "wait 2", "back", "show", "tap Dashboard", "wait 3", "show", "back"); }
+            try { shown = app.OpenCoding("tap Dashboard", "wait 3", "tap HexCoding", "wait 2", "type HexEntry 0BAD", "tap Update", "wait 2", "back", "show", "tap Dashboard", "wait 3", "show", "back"); }
             finally { SharedSettings.Current.CodingsCounter = counter; }
             Assert.Contains("Row \"HexCoding / CODING_LIMIT\"", shown);
             Assert.DoesNotContain("HexCoding / 2989 ", shown);

@@ -15,24 +15,12 @@ namespace Tests
         public AreaFCodingTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
-        // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
-        string OpenCoding(params string[] commands) => Open(() => new CodingModeSelection(), commands);
-
-        string Open(System.Func<Page> page, params string[] commands)
-        {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
-            app.Run("wait 2");
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(page()));
-            return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
-        }
-
         // A custom coding of the cluster (714) with options 0 and 1, made in the custom coding editor.
         void AddCustomCoding(string name, string address)
         {
             var list = new CustomCodingsListViewModel();
             list.Load();
-            Open(() => new CaltaZo.Settings.CustomCodingEditor(list, null), "type entryName " + name, "type entryRequestHeader 714", "type entryReadAddress " + address,
+            app.Open(() => new CaltaZo.Settings.CustomCodingEditor(list, null), "type entryName " + name, "type entryRequestHeader 714", "type entryReadAddress " + address,
                 "tap AddOption", "tap AddOption", "tap 17", "wait 1");
         }
 
@@ -43,13 +31,13 @@ namespace Tests
             try
             {
                 AddCustomCoding("Gauge test", "2203");
-                var shown = OpenCoding("tap Other", "wait 3", "tap Gauge test", "wait 1", "tap 3", "tap Update", "wait 2", "back", "tap Backup", "wait 3", "show", "back");
+                var shown = app.OpenCoding("tap Other", "wait 3", "tap Gauge test", "wait 1", "tap 3", "tap Update", "wait 2", "back", "tap Backup", "wait 3", "show", "back");
                 // The backup just made is the newest one (other jobs may have made earlier ones).
                 var backup = System.Text.RegularExpressions.Regex.Matches(shown, @"#\d{4} 714 \(WVWZZZAUZKW123456\)").Select(m => m.Value).Max();
                 Assert.NotNull(backup);
                 shown += app.Run("tap Gauge test", "wait 1", "tap 2", "tap Update", "wait 2", "show", "back",
                     "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap " + backup.Substring(0, 5), "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
-                shown += OpenCoding("tap Other", "wait 3", "show", "back");
+                shown += app.OpenCoding("tap Other", "wait 3", "show", "back");
                 Assert.Contains("Label \"0 mes_new\"", shown);
                 Assert.Contains("714 2203 = 1: OK", shown);
                 Assert.Contains("Gauge test / 1 mes_new", shown);
@@ -60,7 +48,7 @@ namespace Tests
         [Fact]
         public void ServiceProcedureRunsItsStepsOnTheEngine()
         {
-            var shown = OpenCoding("show", "tap ServiceProcedures", "wait 2", "show", "tap DPFServiceRegenerationWhileDriving", "wait 1", "tap Start", "wait 2", "show", "tap Status", "wait 2", "show");
+            var shown = app.OpenCoding("show", "tap ServiceProcedures", "wait 2", "show", "tap DPFServiceRegenerationWhileDriving", "wait 1", "tap Start", "wait 2", "show", "tap Status", "wait 2", "show");
             Assert.Contains("Start: 71 01 F0 0B", shown);
         }
     
@@ -68,8 +56,8 @@ namespace Tests
         public void CustomOptionCodingIsListedAndChangedOnTheCluster()
         {
             AddCustomCoding("Needle sweep", "22E6");
-            var shown = OpenCoding("tap Other", "wait 3", "show", "tap Needle sweep", "wait 1", "tap 2", "tap Update", "wait 2", "show", "tap 3", "tap Update", "wait 2", "show", "back", "back");
-            shown += OpenCoding("tap Other", "wait 3", "show", "back");
+            var shown = app.OpenCoding("tap Other", "wait 3", "show", "tap Needle sweep", "wait 1", "tap 2", "tap Update", "wait 2", "show", "tap 3", "tap Update", "wait 2", "show", "back", "back");
+            shown += app.OpenCoding("tap Other", "wait 3", "show", "back");
             Assert.Contains("Label \"0 mes_new\"", shown);
             Assert.Contains("TOAST State saved", shown);
             Assert.Contains("Needle sweep / 1 mes_new", shown);
@@ -79,14 +67,14 @@ namespace Tests
         public void WritesShowTheCarsRefusalAndStopAtTheFreeLimit()
         {
             AddCustomCoding("Part number", "F187");
-            var refused = OpenCoding("tap Other", "wait 3", "tap Part number", "wait 1", "tap 2", "tap Update", "wait 2", "back", "back");
+            var refused = app.OpenCoding("tap Other", "wait 3", "tap Part number", "wait 1", "tap 2", "tap Update", "wait 2", "back", "back");
             Assert.Contains("TOAST 7F 2E 31", refused);
             var counter = SharedSettings.Current.CodingsCounter;
             SharedSettings.Current.CodingsCounter = SharedSettings.CODING_LIMIT;
             try
             {
                 AddCustomCoding("Limit test", "22E6");
-                var limited = OpenCoding("tap Other", "wait 3", "tap Limit test", "wait 1", "tap 3", "tap Update", "wait 2", "show", "back", "back");
+                var limited = app.OpenCoding("tap Other", "wait 3", "tap Limit test", "wait 1", "tap 3", "tap Update", "wait 2", "show", "back", "back");
                 Assert.Contains("TOAST CODING_LIMIT", limited);
             }
             finally { SharedSettings.Current.CodingsCounter = counter; }
@@ -101,7 +89,7 @@ namespace Tests
             list.Save();
             SingletonSettings.FreeVersion = false;
             string shown;
-            try { shown = OpenCoding("tap Other", "wait 3", "tap Greeting", "wait 1", "show", "type TextBindedEditor HELLO", "tap Update", "wait 2", "back", "tap Greeting", "wait 1", "show", "back", "back"); }
+            try { shown = app.OpenCoding("tap Other", "wait 3", "tap Greeting", "wait 1", "show", "type TextBindedEditor HELLO", "tap Update", "wait 2", "back", "tap Greeting", "wait 1", "show", "back", "back"); }
             finally { SingletonSettings.FreeVersion = true; }
             Assert.Contains("Editor TextBindedEditor \"MY CAR\"", shown);
             Assert.Contains("Editor TextBindedEditor \"HELLO\"", shown);

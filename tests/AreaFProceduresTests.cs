@@ -15,23 +15,8 @@ namespace Tests
         public AreaFProceduresTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
-        void Connect()
-        {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
-            app.Run("wait 2");
-        }
-
-        // Connected to the adapter stand-in, the coding page opened as the main menu opens it.
-        string OpenCoding(params string[] commands)
-        {
-            Connect();
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CodingModeSelection()));
-            return app.Run(new[] { "wait 1" }.Concat(commands).ToArray());
-        }
-
         string RunProcedure(string name, int seconds) =>
-            OpenCoding("tap ServiceProcedures", "wait 2", "tap " + name, "wait 1", "tap Start", "wait " + seconds, "show", "back", "back");
+            app.OpenCoding("tap ServiceProcedures", "wait 2", "tap " + name, "wait 1", "tap Start", "wait " + seconds, "show", "back", "back");
 
         [Fact]
         public void NissanCvtResetReadsTheCounterSendsTheKeyAndReportsTheFailedCheck()
@@ -66,7 +51,7 @@ namespace Tests
         [Fact]
         public void VolvoDashboardClockIsWrittenToTheClusterWhenTheListReadsItsState()
         {
-            var shown = OpenCoding("tap ServiceProcedures", "wait 4", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "show", "back", "back");
+            var shown = app.OpenCoding("tap ServiceProcedures", "wait 4", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "show", "back", "back");
             Assert.Contains("Row \"VolvoP3SetTimeDashboard / 6E DD EE / 71 02 DD EE\"", shown);
             Assert.Contains("Label \"6E DD EE / 71 02 DD EE\"", shown);
             var (data, _) = Session.OBDReader.RequestAsync("714", "22DDEE").Result;
@@ -76,7 +61,8 @@ namespace Tests
         [Fact]
         public void CvtResetOnAUnitThatDoesNotAnswerFailsEachCheck()
         {
-            Connect();
+            app.Connect();
+            app.Run("wait 2");
             var model = new CodingListModel();
             model.SetGroup(CodingGroup.ServiceProcedures);
             var reset = (CaltaZo.Coding.Coding)model.FilteredCollection.First(c => c.Name == "NissanCVTReset");

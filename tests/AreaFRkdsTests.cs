@@ -7,6 +7,7 @@ using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Xamarin.Forms;
 using Xunit;
+using static Tests.AppFixture;
 
 namespace Tests
 {
@@ -18,22 +19,8 @@ namespace Tests
         public void Dispose() => Session.OBDReader.Disconnect();
 
         // Connected to the adapter stand-in, the RKDS coding opened from the coding menu's TPMS group.
-        string OpenRkds(params string[] commands)
-        {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
-            app.Run("wait 2");
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new CodingModeSelection()));
-            return app.Run(new[] { "wait 1", "tap TPMS", "wait 3", "tap codingDB_VagRKDS_Name", "wait 2" }.Concat(commands).Concat(new[] { "back", "back" }).ToArray());
-        }
-
-        // A write within a purchase, so the free version's limit doesn't count other tests' writes.
-        static string Purchased(Func<string> run)
-        {
-            SingletonSettings.FreeVersion = false;
-            try { return run(); }
-            finally { SingletonSettings.FreeVersion = true; }
-        }
+        string OpenRkds(params string[] commands) =>
+            app.OpenCoding(new[] { "tap TPMS", "wait 3", "tap codingDB_VagRKDS_Name", "wait 2" }.Concat(commands).Concat(new[] { "back", "back" }).ToArray());
 
         static string Xml(string startAddress, string data) =>
             "<?xml version=\"1.0\" encoding=\"UTF-8\"?><MESSAGE><RESULT><RESPONSE NAME=\"GetParametrizeData\"><DATA>" +

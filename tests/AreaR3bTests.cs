@@ -6,6 +6,7 @@ using CaltaZo.OBD2;
 using CaltaZo.Settings;
 using Xamarin.Forms;
 using Xunit;
+using static Tests.AppFixture;
 
 namespace Tests
 {
@@ -18,40 +19,21 @@ namespace Tests
         // the cluster's light configuration back to halogen / low beam
         public void Dispose()
         {
-            Connect();
+            app.Connect();
             Session.OBDReader.RequestAsync("714", "2E22130001").Wait();
             app.Home();
             Session.OBDReader.Disconnect();
         }
 
-        static void Connect()
-        {
-            if (Session.OBDReader.ConnectedVia(ConnectionTypes.WiFi) == null || Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
-                Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Wait();
-        }
-
         // Connected, the coding list opened from the main menu.
         string FromMenu(params string[] commands)
         {
-            Connect();
+            app.Connect();
             return app.Run(new[] { "wait 2", "tap Coding", "wait 1" }.Concat(commands).ToArray());
         }
 
         // A page of a coding, opened as the coding list opens it.
-        string Open(ICodingContainer coding, params string[] commands)
-        {
-            Connect();
-            app.Run("wait 1");
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(CodingPages.Create(coding)));
-            return app.Run(new[] { "wait 2" }.Concat(commands).ToArray());
-        }
-
-        static string Purchased(Func<string> run)
-        {
-            SingletonSettings.FreeVersion = false;
-            try { return run(); }
-            finally { SingletonSettings.FreeVersion = true; }
-        }
+        string Open(ICodingContainer coding, params string[] commands) => app.Open(() => CodingPages.Create(coding), new[] { "wait 1" }.Concat(commands).ToArray());
 
         static string ReadCluster(string did) => BitConverter.ToString(Session.OBDReader.RequestAsync("714", "22" + did).Result.Data.Skip(3).ToArray());
 
