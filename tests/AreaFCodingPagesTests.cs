@@ -60,11 +60,22 @@ namespace Tests
             Assert.Contains("RadioButton tab0SelectMethod \"SelectMethod\" (checked)", shown);
         }
 
+        // A typed value that is no hex is refused; the next is written, read back, and the unit takes its reset.
         [Fact]
-        public void LongCodingOpensItsOwnPage()
+        public void LongCodingIsWrittenAndReadBackAndTheUnitReset()
         {
-            var shown = app.OpenCoding("tap LongCoding", "wait 3", "tap LongCoding", "wait 2", "show", "back", "back");
-            Assert.Contains("PAGE LongCodingPage", shown);
+            const string stock = "250B0100040000000002001000000000", changed = "250B0100040000000002001000000001";
+            try
+            {
+                var shown = Purchased(() => app.OpenCoding("tap LongCoding", "wait 3", "tap LongCoding", "wait 2", "show", "type FullHexEditor 12XYZ", "answer Close", "type FullHexEditor " + changed, "tap Update", "wait 2",
+                    "tap ResetSoft", "wait 1", "show", "back", "back"));
+                Assert.Contains("PAGE LongCodingPage", shown);
+                Assert.Contains("Byte 15", shown);
+                Assert.Contains("ALERT Error: Not hex", shown);
+                Assert.DoesNotContain("coding_ECUReset", shown);
+                Assert.Equal(changed, BitConverter.ToString(Session.OBDReader.RequestAsync("714", "220600").Result.Data.Skip(3).ToArray()).Replace("-", ""));
+            }
+            finally { Session.OBDReader.RequestAsync("714", "2E0600" + stock).Wait(); }
         }
 
         [Fact]

@@ -12,29 +12,38 @@ namespace CaltaZo.Coding.Pages
     {
         public LongCodingPage(ICodingContainer coding)
         {
+            Coding = coding;
             InitializeComponent();
         }
 
         private void btnResetOnOff_Clicked(object sender, EventArgs e)
         {
+            Reset("02");
         }
 
         private void btnResetHard_Clicked(object sender, EventArgs e)
         {
+            Reset("01");
         }
 
         private void btnResetSoft_Clicked(object sender, EventArgs e)
         {
+            Reset("03");
         }
 
         internal LongCodingModel Model { get; private set; }
 
-        private void CodingDetailsPage_Appearing(object sender, EventArgs e)
+        private async void CodingDetailsPage_Appearing(object sender, EventArgs e)
         {
+            if (Coding.GetHexPayload() == "")
+                await Coding.ReadState();
+            LoadModel(Coding.GetHexPayload());
         }
 
         private void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
+            Coding.SetHexPayload(Hex);
+            Coding.SaveAsFile();
         }
 
         private void Entry_Completed(object sender, EventArgs e)
@@ -43,6 +52,16 @@ namespace CaltaZo.Coding.Pages
 
         private void FullHexEditor_Completed(object sender, EventArgs e)
         {
+            // The typed hex is right-aligned in the coding's bytes, so the editor's zero-fill changes nothing.
+            var hex = (FullHexEditor.Text ?? "").PadLeft(Hex.Length, '0');
+            try
+            {
+                LoadModel(hex.Substring(hex.Length - Hex.Length));
+            }
+            catch (Exception ex)
+            {
+                DisplayAlert("Error", ex.Message, "Close");
+            }
         }
 
         private void FullHexEditor_Unfocused(object sender, FocusEventArgs e)
