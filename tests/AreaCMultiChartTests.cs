@@ -18,19 +18,12 @@ namespace Tests
         readonly AppFixture app;
         public AreaCMultiChartTests(AppFixture app) => this.app = app.Home();
 
-        async Task Connect()
-        {
-            app.Run("wait 1");
-            if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
-                await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
-            app.Run("wait 1");
-        }
-
         /// <summary>Main menu MultiChart: two PIDs chosen in the selector are charted with the car's values; leaving the chart stops their polling.</summary>
         [Fact]
         public async Task ChosenPidsAreChartedWithTheCarsValues()
         {
-            await Connect();
+            app.Connect();
+            app.Run("wait 1");
             var s = app.Run("tap MultiChart", "wait 1", "show");
             Assert.Contains("PAGE LiveDataMultiChartSelector", s);
             Assert.Contains("Engine speed | off", s);

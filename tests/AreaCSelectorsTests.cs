@@ -18,11 +18,9 @@ namespace Tests
         readonly AppFixture app;
         public AreaCSelectorsTests(AppFixture app) => this.app = app.Home();
 
-        async Task Connect()
+        void Connect()
         {
-            app.Run("wait 1");
-            if (Session.OBDReader.CurrentStatus != OBDDataReaderStatus.Connected && Session.OBDReader.CurrentStatus != OBDDataReaderStatus.DataReceiving)
-                await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
+            app.Connect();
             app.Run("wait 1");
             PID.GetAllProtocolPIDS(); // the protocol's standard PIDs (another test may have put its own in)
         }
@@ -31,7 +29,7 @@ namespace Tests
         /// <summary>Opens the dashboard (a pro function: the purchase is set as the dashboard's tests do).</summary>
         async Task<string> OpenDashboard()
         {
-            await Connect();
+            Connect();
             SingletonSettings.FreeVersion = false;
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new DashboardXamlPage()));
             return app.Run("wait 2", "show");
@@ -128,7 +126,7 @@ namespace Tests
         [Fact]
         public async Task SupportedPidsComeFromTheBitmaps()
         {
-            await Connect();
+            Connect();
             await CaltaZo.OBD2.DataList.PIDService.Instance.WaitForMode1SupportedPIDs();
             var supported = CaltaZo.OBD2.DataList.PIDService.Instance.Supported.ToList();
             Assert.Contains(0x01, supported);
@@ -185,7 +183,7 @@ namespace Tests
         [Fact]
         public async Task PickersEndWithoutAChoice()
         {
-            await Connect();
+            Connect();
             var nav = Xamarin.Forms.Application.Current.MainPage.Navigation;
             var pids = PIDs.CurrentPIDsSet.PIDs.Values.ToList();
             var rpm = PIDs.FindPID(1, 0x0C);
@@ -210,7 +208,7 @@ namespace Tests
         [Fact]
         public async Task ZoomModeFlipsASingleChart()
         {
-            await Connect();
+            Connect();
             Xamarin.Essentials.Preferences.Remove("ZoomMode");
             var page = new LiveDataMultiChartPageV2(new List<IPIDFloatValue> { (IPIDFloatValue)PIDs.FindPID(1, 0x0D) }, null);
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(page));
