@@ -17,7 +17,20 @@ namespace CaltaZo
                 while (owner != null && !(owner is Page)) owner = owner.Parent;
                 livePage.Parent = owner;
                 livePage.SendAppearing();
+                shown = livePage;
+                // The list's Back closes it in the main page (its own Navigation has no stack here).
+                livePage.FindByName<Button>("btnBack").Clicked += (s, e) => (owner as SimpleMainPage)?.CloseLiveData();
             }
+        }
+
+        ContentPage shown;
+
+        /// <summary>Takes the shown page out of the frame: it disappears (its reads stop).</summary>
+        public void ClosePage(Frame host)
+        {
+            shown?.SendDisappearing();
+            shown = null;
+            host.Content = null;
         }
     }
 

@@ -25,5 +25,22 @@ namespace CaltaZo
 
         /// <summary>Rebuilds the menus in the language just chosen.</summary>
         public void InitializeLeftMenuWithTabBarMenus() => App.Instance.ChangeLanguage();
+
+        /// <summary>Closes the live data shown in the page's frame: the menu buttons come back.</summary>
+        internal void CloseLiveData()
+        {
+            SingletonPageView.INSTANCE.pageView.ClosePage(frmMaximizedLiveData);
+            frmMaximizedLiveData.IsVisible = false;
+            grdMainButtons.IsVisible = true;
+        }
+
+        /// <summary>The phone's back closes the live data shown in the frame, as the list's Back does.</summary>
+        protected override bool OnBackButtonPressed()
+        {
+            if (!frmMaximizedLiveData.IsVisible)
+                return base.OnBackButtonPressed();
+            CloseLiveData();
+            return true;
+        }
     }
 }

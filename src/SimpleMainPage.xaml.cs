@@ -78,6 +78,8 @@ namespace CaltaZo
                 // add another handler and status changes would update the buttons several times.
                 SingletonSettings.OBD_Reader.StatusChanged -= OBD_StatusChanged;
                 SingletonSettings.OBD_Reader.StatusChanged += OBD_StatusChanged;
+                SingletonSettings.OBD_Reader.ProgressChanged -= Initprogress_ProgressChanged;
+                SingletonSettings.OBD_Reader.ProgressChanged += Initprogress_ProgressChanged;
                 // Applies the current status at once, since the handler only fires on later
                 // changes and the buttons would otherwise keep their XAML defaults.
                 OBD_StatusChanged(SingletonSettings.OBD_Reader.MyStatus);
@@ -265,6 +267,7 @@ namespace CaltaZo
         {
             try
             {
+                SingletonSettings.Instance.CurrentCanBusId = cbECUID.SelectedItem as string ?? "";
                 string newUserCurrentEcuId = SingletonSettings.Instance.CurrentCanBusId;
                 if (_previousCurrectEcuId != newUserCurrentEcuId)
                 {
@@ -431,6 +434,13 @@ namespace CaltaZo
                 OBD_StatusChanged(SingletonSettings.OBD_Reader.MyStatus);
                 lblOBD_Status.IsVisible = !SingletonSettings.OBD_Reader.IsConnecting();
                 lblOBD_Status.Text = SingletonSettings.ConverStatustoText(SingletonSettings.OBD_Reader.MyStatus);
+                // The units the reader found, once its connect has found them.
+                if (!SingletonSettings.OBD_Reader.IsConnecting())
+                {
+                    var units = SingletonSettings.OBD_Reader.ECUHeaders.Select(h => h.Header).ToList();
+                    if (!units.SequenceEqual(cbECUID.Items))
+                        cbECUID.ItemsSource = units;
+                }
 
             });
         }
@@ -515,7 +525,7 @@ namespace CaltaZo
 
         internal void btnEmissionTests_Tapped(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new EcoTestPage());
+            Navigation.PushAsync(new Pages.EcoTestPageV2());
         }
         
         public void UpdateMainButtons()

@@ -34,9 +34,11 @@ namespace CaltaZo
 
         public static string ConverStatustoText(OBDDataReaderStatus status) => TranslateExtension.GetValueFromDictionaryAsync(status.ToString());
 
-        /// <summary>Simulation off stops the reader's simulator.</summary>
+        /// <summary>Simulation on starts the reader's simulator, off stops it.</summary>
         public static void SetSimulationStatus(bool on)
         {
+            if (on && !Session.Simulator.IsRunning)
+                Session.Simulator.Start();
             if (!on && Session.Simulator.IsRunning)
                 Session.Simulator.Stop();
         }

@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using CaltaZo;
+using CaltaZo.OBD2;
+using CaltaZo.OBD2.PIDS;
 using Xamarin.Forms;
 using Xunit;
 
@@ -97,6 +99,56 @@ namespace Tests
             shown = app.Run("type entrySubjectText Engine light", "tap Send", "answer mes_ok", "wait 1", "show");
             Assert.Contains("subject=%5BSUPPORT%5D%20User%20Question&body=Engine%20light", shown);
             Assert.Contains("PAGE SettingsPage", shown);
+        }
+
+        [Fact]
+        public void SimulationConnectsTheReaderAndFeedsTheLiveData()
+        {
+            ToMainMenu();
+            var was = Session.OBDReader.CurrentStatus;
+            var adapter = SingletonSettings.OBD_ADAPTER;
+            app.Run("tap StartSimulation", "wait 2");
+            var shown = app.Run("show");
+            Assert.DoesNotContain("\"StartSimulation\"", shown); // only Stop is offered while it runs
+            Assert.DoesNotContain("\"DTC\" (disabled)", shown);
+            Assert.Matches("Row \"Engine speed \\| [0-9.]+ \\| rpm\"", app.Run("tap LiveDataList", "wait 3", "show"));
+            app.Run("back", "tap StopSimulation", "wait 1");
+            Assert.Equal(OBDDataReaderStatus.Disconnected, Session.OBDReader.CurrentStatus);
+            SingletonSettings.OBD_ADAPTER = adapter;
+            if (was != OBDDataReaderStatus.Disconnected) app.Connect();
+        }
+
+        [Fact]
+        public void MainMenuShowsTheStatusAndPicksAFoundUnit()
+        {
+            ToMainMenu();
+            var was = Session.OBDReader.CurrentStatus;
+            Session.OBDReader.Disconnect();
+            app.Connect();
+            var shown = app.Run("wait 1", "show");
+            Assert.Contains("Label \"Connected\"", shown);
+            Assert.Contains("[7E8 | 7E9]", shown);
+            var pids = PIDs.CurrentPIDsSet;
+            app.Run("pick cbECUID 7E9");
+            Assert.Equal("7E9", SingletonSettings.Instance.CurrentCanBusId);
+            Assert.NotSame(pids, PIDs.CurrentPIDsSet); // the PID lists are loaded again
+            if (was == OBDDataReaderStatus.Disconnected) Session.OBDReader.Disconnect();
+        }
+
+        [Fact]
+        public void LiveDataInTheMainMenuClosesWithBack()
+        {
+            ToMainMenu();
+            var was = Session.OBDReader.CurrentStatus;
+            app.Connect();
+            foreach (var back in new[] { "tap Back", "back" })
+            {
+                Assert.Contains("Button \"Sort\"", app.Run("wait 1", "tap LiveData", "wait 1", "show"));
+                var shown = app.Run(back, "show");
+                Assert.Contains("Button \"DTC\"", shown);
+                Assert.DoesNotContain("Button \"Sort\"", shown);
+            }
+            if (was == OBDDataReaderStatus.Disconnected) Session.OBDReader.Disconnect();
         }
 
         [Fact]

@@ -51,7 +51,6 @@ namespace Tests
         public async Task LiveDataButtonShowsTheListInTheMainMenu()
         {
             await Connect();
-            var main = (Xamarin.Forms.Page)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage;
             try
             {
                 var s = app.Run("tap LiveData", "wait 2", "show");
@@ -64,14 +63,7 @@ namespace Tests
             }
             finally
             {
-                // The frame stays on the main menu: the test puts the menu back for the next ones.
-                Xamarin.Forms.DependencyService.Get<IOBD2InterfaceService>().ResetControllerLiveDataListPage();
-                Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
-                {
-                    Xamarin.Forms.NameScopeExtensions.FindByName<Xamarin.Forms.View>(main, "frmMaximizedLiveData").IsVisible = false;
-                    Xamarin.Forms.NameScopeExtensions.FindByName<Xamarin.Forms.View>(main, "grdMainButtons").IsVisible = true;
-                });
-                app.Run("back", "wait 1");
+                app.Run("back", "wait 1", "back", "wait 1"); // the chart, then the list in the main menu's frame
             }
         }
 

@@ -20,11 +20,10 @@ namespace Tests
         [Fact]
         public void EcoTestV2ShowsTheMonitorsOfTheCar()
         {
-            // No menu opens EcoTestPageV2 (the main menu's EcoTest opens EcoTestPage); it is opened here directly.
+            // The main menu's EcoTest opens it.
             Assert.Equal(OBDDataReaderStatus.Connected, Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter).Result);
             app.Run("wait 1", "back", "back", "back");
-            HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new EcoTestPageV2()));
-            var shown = app.Run("wait 4", "show");
+            var shown = app.Run("tap EcoTest", "wait 4", "show");
             app.Run("back");
             Assert.Contains("PAGE EcoTestPageV2", shown);
             Assert.Contains("SinceDTC", shown);

@@ -59,6 +59,7 @@ namespace CaltaZo.OBD2
 			CurrentStatus = status;
 			NotifyPropertyChanged(nameof(CurrentStatus));
 			StatusChanged?.Invoke(status);
+			ProgressChanged?.Invoke(this, StatusText);
 		}
 
 		/// <summary>
@@ -129,6 +130,8 @@ namespace CaltaZo.OBD2
 					return new WiFiConnection(host, port);
 				case ConnectionTypes.BluetoothLE:
 					return new Bluetooth.BTLEComm(deviceId);
+				case ConnectionTypes.Simulation:
+					return Session.Simulator;
 				default:
 					return new Bluetooth.ELMComm(deviceId);
 			}

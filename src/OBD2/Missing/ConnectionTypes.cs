@@ -5,6 +5,8 @@ namespace CaltaZo.Settings
 	{
 		Bluetooth,
 		WiFi,
-		BluetoothLE
+		BluetoothLE,
+		/// <summary>The app's own demo adapter (OBDReaderSimulator).</summary>
+		Simulation
 	}
 }
