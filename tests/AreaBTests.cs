@@ -80,6 +80,10 @@ namespace Tests
             Assert.Contains("14.1V", shown);
             Assert.Contains("NO DATA", app.Run("type txtCMD 01FF", "tap Send", "wait 2", "show"));
             app.Run("back");
+            // a header typed in the Terminal holds for its next requests, whichever unit a page addressed before
+            Reader.SendRequestAsync(new OBDRequest("0100") { ECUHeader = "7E0" }).Wait();
+            Assert.Contains("77E 05 62 DD EE 12 34", app.Run("tap Terminal", "wait 1", "type txtCMD ATSH714", "tap Send", "type txtCMD 22DDEE", "tap Send", "wait 2", "show"));
+            app.Run("back");
         }
 
         [Fact]
@@ -108,8 +112,40 @@ namespace Tests
             S.ConnectOnLaunch = true;
             new Host.BackgroundService().StartService();
             Thread.Sleep(3000);
-            Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
             S.ConnectOnLaunch = false;
+            // the menu as after a manual connect; Disconnect stays so, and a manual connect then holds
+            Home();
+            Assert.DoesNotContain("disabled", AppFixture.Row(app.Run("wait 2", "show"), "\"DTC\""));
+            app.Run("tap Disconnect", "wait 2");
+            Assert.Equal(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            app.Connect();
+            Assert.Contains("PAGE SimpleMainPage", app.Run("wait 2", "show"));
+            Assert.Equal(OBDDataReaderStatus.Connected, Reader.CurrentStatus);
+        }
+
+        [Fact]
+        public void AutoConnectFailingAtStartShowsTheFailurePage()
+        {
+            Reader.Disconnect();
+            S.ConnectOnLaunch = true;
+            S.WiFiServer = "127.0.0.2";
+            // the app's start: its root page first, the main menu a second later; the service starts beside it
+            HostPlatform.Run(CaltaZo.Services.NavigationService.CreateNavigationStructure);
+            new Host.BackgroundService().StartService();
+            try
+            {
+                Assert.Contains("PAGE ELMFailPage", app.Run("wait 3", "show"));
+                Assert.Contains("PAGE SimpleMainPage", app.Run("back", "wait 1", "show"));
+            }
+            finally
+            {
+                S.ConnectOnLaunch = false;
+                S.WiFiServer = "127.0.0.1";
+                // the next of its retries connects
+                for (int i = 0; i < 10 && Reader.CurrentStatus != OBDDataReaderStatus.Connected; i++)
+                    app.Run("wait 1");
+                Home();
+            }
         }
 
         [Fact]

@@ -18,6 +18,11 @@ namespace Tests
                 var shown = app.Run("wait 4", "show");
                 Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", shown);
                 Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
+                // after the page's own Back a second visit works as the first
+                app.Run("tap Back", "wait 1");
+                AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
+                Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", app.Run("wait 4", "show"));
+                Assert.Contains("PAGE SimpleMainPage", app.Run("tap Back", "wait 1", "show"));
             }
             finally
             {

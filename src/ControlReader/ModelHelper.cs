@@ -7,7 +7,9 @@ namespace CaltaZo.ControlReader
     /// <summary>The diagnostic link of the reading pages, their info texts and their results.</summary>
     public static partial class ModelHelper
     {
-        public static DiagnosticDevice Device { get; set; } = new DiagnosticDevice();
+        static DiagnosticDevice device;
+        /// <summary>A page that closed the link (its Back clears it) gets a new one on its next visit.</summary>
+        public static DiagnosticDevice Device { get => device ?? (device = new DiagnosticDevice()); set => device = value; }
 
         public static partial class PopupInfo
         {
@@ -46,9 +48,10 @@ namespace CaltaZo.ControlReader
         public AdapterPort SerialPort { get; set; } = new AdapterPort();
     }
 
+    /// <summary>The reading pages' view of the app's reader: closing it stops the page's queued reads, the reader stays connected.</summary>
     public partial class AdapterPort
     {
-        public void Close() => Session.OBDReader.Disconnect();
+        public void Close() => Session.OBDReader.StopRead();
     }
 
     public partial class Model

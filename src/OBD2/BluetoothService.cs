@@ -21,7 +21,7 @@ namespace CaltaZo.OBD2
         public string CurrentDevice => Settings.SharedSettings.Current.OBD2AdapterAddress;
     }
 
-    /// <summary>Live data for the car display: the selected profile's PIDs, read again and again.</summary>
+    /// <summary>Live data for the car display: the selected profile's PIDs, read once when streaming starts; it streams until the link goes down.</summary>
     public partial class DataRefreshManager
     {
         public static DataRefreshManager Current { get; private set; }
@@ -32,17 +32,26 @@ namespace CaltaZo.OBD2
         {
             Device = device;
             Current = this;
-            Session.OBDReader.StatusChanged += s => RefreshStatusChanged?.Invoke(this, System.EventArgs.Empty);
+            // Streaming ends with its link; only a link lost on its own is told (not a disconnect the user asked for, nor a new connect).
+            Session.OBDReader.StatusChanged += s =>
+            {
+                var lost = IsStreaming && s == OBDDataReaderStatus.Disconnected && !Session.OBDReader.DisconnectRequested;
+                if (s == OBDDataReaderStatus.ConnectingToCar || s == OBDDataReaderStatus.Disconnected)
+                    IsStreaming = false;
+                if (lost)
+                    RefreshStatusChanged?.Invoke(this, System.EventArgs.Empty);
+            };
         }
 
-        public bool IsStreaming => Session.OBDReader.CurrentStatus == OBDDataReaderStatus.DataReceiving;
+        public bool IsStreaming { get; private set; }
 
         public void StartFullRefresh()
         {
+            IsStreaming = true;
             var pids = ProfilesV2.Profiles.Current.SelectedProfileV2?.PIDs;
             if (pids != null)
                 foreach (var pid in pids)
-                    Session.OBDReader.AddRequestToQueue(new OBDRequest(pid.Mode.ToString("X2") + pid.Id.ToString("X2")) { Repeat = true });
+                    Session.OBDReader.AddRequestToQueue(new OBDRequest(pid.Mode.ToString("X2") + pid.Id.ToString("X2")));
         }
     }
 }

@@ -45,6 +45,8 @@ namespace CaltaZo.OBD2
 		public const int DefaultWiFiPort = 35000;
 
 		int loopStarted;
+		/// <summary>The header last set with AT SH in the Terminal.</summary>
+		string TerminalHeader;
 
 		public OBDDataReader()
 		{
@@ -456,8 +458,8 @@ namespace CaltaZo.OBD2
 				request.OBD2 = this;
 
 			var header = request.ECUHeader;
-			// a request for no unit in particular goes to all units again after one unit was addressed (CAN)
-			if (string.IsNullOrEmpty(header) && ELM327_LastSentHeader != null && CurrentProtocolNumber >= 6 && CurrentProtocolNumber <= 9)
+			// a request for no unit in particular goes to all units again after one unit was addressed (CAN); the Terminal's requests keep the header typed there
+			if (string.IsNullOrEmpty(header) && ELM327_LastSentHeader != null && !(request.IsTerminal && ELM327_LastSentHeader == TerminalHeader) && CurrentProtocolNumber >= 6 && CurrentProtocolNumber <= 9)
 				header = string.IsNullOrEmpty(Settings.SharedSettings.Current.DefaultFunctionalHeader) ? (CurrentProtocolNumber % 2 == 0 ? "7DF" : "18DB33F1") : Settings.SharedSettings.Current.DefaultFunctionalHeader;
 			if (!string.IsNullOrEmpty(header) && header != ELM327_LastSentHeader && !request.IsATCommand)
 			{
@@ -482,6 +484,10 @@ namespace CaltaZo.OBD2
 				if (error == null)
 					decoded = OBDResponseAnalyzer.Decode(lines, SettingsContainer.HeadersOn, ForceHeaderLenghtTemplateProperty.Length, CurrentELMFormat);
 			}
+
+			// a header typed in the Terminal (AT SH) is the adapter's header from now on
+			if (error == null && request.IsTerminal && request.CmdNoSpaces.StartsWith("ATSH", StringComparison.OrdinalIgnoreCase))
+				ELM327_LastSentHeader = TerminalHeader = request.CmdNoSpaces.Substring(4);
 
 			if (error != null && !(error is DeviceError))
 				NO_DATA_Counter++;

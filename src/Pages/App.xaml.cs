@@ -34,10 +34,11 @@ namespace CaltaZo.Pages
         {
             if (Application.Current?.MainPage is NavigationPage nav)
             {
-                // Inserting before the current page and then removing it swaps the root without a
-                // back entry or push animation.
-                nav.Navigation.InsertPageBefore(page, nav.CurrentPage);
-                nav.Navigation.RemovePage(nav.CurrentPage);
+                // Inserting before the root page and then removing it swaps the root without a
+                // back entry or push animation; a page pushed above it stays on top.
+                var root = nav.RootPage;
+                nav.Navigation.InsertPageBefore(page, root);
+                nav.Navigation.RemovePage(root);
             }
         }
 
