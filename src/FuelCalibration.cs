@@ -34,13 +34,19 @@ namespace CaltaZo
             RestartCalibration();
         }
 
-        /// <summary>Takes the consumption measured since the start as the calibration value.</summary>
+        /// <summary>
+        /// Takes the consumption measured since the start as the calibration value; the factor becomes
+        /// real / computed over that same stretch (unchanged when the app's own figure is given).
+        /// </summary>
         public static void FinishCalibration(double fuelUsage)
         {
             IsRunning = false;
-            double km = FormsApp._dataProvider.TripInfo_Distance - startDistance;
-            if (km > 0)
-                SetFuelCalibration((int)((fuelUsage - startUsage) / km * 100 * 410));
+            double km = FormsApp._dataProvider.TripInfo_Distance - startDistance, computed = FormsApp._dataProvider.GetFuelUsage() - startUsage;
+            if (km > 0 && computed > 0)
+            {
+                Value = (int)((fuelUsage - startUsage) / km * 100 * 410);
+                Factor *= (fuelUsage - startUsage) / computed;
+            }
         }
 
         /// <summary>Sets the real consumption (L/100 km × 410); the factor becomes real / computed for the current trip.</summary>

@@ -39,9 +39,9 @@ namespace CaltaZo
 
         }
 
-        async void btnBack_Clicked(object sender, EventArgs e)
+        void btnBack_Clicked(object sender, EventArgs e)
         {
-            await Navigation.PopAsync();
+            IsVisible = false;
         }
 
         public SpeedTestViewModel model;

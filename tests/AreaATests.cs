@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using CaltaZo;
 using CaltaZo.OBD2;
 using CaltaZo.OBD2.PIDS;
@@ -65,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WelcomePageThemeStepSetsTheAppTheme()
+        public void WelcomePageThemeStepSetsTheAppThemeAndTheProfileStepGoesOn()
         {
             ToMainMenu();
             var shown = app.Run("tap Settings", "tap welcome_InitialSetup", "tap Agree", "tap Next", "tap LightStrong", "show");
@@ -74,6 +75,11 @@ namespace Tests
             Assert.Equal(new LightTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
             app.Run("tap Dark");
             Assert.Equal(new DarkTheme().BackgroundColor, Application.Current.Resources["BackgroundColor"]);
+            // The profile step lists the profiles; choosing one leads on to the fuel price.
+            shown = app.Run("tap Next", "tap STOCK_OBD2_PROFILE", "show");
+            shown = app.Run("tap " + shown.Split('\n').Last(l => l.Contains("Row \"STOCK_OBD2_PROFILE\"")).Split(' ')[0], "show");
+            HostPlatform.Run(() => Session.Settings.SelectedTheme = 0); // the profile step sets its own theme
+            Assert.True(shown.Contains("Entry numericEntry"), shown);
         }
 
         [Fact]

@@ -33,12 +33,25 @@ namespace Tests
             // As the main menu opens it (its button is on only while no other page is reading data).
             ConnectedMainMenu();
             HostPlatform.Run(() => Application.Current.MainPage.Navigation.PushAsync(new SpeedTestPage()));
-            var shown = app.Run("wait 1", "tap Add", "type entryFrom 0", "type entryTo 60", "tap Add", "wait 30", "show");
-            var m = Regex.Match(shown, @"0-60 km/h: ([\d.]+) s");
-            Assert.True(m.Success, shown);
-            var s = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
-            Assert.InRange(s, 6.5, 8.5); // 60 km/h at 8 km/h a second
-            app.Run("back");
+            // The adder opens again after its own Back; a rising range by time, a falling one by distance.
+            var shown = app.Run("wait 1", "tap Add", "tap Back", "tap Add", "type entryFrom 0", "type entryTo 60", "tap Add",
+                "tap Add", "pick comboTest Distance", "type entryFrom 100", "type entryTo 30", "tap Add", "wait 50", "show");
+            try
+            {
+                var m = Regex.Match(shown, @"0-60 km/h: ([\d.]+) s");
+                Assert.True(m.Success, shown);
+                var s = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange(s, 6.5, 8.5); // 60 km/h at 8 km/h a second
+                m = Regex.Match(shown, @"100-30 km/h: (\d+) m");
+                Assert.True(m.Success, shown);
+                Assert.InRange(int.Parse(m.Groups[1].Value), 140, 175); // 100 to 30 km/h braking 8 km/h a second: 158 m
+            }
+            finally
+            {
+                foreach (var t in DataStore.settings.speedTestTracks.Where(t => t.Name == "0-60 km/h" || t.Name == "100-30 km/h").ToList())
+                    DataStore.settings.speedTestTracks.Remove(t);
+                app.Run("back");
+            }
         }
 
         [Fact]
@@ -134,6 +147,20 @@ namespace Tests
             Assert.Equal(0.4, model.FuelUsed, 6);
             foreach (var n in new[] { "2020-01-10_10-00-00", "2020-02-10_10-00-00" })
                 model.RemoveDirectory(n);
+        }
+
+        [Fact]
+        public void CalibrationFinishedWithTheAppsOwnFigureKeepsTheFactor()
+        {
+            SharedSettings.Current.RecordData = true;
+            try
+            {
+                app.Open(() => new SettingsFuelCalibrationPage(), "tap Settings_Control_btnResetCalibration_Content", "wait 4",
+                    "tap Settings_Control_btnStartCalibration_Content", "wait 6", "tap Settings_Control_btnFinishCalibration_Content", "back");
+            }
+            finally { SharedSettings.Current.RecordData = false; }
+            Assert.NotEqual(0, FuelCalibration.Value); // the trip's consumption over the calibration
+            Assert.Equal(1, FuelCalibration.Factor, 9);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using CaltaZo;
@@ -19,11 +20,12 @@ namespace Tests
         readonly string home = Environment.GetEnvironmentVariable("APP_HOME");
         public AreaHTests(AppFixture app) => this.app = app.Home();
 
-        // Each test may use phones of its own; the next one finds the fixture's again.
+        // Each test may use phones of its own; the next one finds the fixture's again (settings and garage).
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("APP_HOME", home);
             SharedSettings.Reload();
+            App.MyGarage.Restore(Preferences.Get("garage_cars", "[]"));
         }
 
         static bool started;
@@ -51,7 +53,8 @@ namespace Tests
                 Environment.SetEnvironmentVariable("APP_PICK", zip);
                 Open(() => new SettingsBackup());
                 return made + app.Run("tap droid_ImportFromFile", "answer OK", "tap backup_", "tap ios_RestoreBackup", "answer OK", "back", "back")
-                    + $"|{Preferences.Get("PREFERENCE_TRYTOCONNECTATSTART", null, "OBD2")}|{Preferences.Get("PREFERENCE_COUNTRY", null, "OBD2")}|{Preferences.Get("OTHER", null, "OBD2")}|{Preferences.Get("DASHBOARD_ECOF", null, "dashboard_2")}";
+                    + $"|{Preferences.Get("PREFERENCE_TRYTOCONNECTATSTART", null, "OBD2")}|{Preferences.Get("PREFERENCE_COUNTRY", null, "OBD2")}|{Preferences.Get("OTHER", null, "OBD2")}|{Preferences.Get("DASHBOARD_ECOF", null, "dashboard_2")}"
+                    + $"|{Preferences.Get("FontScaleModifierPercent", null)}|{Preferences.Get("ConnectOnLaunch", null)}|{Preferences.Get("garage_cars", null)}";
             }
             finally { Environment.SetEnvironmentVariable("APP_HOME", home); Environment.SetEnvironmentVariable("APP_PICK", null); }
         }
@@ -61,10 +64,30 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("APP_HOME", Home("b1"));
             Preferences.Set("PREFERENCE_TRYTOCONNECTATSTART", "True", "OBD2");
+            // The app's own settings and its garage come back too.
+            Session.Settings.FontScaleModifierPercent = 120;
+            Session.Settings.ConnectOnLaunch = true;
+            App.MyGarage.SaveCar(new MyCar { Name = "Backup car" });
             var shown = BackupThenRestoreOnFreshHome();
             Assert.Contains("droid_BackupSavedTo", shown);
             Assert.Contains("ios_RestoreFinishedTitle", shown);
-            Assert.EndsWith("|True|||", shown);
+            Assert.Contains("|True||||120.0|true|[", shown);
+            Assert.Contains("\"Backup car\"", shown);
+        }
+
+        [Fact]
+        public void SettingsImportSetsNoPurchaseAndNeverLowersTheCodingCounter()
+        {
+            Environment.SetEnvironmentVariable("APP_HOME", Home("paid"));
+            SharedSettings.Reload();
+            SharedSettings.Current.CodingsCounter = 3;
+            SharedSettings.Current.ImportJSON("{\"IsProPurchased230\":\"true\",\"AdsProductPurchased\":\"true\",\"CodingsCounter\":\"0\",\"ConnectOnLaunch\":\"true\"}");
+            Assert.Null(Preferences.Get("IsProPurchased230", null));
+            Assert.False(SharedSettings.Current.AdsProductPurchased);
+            Assert.Equal(3, SharedSettings.Current.CodingsCounter);
+            Assert.True(SharedSettings.Current.ConnectOnLaunch);
+            SharedSettings.Current.ImportJSON("{\"CodingsCounter\":\"7\"}");
+            Assert.Equal(7, SharedSettings.Current.CodingsCounter);
         }
 
         [Fact]
@@ -78,22 +101,21 @@ namespace Tests
                 var text = Encoding.UTF8.GetBytes("PREFERENCE_COUNTRY = de=x\r\nOTHER=1\r\nno equals sign\r\n[DASHBOARD_2]\r\nDASHBOARD_ECOF=5\r\n");
                 z.Write(text, 0, text.Length);
             });
-            Assert.EndsWith("||de=x||5", shown);
+            Assert.EndsWith("||de=x||5|||", shown);
         }
 
         [Fact]
         public void GarageAddsEditsAndSwitchesCarsWithTheirSettings()
         {
+            // As the main menu opens it (once the app is up); a car shows at once and the editor closes on OK.
+            for (int i = 0; i < 10 && !app.Run("show").Contains("PAGE SimpleMainPage"); i++) app.Run("wait 1");
             Environment.SetEnvironmentVariable("APP_HOME", Home("g"));
-            Open(() => new SettingsGarage());
-            app.Run("tap text_new_car", "type txtName Golf", "type txtYear 2015", "tap button_ok", "back");
-            app.Run("tap text_new_car", "type txtName Polo", "tap button_ok", "back", "back");
-            var shown = Open(() => new SettingsGarage());
-            Assert.Contains("\"Golf\"", shown);
-            app.Run("tap Golf", "tap text_edit_car", "type txtName Golf GTI", "tap button_ok", "back", "back");
-            shown = Open(() => new SettingsGarage());
-            Assert.Contains("\"Golf GTI\"", shown);
-            Assert.Equal(2015, App.MyGarage[0].Year);
+            var shown = app.Run("tap Garage", "tap text_new_car", "type txtName Golf", "type txtYear 2015", "tap button_ok", "show");
+            Assert.Contains("Row \"Golf\"", shown);
+            Assert.DoesNotContain("Popup \"", shown);
+            shown = app.Run("tap text_new_car", "type txtName Polo", "tap button_ok", "tap Golf", "tap text_edit_car", "type txtName Golf GTI", "tap button_ok", "show");
+            Assert.Contains("Row \"Golf GTI\"", shown);
+            Assert.Equal(2015, App.MyGarage.First(c => c.Name == "Golf GTI").Year);
 
             void SwitchTo(string name) => app.Run("doubletap " + name, "wait 1", "answer yes", "wait 1");
             SwitchTo("Golf GTI");
@@ -105,11 +127,14 @@ namespace Tests
             SwitchTo("Polo");
             Assert.Equal("Skoda", Session.Settings.SelectedBrand);
 
-            // A car deleted elsewhere can't be chosen: the error is shown.
-            App.MyGarage.DeleteCar(App.MyGarage[1]);
-            shown = app.Run("doubletap Polo", "wait 1", "answer yes", "wait 1", "answer OK", "wait 1", "answer OK", "back");
+            // A car deleted while the switch is asked can't be chosen: the error is shown.
+            shown = app.Run("doubletap Polo", "wait 1");
+            App.MyGarage.DeleteCar(App.MyGarage.First(c => c.Name == "Polo"));
+            shown += app.Run("answer yes", "wait 1", "answer OK", "wait 1", "answer OK");
             Assert.Contains("text_error_conn_proceed", shown);
             Assert.Contains("text_error_selectcar", shown);
+            // Changing the car closes the garage back to the main menu.
+            Assert.Contains("PAGE SimpleMainPage", app.Run("tap text_change_car", "wait 1", "show"));
         }
 
         [Fact]

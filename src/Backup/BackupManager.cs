@@ -16,7 +16,8 @@ namespace CaltaZo.Backup
     internal partial class BackupManager
     {
         /// <summary>
-        /// Only these keys are written or restored. Any other key is skipped on both sides.
+        /// Only these keys are written to or restored from settings.txt. Any other key is skipped on
+        /// both sides; the app's own settings and its garage have entries of their own.
         /// </summary>
         static string[] PropertiesList = new string[] {
             "PREFERENCE_RUNINBACKGROUND", "PREFERENCE_MILINSTEAD100KMH", "PREFERENCE_SAVELOGSINCSVFORMAT",

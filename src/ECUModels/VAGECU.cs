@@ -278,8 +278,7 @@ namespace CaltaZo.ECUModels
 		#region DTC handling stuff
 		/// <summary>
 		/// In UDS mode the decoded bytes are parsed. In any other mode the response header string
-		/// is turned back into bytes and parsed instead. The dtcs list is filled but never stored
-		/// or returned here.
+		/// is turned back into bytes and parsed instead. The codes go into DTCCollection.
 		/// </summary>
 		protected override void DtcReadRequest_ResponseDecoded(OBDRequest request, byte[] data, bool decodeResult, string responseHeader)
         {

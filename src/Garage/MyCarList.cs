@@ -17,6 +17,14 @@ namespace CaltaZo.Garage
 
         public void Save() => Preferences.Set(Key, JsonConvert.SerializeObject(this.ToArray()));
 
+        /// <summary>Takes the cars of a garage JSON list (a backup's) in place of these and stores them.</summary>
+        public void Restore(string json)
+        {
+            Clear();
+            foreach (var car in JsonConvert.DeserializeObject<MyCar[]>(json)) Add(car);
+            Save();
+        }
+
         /// <summary>Adds a new car (giving it the next id) or replaces the stored car with the same id.</summary>
         public void SaveCar(MyCar car)
         {

@@ -15,10 +15,13 @@ namespace CaltaZo.Settings
         /// <summary>The car open in the editor.</summary>
         public MyCar Car;
 
+        /// <summary>The editor's popup: OK and Cancel close it.</summary>
+        public Syncfusion.XForms.PopupLayout.SfPopupLayout Popup;
+
         /// <summary>Keeps the edited car in the app's garage.</summary>
-        public void GarageOK() => App.MyGarage.SaveCar(Car);
+        public void GarageOK() { App.MyGarage.SaveCar(Car); Popup?.Dismiss(); }
 
         /// <summary>Leaves the garage as stored.</summary>
-        public void GarageCancel() { }
+        public void GarageCancel() => Popup?.Dismiss();
     }
 }

@@ -34,25 +34,26 @@ namespace CaltaZo.Settings
 
         void btnShare_Clicked(object sender, EventArgs e)
         {
-           
+            ShareFile(((FileSystemElement)((MenuItem)sender).BindingContext).FullPath);
         }
         /// <summary>
         /// Separate from the click handlers so that any button can share a given path.
         /// </summary>
         void ShareFile(string path)
         {
-            
+            Share.RequestAsync(new ShareFileRequest { Title = Path.GetFileName(path), File = new ShareFile(path) });
         }
 
 
         void btnDelete_Clicked(object sender, EventArgs e)
         {
-            
+            File.Delete(((FileSystemElement)((MenuItem)sender).BindingContext).FullPath);
+            InitModel();
         }
 
         void mnuRename_Clicked(object sender, EventArgs e)
         {
-            
+            RenameFile((FileSystemElement)((MenuItem)sender).BindingContext);
         }
         void btnCreateBackup_Clicked(object sender, EventArgs e)
         {
@@ -86,23 +87,28 @@ namespace CaltaZo.Settings
         }
         void btnShareBackup_Clicked(object sender, EventArgs e)
         {
-           
+            if (lv.SelectedItem is FileSystemElement file) ShareFile(file.FullPath);
         }
         void btnRenameBackup_Clicked(object sender, EventArgs e)
         {
-           
+            if (lv.SelectedItem is FileSystemElement file) RenameFile(file);
         }
         /// <summary>
         /// Takes the list element rather than a path, so callers pass the selected backup entry
         /// directly.
         /// </summary>
-        void RenameFile(FileSystemElement file)
+        async void RenameFile(FileSystemElement file)
         {
-         
+            var name = await DisplayPromptAsync(Strings.Get("ios_Rename"), null, initialValue: Path.GetFileNameWithoutExtension(file.Name));
+            if (string.IsNullOrWhiteSpace(name)) return;
+            File.Move(file.FullPath, Path.Combine(BackupManager.BackupDir, name + ".zip"));
+            InitModel();
         }
         void btnDeleteBackup_Clicked(object sender, EventArgs e)
         {
-            
+            if (!(lv.SelectedItem is FileSystemElement file)) return;
+            File.Delete(file.FullPath);
+            InitModel();
         }
 
 

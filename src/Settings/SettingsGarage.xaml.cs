@@ -42,7 +42,7 @@ namespace CaltaZo.Settings
         {
 
 #pragma warning disable CS0219
-            var qu = new MyCarList();
+            var qu = App.MyGarage;
 #pragma warning restore CS0219
             var model = new GarageModel(qu);
             model.Update();
@@ -69,9 +69,9 @@ namespace CaltaZo.Settings
         private void btnNew_Clicked(object p1, object p2)
         {
             var car = new MyCar();
-            var page = new SettingsGarageCarEditorPage(car, new GarageModel(null));
-            
             var popup = new Syncfusion.XForms.PopupLayout.SfPopupLayout();
+            var page = new SettingsGarageCarEditorPage(car, new GarageModel(null) { Popup = popup });
+            
 
             popup.PopupView.ContentTemplate = new DataTemplate(() => page);
             popup.PopupView.AnimationDuration = 1;
@@ -136,9 +136,9 @@ namespace CaltaZo.Settings
             {
                 var car = (MyCar)lv.SelectedItem;
 
-                var page = new SettingsGarageCarEditorPage(car, new GarageModel(null));
-              
                 var popup = new Syncfusion.XForms.PopupLayout.SfPopupLayout();
+                var page = new SettingsGarageCarEditorPage(car, new GarageModel(null) { Popup = popup });
+              
 
                 popup.PopupView.ContentTemplate = new DataTemplate(() => page);
                 popup.PopupView.AnimationDuration = 1;
@@ -160,8 +160,8 @@ namespace CaltaZo.Settings
 
         async void btnChangeCar_Clicked(object sender, EventArgs e)
         {
-            var ha = (ContentPage)this.Parent.Parent.Parent.Parent;
-            var ho = (NorviRioPageBase)ha.Content;
+            var ho = App.NorvirioPage;
+            if (ho == null) { await Navigation.PopModalAsync(); return; } // the main menu holds no mode panels: back to it
             ho.InputTransparent = true;
             gridResolve.IsVisible = false;
             gridResolve.InputTransparent = true;

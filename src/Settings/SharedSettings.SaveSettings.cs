@@ -18,11 +18,18 @@ namespace CaltaZo.Settings
             return Newtonsoft.Json.JsonConvert.SerializeObject(values);
         }
 
-        /// <summary>Stores the settings of an exported JSON object and reads all settings afresh.</summary>
+        /// <summary>A purchase, licence or trial state: no settings file sets it.</summary>
+        static readonly System.Text.RegularExpressions.Regex PaidState = new System.Text.RegularExpressions.Regex("Purchase|Licen[cs]e|Trial|FreePeriod|Whitelist");
+
+        /// <summary>
+        /// Stores the settings of an exported JSON object and reads all settings afresh. Only the
+        /// app's settings are taken, never a paid state, and the free version's coding counter never goes down.
+        /// </summary>
         public void ImportJSON(string json)
         {
             foreach (var kv in Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(json))
-                Xamarin.Essentials.Preferences.Set(kv.Key, kv.Value);
+                if (GetType().GetField("_" + kv.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null && !PaidState.IsMatch(kv.Key))
+                    Xamarin.Essentials.Preferences.Set(kv.Key, kv.Key == nameof(CodingsCounter) ? System.Math.Max(CodingsCounter, int.Parse(kv.Value)).ToString() : kv.Value);
             AutoInit();
             NotifyPropertyChanged(nameof(SelectedTheme));
         }

@@ -23,10 +23,10 @@ namespace Elm327
 			else V = To = (double)t;
 		}
 
-		// With a period the ramp starts again every period seconds (a car that drives off again and again).
+		// With a period the value ramps up and back down at the same rate within each period (a car that drives off and stops, again and again).
 		public double At(double t)
 		{
-			if (Period > 0) t = T0 + (t - T0) % Period;
+			if (Period > 0) t = T0 + Math.Min((t - T0) % Period, Period - (t - T0) % Period);
 			double d = To - V, x = V + Math.Sign(d) * Math.Min(Math.Abs(d), Rate * (t - T0));
 			return x + Jit * (0.6 * Math.Sin(1.3 * t + V) + 0.4 * Math.Sin(3.7 * t + 2 * To));
 		}
