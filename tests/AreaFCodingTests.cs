@@ -39,10 +39,25 @@ namespace Tests
                     "tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "show", "tap " + backup.Substring(0, 5), "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1", "back", "back");
                 shown += app.OpenCoding("tap Other", "wait 3", "show", "back");
                 Assert.Contains("Label \"0 mes_new\"", shown);
-                Assert.Contains("714 2203 = 1: OK", shown);
+                Assert.Contains("714 2203 = 0001: OK", shown);
                 Assert.Contains("Gauge test / 1 mes_new", shown);
             }
             finally { SingletonSettings.FreeVersion = true; }
+        }
+
+        // The cluster's 16-byte long coding is listed by its bytes, restored as read, and its backup removed.
+        [Fact]
+        public void LongCodingBackupHoldsTheBytesReadAndIsRemoved()
+        {
+            const string stock = "250B0100040000000002001000000000";
+            var shown = app.OpenCoding("tap LongCoding", "wait 3", "show", "tap Backup", "wait 3", "show", "back", "back");
+            var backup = System.Text.RegularExpressions.Regex.Matches(shown, @"#\d{4} 714 \(WVWZZZAUZKW123456\)").Select(m => m.Value).Max().Substring(0, 5);
+            shown += AppFixture.Purchased(() => app.OpenCoding("tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "tap " + backup, "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1",
+                "tap BtnRemoveSelected", "wait 1", "tap " + backup, "wait 1", "answer BtnYes", "wait 2", "show", "back", "back"));
+            Assert.Contains("Row \"LongCoding / " + stock + "\"", shown);
+            Assert.Contains("714 0600 = " + stock + ": OK", shown);
+            Assert.Equal(stock, System.BitConverter.ToString(Session.OBDReader.RequestAsync("714", "220600").Result.Data.Skip(3).ToArray()).Replace("-", ""));
+            Assert.DoesNotContain(backup, shown.Split("ANSWERED BtnYes").Last());
         }
 
         [Fact]

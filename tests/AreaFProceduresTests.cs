@@ -48,14 +48,26 @@ namespace Tests
             Assert.Contains("Включаем ДВС в турборежиме... / Читаем Security Acces / Отправляем Security Key / Security Key:  / Reset: True / Сброс адаптаций успешно завершен.", shown);
         }
 
+        // Listing only reads the clock; the user's start writes it, within the free limit.
         [Fact]
-        public void VolvoDashboardClockIsWrittenToTheClusterWhenTheListReadsItsState()
+        public void VolvoDashboardClockIsReadByTheListAndWrittenWhenStarted()
         {
-            var shown = app.OpenCoding("tap ServiceProcedures", "wait 4", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "show", "back", "back");
-            Assert.Contains("Row \"VolvoP3SetTimeDashboard / 6E DD EE / 71 02 DD EE\"", shown);
-            Assert.Contains("Label \"6E DD EE / 71 02 DD EE\"", shown);
-            var (data, _) = Session.OBDReader.RequestAsync("714", "22DDEE").Result;
-            Assert.Equal("62-DD-EE-00-00", System.BitConverter.ToString(data));
+            string Clock() => System.BitConverter.ToString(Session.OBDReader.RequestAsync("714", "22DDEE").Result.Data);
+            string Start() => app.OpenCoding("tap ServiceProcedures", "wait 4", "show", "tap VolvoP3SetTimeDashboard", "wait 1", "tap Update", "wait 2", "show", "back", "back");
+            var counter = SharedSettings.Current.CodingsCounter;
+            SharedSettings.Current.CodingsCounter = SharedSettings.CODING_LIMIT;
+            string shown;
+            try { shown = Start(); }
+            finally { SharedSettings.Current.CodingsCounter = counter; }
+            Assert.Contains("Row \"VolvoP3SetTimeDashboard / 4660 \"", shown);
+            Assert.Contains("Label \"CODING_LIMIT / 71 02 DD EE\"", shown);
+            Assert.Equal("62-DD-EE-12-34", Clock());
+            try
+            {
+                Assert.Contains("Label \"OK / 71 02 DD EE\"", AppFixture.Purchased(Start));
+                Assert.Equal("62-DD-EE-00-00", Clock());
+            }
+            finally { Session.OBDReader.RequestAsync("714", "2EDDEE1234").Wait(); }
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace CaltaZo.Coding
 
         string BackupFile(CodingLogItem item) => Path.Combine(DataContainerCommon.GetContainerPath("DataContainers", "codingbackups"), $"{item.ID}.zip");
 
-        public void RemoveAndSaveBackup(string name)
+        public async Task RemoveAndSaveBackup(string name)
         {
             var item = GetECU(name);
             if (item == null)
@@ -27,7 +27,7 @@ namespace CaltaZo.Coding
             File.Delete(BackupFile(item));
             AllItems.Remove(item);
             RefreshVisibleItems();
-            SaveBackupListAsync().Wait();
+            await SaveBackupListAsync();
         }
 
         /// <summary>Loads the backups of the connected car (VIN read with 09 02).</summary>
@@ -39,7 +39,7 @@ namespace CaltaZo.Coding
             return vinText;
         }
 
-        /// <summary>Backs up the codings read from the car, one backup a unit: a zip of lines "header;address;length;value".</summary>
+        /// <summary>Backs up the codings read from the car, one backup a unit: a zip of lines "header;address;length;bytes in hex".</summary>
         public async Task BackupCodings(IEnumerable<StateCoding> codings)
         {
             var vinText = await LoadCurrentCar();
@@ -51,13 +51,13 @@ namespace CaltaZo.Coding
                 using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
                 using (var writer = new StreamWriter(archive.CreateEntry("codings.csv").Open()))
                     foreach (var c in unit)
-                        writer.WriteLine($"{c.RequestHeader};{c.Address};{c.State.Length};{c.State.Coding}");
+                        writer.WriteLine($"{c.RequestHeader};{c.Address};{c.State.Length};{c.State.Hex}");
                 await SaveCustomizationBackupAsync(item, zip.ToArray());
             }
             RefreshVisibleItems();
         }
 
-        /// <summary>Writes the backup's codings back to the car (unless write is false); a line a coding with its result.</summary>
+        /// <summary>Writes the backup's bytes back to the car (unless write is false); a line a coding with its result.</summary>
         public async Task<List<string>> Restore(CodingLogItem item, bool write = true)
         {
             var results = new List<string>();
@@ -67,7 +67,7 @@ namespace CaltaZo.Coding
             while ((line = reader.ReadLine()) != null)
             {
                 var f = line.Split(';');
-                var refusal = write ? await StateService.SaveState(f[1], new CodingState { RequestHeader = f[0], Length = int.Parse(f[2]), Coding = f[3] }) : null;
+                var refusal = write ? await StateService.Write(f[0], f[1], f[3]) : null;
                 results.Add($"{f[0]} {f[1]} = {f[3]}" + (write ? ": " + (refusal ?? "OK") : ""));
             }
             return results;

@@ -151,7 +151,7 @@ namespace CaltaZo.Coding
                     var confir = await DisplayAlert(Resx.Localized(nameof(Resx.RemoveConfirm)), string.Format(Resx.Localized(nameof(Resx.RemoveConfirmDescr)), $"\"{ecu.ECUName}\"", $"\"{ecu.Timestamp.ToShortDateTimeString()}\""), Resx.Localized(nameof(Resx.BtnYes)), Resx.Localized(nameof(Resx.BtnNo)));
                     if (confir)
                     {
-                        CodingBackupModel.Instance.RemoveAndSaveBackup(selected);
+                        await CodingBackupModel.Instance.RemoveAndSaveBackup(selected);
                         // Resetting to null forces the list to pick up the changed backup
                         // collection.
                         CodingList.ItemsSource = null;

@@ -34,9 +34,11 @@ namespace CaltaZo.Coding
             }
         }
 
-        /// <summary>Writes the chosen value to the unit and reads it back.</summary>
+        /// <summary>Writes the chosen value to the unit and reads it back; a template's procedure runs instead.</summary>
         async void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
+            if (BindingContext is CustomizableCodingTemplate { ReferenceAction: not null } procedure)
+                procedure.SaveAsFile();
             if (!(BindingContext is StateCoding coding) || coding.CurrentValueItemWithTranslation == null)
                 return;
             coding.State.Coding = Convert.ToInt64(coding.CurrentValueItemWithTranslation.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);

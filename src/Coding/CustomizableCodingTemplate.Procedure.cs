@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace CaltaZo.Coding
 {
-    /// <summary>A template that carries a procedure runs it when its state is read; one without reads its address.</summary>
+    /// <summary>A template that carries a procedure runs it when the user starts it (its write); reading its state reads its address.</summary>
     public partial class CustomizableCodingTemplate
     {
         /// <summary>Whether the procedure reads (and sets) the current state before its steps.</summary>
@@ -29,11 +29,11 @@ namespace CaltaZo.Coding
         /// <summary>Logs that the procedure went through.</summary>
         protected void ReferenceAction_CodingSuccessed(object sender, EventArgs e) => Diagnostic.CommonServices.HelpFunctions.OutputLogString(Name + ": " + CodingRequestResult.Success);
 
-        public override async Task ReadState()
+        public override async void SaveAsFile()
         {
             if (ReferenceAction == null)
             {
-                await base.ReadState();
+                base.SaveAsFile();
                 return;
             }
             HasCurrentState = true;

@@ -8,8 +8,8 @@ using CaltaZo.StaticHelpers;
 
 namespace CaltaZo.Coding
 {
-    /// <summary>The value of a coding as read from its unit: Coding holds it as a number in text,
-    /// Length the bytes it takes at its address.</summary>
+    /// <summary>The value of a coding as read from its unit: Coding holds it as a number in text
+    /// (null when it takes more than 8 bytes), Length the bytes it takes at its address.</summary>
     public partial class CodingState
     {
         public string RequestHeader { get; set; }
@@ -38,17 +38,16 @@ namespace CaltaZo.Coding
         public override void SetTextPayload(string text) =>
             State.Hex = BitConverter.ToString(Encoding.ASCII.GetBytes((text ?? "").PadRight(State.Length).Substring(0, State.Length))).Replace("-", "");
 
-        /// <summary>Writes the bytes set (2E) and reads them back; StateText shows the refusal if the unit refuses.</summary>
+        /// <summary>Writes the bytes set (2E) and reads back what the unit holds; StateText shows the refusal if the unit refuses.</summary>
         public override async void SaveAsFile()
         {
             var refusal = await StateService.Write(RequestHeader, Address, State.Hex);
+            await ReadState();
             if (refusal != null)
                 StateText = refusal;
-            else
-                await ReadState();
         }
 
-        /// <summary>Reads the address; StateText shows the value and its option, else why nothing came.</summary>
+        /// <summary>Reads the address; StateText shows the value and its option (the bytes when they don't fit a number), else why nothing came.</summary>
         public override async Task ReadState()
         {
             var (data, request) = await Session.OBDReader.RequestAsync(RequestHeader, "22" + Address);
@@ -60,8 +59,8 @@ namespace CaltaZo.Coding
             long value = 0;
             foreach (var b in data.Skip(3))
                 value = value << 8 | b;
-            State = new CodingState { RequestHeader = RequestHeader, Coding = value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3, Hex = BitConverter.ToString(data, 3).Replace("-", "") };
-            StateText = State.Coding + " " + GetItemWithTranslationForValue(value);
+            State = new CodingState { RequestHeader = RequestHeader, Coding = data.Length > 11 ? null : value.ToString(CultureInfo.InvariantCulture), Length = data.Length - 3, Hex = BitConverter.ToString(data, 3).Replace("-", "") };
+            StateText = State.Coding == null ? State.Hex : State.Coding + " " + GetItemWithTranslationForValue(value);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
@@ -19,11 +20,11 @@ namespace CaltaZo
 {
     public static partial class CodingPageExtensions
     {
-        /// <summary>Shows the page modally and waits until it is closed.</summary>
+        /// <summary>Shows the page modally and waits until it is closed; true when a value of its choice list was chosen.</summary>
         public static async Task<bool> PushModalSafe(this INavigation navigation, Page page)
         {
             var closed = new TaskCompletionSource<bool>();
-            page.Disappearing += (s, e) => closed.TrySetResult(true);
+            page.Disappearing += (s, e) => closed.TrySetResult(((page as ContentPage)?.Content as Layout<View>)?.Children.OfType<Coding.CodingListModel>().Any(m => m.SelectedValue != null) == true);
             await navigation.PushModalAsync(page);
             return await closed.Task;
         }

@@ -111,18 +111,19 @@ namespace CaltaZo.Coding.DataSetDumper
             SimpleToast.DisplayText(file);
         }
 
-        /// <summary>Shows the values of a dump file the user picks.</summary>
+        /// <summary>Shows the values of a dump file the user picks; the unit they were read from is the file's.</summary>
         public async void Import()
         {
             var picked = await FilePicker.PickAsync();
             if (picked == null)
                 return;
             var dump = JsonConvert.DeserializeObject<DataSetDump>(File.ReadAllText(picked.FullPath));
+            StateEEP.UnitsSelectedIndex = StateEEP.Units.IndexOf(dump.Unit);
             StateEEP.Values = dump.Values;
             UpdateUI();
         }
 
-        /// <summary>Shows the units and the values on the page.</summary>
+        /// <summary>Shows the units, the unit chosen and the values on the page.</summary>
         public void UpdateUI()
         {
             var page = activePage;
@@ -132,6 +133,7 @@ namespace CaltaZo.Coding.DataSetDumper
             {
                 if (!Equals(page.UnitPicker.ItemsSource, StateEEP.Units))
                     page.UnitPicker.ItemsSource = StateEEP.Units;
+                page.UnitPicker.SelectedIndex = StateEEP.UnitsSelectedIndex;
                 page.OutputPicker.ItemsSource = StateEEP.Values.Select(v => v.ToString()).ToList();
             });
         }

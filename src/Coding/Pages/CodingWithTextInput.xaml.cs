@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -13,6 +14,9 @@ namespace CaltaZo.Coding.Pages
             Coding = coding;
 
             InitializeComponent();
+            // After a write the editor shows the text the unit holds, as read back.
+            if (coding is INotifyPropertyChanged read)
+                read.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(StateCoding.State)) CodingDetailsPage_Appearing(s, e); };
         }
 
         private void CodingDetailsPage_Appearing(object sender, EventArgs e)

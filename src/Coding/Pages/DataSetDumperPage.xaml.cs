@@ -100,8 +100,8 @@ namespace CaltaZo.Coding.Pages
             var selectedUnitPicker = UnitPicker.SelectedIndex;
 
             // SelectedIndex is -1 when the picker has no selection. Returning here keeps -1 from
-            // being stored as the unit index.
-            if (selectedUnitPicker == -1)
+            // being stored as the unit index; the unit shown already (an import's) isn't read again.
+            if (selectedUnitPicker == -1 || selectedUnitPicker == DataSetDumperMgr.Instance.StateEEP.UnitsSelectedIndex)
                 return;
 
 

@@ -51,8 +51,9 @@ namespace CaltaZo.Coding.DB.Volvo
                 if (value)
                 {
                     // Rebuilds SettingDesign on every run, reads 31 02 DD F1, then writes 2E DD EE
-                    // with SettingDesignValue. The write comes after the read, so it sends
-                    // whatever the parse step left in SettingDesignValue.
+                    // with SettingDesignValue through StateService.Write (the free version's coding
+                    // limit). The write comes after the read, so it sends whatever the parse step
+                    // left in SettingDesignValue.
                     ReferenceAction.Handle_CurrentStateAction = (BinaryData) =>
                     {
                         manual_ecu_definition((ReferenceAction as PrimitiveCodingProcedure).Longs[0]);
@@ -68,12 +69,7 @@ namespace CaltaZo.Coding.DB.Volvo
                             });
 
                         
-                        (result, err) = device_OBD2.SendRequestAndParseString<bool>((new OBDRequest(new byte[] { 0x2E, 0xDD, 0xEE }, SettingDesignValue)),
-                            (request, data) =>
-                            {
-                                BinaryData(data);
-                                return true;
-                            });
+                        BinaryData(StateService.Write(RequestHeader, "DDEE", SettingDesignValue.DataElementValue.Replace(" ", "")).GetAwaiter().GetResult() ?? "OK");
                     };
                 }
                 else
