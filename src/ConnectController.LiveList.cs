@@ -16,8 +16,8 @@ namespace CaltaZo
         public void AddRequest(OBDRequest request) => Session.OBDReader.AddRequestToQueue(request);
 
         /// <summary>
-        /// The reader polls these requests, each repeating, in place of what it polled before; OBD reads go
-        /// to the functional (broadcast) address, whatever header another page left set.
+        /// The reader polls these requests, each repeating, in place of what it polled before; a read with no
+        /// header of its own goes to the functional (broadcast) address, whatever header another page left set.
         /// </summary>
         public Task UpdateRequestsAsync(List<OBDRequest> requests)
         {
@@ -29,7 +29,7 @@ namespace CaltaZo
             foreach (var r in wanted)
             {
                 r.Repeat = true;
-                r.ECUHeader = header;
+                r.ECUHeader = r.ECUHeader ?? header;
             }
             Session.OBDReader.ReplaceQueue(wanted);
             return Task.CompletedTask;

@@ -60,13 +60,15 @@ namespace CaltaZo
             else _timer?.Change(0, Delay);
         }
 
+        /// <summary>The page reads one PID (Data1): each chart the page shows (Show2Charts and the rest) plots its values.</summary>
         void Plot(IPID pid, LiveDataPIDModel model)
         {
-            var point = new LiveDataChartPoint { Time = DateTime.Now.ToString("HH:mm:ss.f"), Data1 = model.Value };
+            var point = new LiveDataChartPoint { Time = DateTime.Now.ToString("HH:mm:ss.f"), Data1 = model.Value, Data2 = model.Value, Data3 = model.Value, Data4 = model.Value };
             Device.BeginInvokeOnMainThread(() =>
             {
                 _points.Add(point);
-                lblData1Value.Text = model.DisplayValue + " " + model.Unit;
+                foreach (var label in new[] { lblData1Value, lblData2Value, lblData3Value, lblData4Value })
+                    label.Text = model.DisplayValue + " " + model.Unit;
             });
         }
     }

@@ -618,8 +618,9 @@ namespace CaltaZo
             pidModel model = (pidModel)menuItem.BindingContext;
 
             model.Enabled = false;
-            
-            
+            // into the profile's disabled PIDs, which the reader skips and the disabled PIDs page lists
+            Norvirio.NorvirioVM.CurrentAppProfile.Disabled[(ushort)model.PIDId] = 1;
+            App.PidProfiles.SaveAppSettings();
         }
     }
 }

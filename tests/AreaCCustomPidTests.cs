@@ -87,7 +87,7 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("APP_PICK", null); }
         }
 
-        /// <summary>A custom PID with a header joins the reader's PID set and decodes the unit's reply by its formula.</summary>
+        /// <summary>A custom PID with a header joins the reader's PID set and decodes the unit's reply by its formula; the live list reads it at that header.</summary>
         [Fact]
         public async Task CustomPidIsReadFromTheCarByItsFormula()
         {
@@ -106,6 +106,7 @@ namespace Tests
             Assert.Equal(30, pid.Value);
             pid.Decode(new byte[] { 0x01 }, TimeSpan.Zero, null); // a reply one byte short
             Assert.True(double.IsNaN(pid.Value));
+            Assert.Matches("Row \"Cluster word \\| \\d+\"", app.Run("tap LiveDataList", "wait 3", "show"));
         }
 
         /// <summary>An override made from the override list's profile PIDs replaces the standard PID's decoding once the main page loads the PID set.</summary>
@@ -229,6 +230,7 @@ namespace Tests
                 app.Run("answer OK");
                 Assert.DoesNotContain(0x0D, SettingsV2.Current.Profile.DisabledPIDs);
                 Assert.DoesNotContain("010D Vehicle speed (disabled)", app.Run("show"));
+                Assert.DoesNotContain("EXCEPTION", app.Run("tap 01FF", "tap Disable", "wait 1")); // it reselects the rows it read
             }
             finally
             {
@@ -273,6 +275,7 @@ namespace Tests
                 Assert.False(pids[3].Disabled);
                 Assert.Equal("29010003", pids[3].Request);
                 Assert.True(pids[4].Disabled);
+                Assert.Contains("SHARE Custom PiDs list coding", app.Run("tap Export", "wait 1")); // the imported indices, not 0 to Count-1
             }
             finally
             {

@@ -115,20 +115,25 @@ namespace Tests
             Assert.False(polled.Repeat);
         }
 
-        /// <summary>A PID disabled from its row's menu is no longer read: its value stands while the others move.</summary>
+        /// <summary>A PID disabled from its row's menu is no longer read (its value stands while the others move) and is listed as disabled.</summary>
         [Fact]
         public async Task DisabledPidIsNotPolled()
         {
             await Connect();
-            app.Run("tap LiveDataList", "wait 2");
-            var model = ModelRepository.ShownListModels.First(m => m.Name == "Vehicle speed");
-            model.Enabled = false;
-            var s = app.Run("wait 1", "show");
-            double speed = Value(s, "Vehicle speed"), rpm = Value(s, "Engine speed");
-            s = app.Run("wait 2", "show");
-            Assert.Equal(speed, Value(s, "Vehicle speed"));
-            Assert.NotEqual(rpm, Value(s, "Engine speed"));
-            model.Enabled = true;
+            var s = app.Run("tap LiveDataList", "wait 2", "menu Vehicle speed Disable", "wait 1", "show");
+            try
+            {
+                double speed = Value(s, "Vehicle speed"), rpm = Value(s, "Engine speed");
+                s = app.Run("wait 2", "show");
+                Assert.Equal(speed, Value(s, "Vehicle speed"));
+                Assert.NotEqual(rpm, Value(s, "Engine speed"));
+                Assert.Contains("010D Vehicle speed (disabled)", app.Run("back", "tap Settings", "tap DisabledPIDs", "wait 1", "tap Disabled", "show"));
+            }
+            finally
+            {
+                CaltaZo.Norvirio.NorvirioVM.CurrentAppProfile.Disabled.Remove(0x0D);
+                App.PidProfiles.SaveAppSettings();
+            }
         }
 
         /// <summary>The search keeps the rows whose description holds the text.</summary>
@@ -160,6 +165,29 @@ namespace Tests
             {
                 await Session.Settings.NonGlobalStorage.SetUnitTypeAsync(UnitType.Metric);
             }
+        }
+
+        /// <summary>The chart page's second chart plots the PID's values as the first one does.</summary>
+        [Fact]
+        public async Task SecondChartPlotsThePidsValues()
+        {
+            await Connect();
+            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 1", "tap 2 charts", "answer No", "wait 2", "show");
+            var series = s.Split('\n').Where(l => l.Contains("Series \"Data\"")).ToList();
+            Assert.Equal(2, series.Count);
+            Assert.InRange(AppFixture.Last(series[1]), 700, 900);
+        }
+
+        /// <summary>The recorder's channel list: a search shows only the matching rows, and a row's own switch turns its channel off.</summary>
+        [Fact]
+        public void RecorderChannelsAreSearchedAndSwitchedInTheirRows()
+        {
+            var s = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "type searchBar speed", "show");
+            var row = Assert.Single(s.Split('\n').Where(l => l.Contains(" Row \"")));
+            Assert.EndsWith("Row \"Vehicle speed | on\"", row);
+            s = app.Run("toggle " + row.Split(' ')[0], "show");
+            app.Run("toggle " + row.Split(' ')[0]);
+            Assert.Contains("Row \"Vehicle speed | off\"", s);
         }
 
         /// <summary>More than two charts are for the paid version: the free one is asked to buy it.</summary>

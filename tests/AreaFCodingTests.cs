@@ -60,6 +60,29 @@ namespace Tests
             Assert.DoesNotContain(backup, shown.Split("ANSWERED BtnYes").Last());
         }
 
+        /// <summary>Settings > CustomCodings lists the stored codings: New makes one in the editor, and its row opens it again.</summary>
+        [Fact]
+        public void CustomCodingsPageMakesAndOpensCodings()
+        {
+            try
+            {
+                var shown = app.Run("wait 1", "tap Settings", "tap CustomCodings", "wait 1", "tap New", "wait 1", "type entryName Seat heating", "type entryRequestHeader 714",
+                    "type entryReadAddress 22E7", "tap AddOption", "tap AddOption", "tap 17", "wait 1", "show", "tap Seat heating", "wait 1", "show");
+                Assert.Contains("Row \"Seat heating\"", shown);
+                Assert.Contains("Entry entryReadAddress \"22E7\"", shown);
+                var stored = new CustomCodingsListViewModel();
+                stored.Load();
+                Assert.Contains(stored, c => c.Name == "Seat heating" && c.RequestHeader == "714");
+            }
+            finally
+            {
+                var list = new CustomCodingsListViewModel();
+                list.Load();
+                foreach (var c in list.Where(c => c.Name == "Seat heating").ToList()) list.Remove(c);
+                list.Save();
+            }
+        }
+
         [Fact]
         public void ServiceProcedureRunsItsStepsOnTheEngine()
         {

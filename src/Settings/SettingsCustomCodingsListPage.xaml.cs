@@ -19,11 +19,15 @@ namespace CaltaZo.Settings
         {
             InitializeComponent();
             Model = new CustomCodingsListViewModel();
+            Model.Load();
             BindingContext = Model;
         }
 
-        private void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        private async void Lv_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
+            if (!(e.SelectedItem is CustomizableCodingTemplate coding)) return;
+            lv.SelectedItem = null;
+            await Navigation.PushAsync(new CustomCodingEditor(Model, coding));
         }
 
         /// <summary>
@@ -37,7 +41,7 @@ namespace CaltaZo.Settings
             BinaryWriter bw = new BinaryWriter(ms, Encoding.ASCII);
             var coding = new CustomCodingList();
             var currents = App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].CustomPidList.Pids;
-            for (UInt16 i = 0; i < currents.Count; i++)
+            foreach (UInt16 i in currents.Keys)
             {
                 if (currents[i].Disabled != true)
                 {

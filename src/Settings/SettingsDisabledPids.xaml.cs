@@ -52,8 +52,8 @@ namespace CaltaZo.Settings
                 currents[i] = Model.Lvdl.IndexOf(lv.SelectedItems[i]);
                 // The key here is 256 or more, while btnEnable_Clicked treats keys below 256 as a
                 // separate range.
-                if (currents[i] < 256) currents[i] += 256; else continue;
-                App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled.Remove((ushort)currents[i]);
+                if (currents[i] >= 256) continue;
+                App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled.Remove((ushort)(currents[i] + 256));
                 changed = true;
             }
             // Clearing both DataSources before rebuilding the model drops any bindings to the old
@@ -67,8 +67,7 @@ namespace CaltaZo.Settings
             App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].PidVisibilityMode = 1;
             rbDisabled.IsChecked = true;
             Model.Refresh();
-            // Reselects the same positions in the new list. Each currents value has already had
-            // 256 added, so the index must still fall within Lvdl.
+            // Reselects the same positions in the new list.
             foreach (var l in currents) lv.SelectedItems.Add(Model.Lvdl[l]);
 
        // Settings are saved only when at least one key was removed.

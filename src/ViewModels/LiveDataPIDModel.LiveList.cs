@@ -25,7 +25,7 @@ namespace CaltaZo.ViewModels
             {
                 Name = pid.Name;
                 PIDId = pid.Id;
-                Request = new OBDRequest(pid.HeaderRow) { Repeat = true };
+                Request = new OBDRequest(pid.HeaderRow) { Repeat = true, ECUHeader = pid.req?.ECUHeader };
                 Request.ResponseDecoded += OnResponse;
             }
             PropertyChanged += ValueDecoded;

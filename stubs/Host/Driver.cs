@@ -1,4 +1,4 @@
-// The phone's part for this machine: the typed commands (show, tap, type, toggle, pick, back, answer, wait, quit) that read and drive the app's screens.
+// The phone's part for this machine: the typed commands (show, tap, type, toggle, pick, menu, back, answer, wait, quit) that read and drive the app's screens.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,6 +52,7 @@ public static class Driver
             case "type": TypeText(arg); break;
             case "toggle": Toggle(arg); break;
             case "pick": Pick(arg); break;
+            case "menu": Menu(arg); break;
             case "back": Back(); break;
             case "answer": Answer(arg); break;
             case "wait":
@@ -60,7 +61,7 @@ public static class Driver
                 P($"WAITED {s.ToString(Inv)}s");
                 break;
             case "quit": HostPlatform.QuitRequested = true; P("QUIT"); break;
-            default: P($"ERROR unknown command '{w[0]}' (show, tap, type, toggle, pick, back, answer, wait, quit)"); break;
+            default: P($"ERROR unknown command '{w[0]}' (show, tap, type, toggle, pick, menu, back, answer, wait, quit)"); break;
         }
     }
 
@@ -178,7 +179,8 @@ public static class Driver
             return true;
         }
         if (Value(e, "Root") is IEnumerable root) { Sections(root, L); return true; }
-        if ((Value(e, "ItemsSource") ?? Value(e, "DataSource")) is IEnumerable src && !(src is string))
+        // A list with a data source shows its view of the items (filtered, sorted).
+        if ((Value(e, "DataSource") ?? Value(e, "ItemsSource")) is IEnumerable src && !(src is string))
         {
             Rows(e, src, Value(e, "ItemTemplate"), false, null, L);
             return true;
@@ -426,13 +428,28 @@ public static class Driver
         else o.GetType().GetMethod("SendCompleted", Type.EmptyTypes)?.Invoke(o, null);
     }
 
+    // A switch or check box, or the first one inside a list row.
     static void Toggle(string arg)
     {
         var it = Find(Items(out _), arg);
         if (it == null) return;
-        if (it.El == null || !new[] { "IsToggled", "IsChecked", "On", "Checked", "IsExpanded" }.Any(n => Value(it.El, n) is bool)) { P($"ERROR {it.Kind} \"{it.Text}\" does not toggle"); return; }
+        var el = it.El == null ? null : new[] { it.El }.Concat(it.El.Descendants()).FirstOrDefault(e => new[] { "IsToggled", "IsChecked", "On", "Checked", "IsExpanded" }.Any(n => Value(e, n) is bool));
+        if (el == null) { P($"ERROR {it.Kind} \"{it.Text}\" does not toggle"); return; }
         P($"TOGGLED {it.Kind}{(it.Name != null ? " " + it.Name : "")}");
-        Flip(it.El);
+        Flip(el);
+    }
+
+    // menu ROW ITEM: a context item (ContextActions) of a row's cell; the row by number or text, the item by its text.
+    static void Menu(string arg)
+    {
+        int k = arg.LastIndexOf(' ');
+        if (k < 0) { P("ERROR usage: menu ROW ITEM"); return; }
+        var it = Find(Items(out _), arg.Substring(0, k));
+        if (it == null) return;
+        var m = (it.El as Cell)?.ContextActions.FirstOrDefault(x => string.Equals(x.Text, arg.Substring(k + 1), StringComparison.OrdinalIgnoreCase));
+        if (m == null) { P($"ERROR {it.Kind} \"{it.Text}\" has no context item \"{arg.Substring(k + 1)}\""); return; }
+        P($"MENU {it.Kind} \"{it.Text}\": {m.Text}");
+        ((IMenuItemController)m).Activate();
     }
 
     static void Pick(string arg)
