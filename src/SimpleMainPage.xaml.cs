@@ -80,9 +80,11 @@ namespace CaltaZo
                 SingletonSettings.OBD_Reader.StatusChanged += OBD_StatusChanged;
                 SingletonSettings.OBD_Reader.ProgressChanged -= Initprogress_ProgressChanged;
                 SingletonSettings.OBD_Reader.ProgressChanged += Initprogress_ProgressChanged;
-                // Applies the current status at once, since the handler only fires on later
-                // changes and the buttons would otherwise keep their XAML defaults.
+                // Applies the current status and progress at once, since the handlers only fire on
+                // later changes and the buttons and labels would otherwise keep their XAML defaults
+                // (a connect made at launch may be over before the page subscribes).
                 OBD_StatusChanged(SingletonSettings.OBD_Reader.MyStatus);
+                Initprogress_ProgressChanged(this, SingletonSettings.OBD_Reader.StatusText);
 
                 if (Options.ST_Settings.CheckOCVersionForDataReading == true)
                 {

@@ -113,9 +113,11 @@ namespace Tests
             new Host.BackgroundService().StartService();
             Thread.Sleep(3000);
             S.ConnectOnLaunch = false;
-            // the menu as after a manual connect; Disconnect stays so, and a manual connect then holds
-            Home();
-            Assert.DoesNotContain("disabled", AppFixture.Row(app.Run("wait 2", "show"), "\"DTC\""));
+            // the menu made after the connect (as at the app's start) shows it as after a manual connect; Disconnect stays so, and a manual connect then holds
+            HostPlatform.Run(CaltaZo.Services.NavigationService.CreateNavigationStructure);
+            var menu = app.Run("wait 2", "show");
+            Assert.Contains("Label \"Connected\"", menu);
+            Assert.DoesNotContain("disabled", AppFixture.Row(menu, "\"DTC\""));
             app.Run("tap Disconnect", "wait 2");
             Assert.Equal(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
             app.Connect();
