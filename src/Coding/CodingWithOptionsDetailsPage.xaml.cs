@@ -38,7 +38,10 @@ namespace CaltaZo.Coding
         async void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
             if (BindingContext is CustomizableCodingTemplate { ReferenceAction: not null } procedure)
+            {
                 procedure.SaveAsFile();
+                return;
+            }
             if (!(BindingContext is StateCoding coding) || coding.CurrentValueItemWithTranslation == null)
                 return;
             coding.State.Coding = Convert.ToInt64(coding.CurrentValueItemWithTranslation.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
