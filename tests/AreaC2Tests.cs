@@ -31,9 +31,15 @@ namespace Tests
             if (Session.OBDReader.CurrentStatus == OBDDataReaderStatus.Disconnected)
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
             Assert.InRange(await Read("010C"), 700, 900);
+            // The speed ramps 0..120 km/h and back, holding 120 for 6 s and 0 for 4 s: within 12 s it changes.
             double speed = await Read("010D");
-            app.Run("wait 3");
-            Assert.NotEqual(speed, await Read("010D"));
+            bool changed = false;
+            for (int i = 0; i < 4 && !changed; i++)
+            {
+                app.Run("wait 3");
+                changed = speed != await Read("010D");
+            }
+            Assert.True(changed);
         }
 
         [Theory]

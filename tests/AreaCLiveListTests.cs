@@ -29,6 +29,15 @@ namespace Tests
 
         static double Value(string shown, string name) => double.Parse(Row(shown, name)[1], CultureInfo.InvariantCulture);
 
+        /// <summary>Whether the shown speed changes within 12 s (the car holds 120 km/h for 6 s and 0 for 4 s).</summary>
+        bool SpeedChanges(string shown)
+        {
+            double before = Value(shown, "Vehicle speed");
+            for (int i = 0; i < 6; i++)
+                if (Value(app.Run("wait 2", "show"), "Vehicle speed") != before) return true;
+            return false;
+        }
+
         static int Points(string shown) => int.Parse(shown.Split('\n').Last(l => l.Contains("Series \"Data\"")).Split("points=")[1].Split(' ')[0]);
 
         /// <summary>The main menu's live data list shows the car's PIDs with their units, and their values follow the car's.</summary>
@@ -41,9 +50,7 @@ namespace Tests
             Assert.Equal("rpm", Row(s, "Engine speed")[2]);
             Assert.InRange(Value(s, "Engine speed"), 700, 900);
             Assert.Equal("km/h", Row(s, "Vehicle speed")[2]);
-            double speed = Value(s, "Vehicle speed");
-            s = app.Run("wait 2", "show");
-            Assert.NotEqual(speed, Value(s, "Vehicle speed"));
+            Assert.True(SpeedChanges(s));
         }
 
         /// <summary>The LiveData button shows the same list in the main menu's frame, polled live, and its rows open charts.</summary>
@@ -55,9 +62,7 @@ namespace Tests
             {
                 var s = app.Run("tap LiveData", "wait 2", "show");
                 Assert.Contains("PAGE SimpleMainPage", s);
-                double speed = Value(s, "Vehicle speed");
-                s = app.Run("wait 2", "show");
-                Assert.NotEqual(speed, Value(s, "Vehicle speed"));
+                Assert.True(SpeedChanges(s));
                 s = app.Run("tap Vehicle speed", "wait 2", "show");
                 Assert.Contains("PAGE LiveDataBoardPage", s);
             }
