@@ -29,12 +29,18 @@ namespace Tests
 
         static double Value(string shown, string name) => double.Parse(Row(shown, name)[1], CultureInfo.InvariantCulture);
 
-        /// <summary>Whether the shown speed changes within 12 s (the car holds 120 km/h for 6 s and 0 for 4 s).</summary>
+        /// <summary>Whether the shown speed changes within 14 s (the car holds 120 km/h for 6 s and 0 for 4 s;
+        /// a list still being built shows its rows at a later look).</summary>
         bool SpeedChanges(string shown)
         {
-            double before = Value(shown, "Vehicle speed");
-            for (int i = 0; i < 6; i++)
-                if (Value(app.Run("wait 2", "show"), "Vehicle speed") != before) return true;
+            double? before = null;
+            for (int i = 0; i < 7; i++, shown = app.Run("wait 2", "show"))
+            {
+                if (!shown.Contains("Row \"Vehicle speed | ")) continue;
+                double speed = Value(shown, "Vehicle speed");
+                if (before != null && speed != before) return true;
+                before = speed;
+            }
             return false;
         }
 
