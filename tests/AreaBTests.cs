@@ -41,6 +41,27 @@ namespace Tests
         }
 
         [Fact]
+        public async Task ConnectingAgainWhileTheLinkIsPolledConnectsTheNewLink()
+        {
+            try
+            {
+                // the last link's reads must not reach the next link's replies
+                for (int i = 0; i < 20; i++)
+                {
+                    Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter));
+                    Reader.AddRequestToQueue(new OBDRequest("010C") { Repeat = true });
+                    await Task.Delay(i % 5 * 20);
+                    Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(ConnectionTypes.BluetoothLE, "00000000-0000-0000-0000-8cde52a0b1e7"));
+                }
+            }
+            finally
+            {
+                Reader.ReplaceQueue(new OBDRequest[0]);
+                await Reader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
+            }
+        }
+
+        [Fact]
         public void ConnectionSettingsPageConnectsOrShowsTheELMFailPage()
         {
             Reader.Disconnect();

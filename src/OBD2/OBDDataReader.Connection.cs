@@ -45,6 +45,7 @@ namespace CaltaZo.OBD2
 		public const int DefaultWiFiPort = 35000;
 
 		int loopStarted;
+		Thread readLoop;
 		/// <summary>The header last set with AT SH in the Terminal.</summary>
 		string TerminalHeader;
 
@@ -73,6 +74,8 @@ namespace CaltaZo.OBD2
 		{
 			if (Connection != null)
 				CloseConnection();
+			// the last link's read loop ends before the next link's starts, so no two loops read one link
+			readLoop?.Join();
 
 			LastUsedConnectionType = type;
 			LastDeviceID = deviceId;
@@ -90,7 +93,8 @@ namespace CaltaZo.OBD2
 			}
 
 			lastTimeConnected = DateTime.UtcNow.Ticks;
-			new Thread(ReadLoop) { IsBackground = true, Name = "ELM read" }.Start();
+			readLoop = new Thread(ReadLoop) { IsBackground = true, Name = "ELM read" };
+			readLoop.Start();
 
 			if (!await Task.Run(() => InitELM(mode)))
 			{
