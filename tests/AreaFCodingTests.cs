@@ -60,19 +60,21 @@ namespace Tests
             Assert.DoesNotContain(backup, shown.Split("ANSWERED BtnYes").Last());
         }
 
-        /// <summary>Settings > CustomCodings lists the stored codings: New makes one in the editor, and its row opens it again.</summary>
+        /// <summary>Settings > CustomCodings lists the stored codings: New makes one in the editor (options typed in their rows, moved and deleted there), and its row opens it again.</summary>
         [Fact]
         public void CustomCodingsPageMakesAndOpensCodings()
         {
             try
             {
                 var shown = app.Run("wait 1", "tap Settings", "tap CustomCodings", "wait 1", "tap New", "wait 1", "type entryName Seat heating", "type entryRequestHeader 714",
-                    "type entryReadAddress 22E7", "tap AddOption", "tap AddOption", "tap 17", "wait 1", "show", "tap Seat heating", "wait 1", "show");
+                    "type entryReadAddress 22E7", "tap AddOption", "tap AddOption", "tap AddOption", "type 14 > 1 On", "type 14 > 2 2", "type 15 > 1 Off", "type 15 > 2 0",
+                    "tap 15 > Up", "tap 16 > DelOption", "tap 17", "wait 1", "show", "tap Seat heating", "wait 1", "show");
                 Assert.Contains("Row \"Seat heating\"", shown);
                 Assert.Contains("Entry entryReadAddress \"22E7\"", shown);
                 var stored = new CustomCodingsListViewModel();
                 stored.Load();
                 Assert.Contains(stored, c => c.Name == "Seat heating" && c.RequestHeader == "714");
+                Assert.Equal(new[] { "Off 0", "On 2" }, stored.First(c => c.Name == "Seat heating").Options.Select(o => o.Name + " " + o.Value));
             }
             finally
             {

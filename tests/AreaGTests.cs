@@ -86,6 +86,22 @@ namespace Tests
             app.Run("back", "back");
         }
 
+        // Records: a row's delete button asks, then removes that trip's folder; the other trip stays listed.
+        [Fact]
+        public void TripIsDeletedThroughItsRowsButton()
+        {
+            var names = new[] { "2019-05-01_10-00-00", "2019-05-02_10-00-00" };
+            foreach (var n in names) Directory.CreateDirectory(Path.Combine(DataRecorderContainer.DriveCyclesDirectory, n));
+            try
+            {
+                var shown = app.Run("tap Records", $"tap {names[0]} > records_DeleteSelected", "wait 1", "answer Yes", "wait 1", "show", "back");
+                Assert.False(Directory.Exists(Path.Combine(DataRecorderContainer.DriveCyclesDirectory, names[0])));
+                Assert.DoesNotContain(names[0], shown.Split("ANSWERED").Last());
+                Assert.Contains($"Row \"{names[1]} | records_DeleteSelected\"", shown);
+            }
+            finally { Directory.Delete(Path.Combine(DataRecorderContainer.DriveCyclesDirectory, names[1]), true); }
+        }
+
         [Fact]
         public void SpeedIntervalTiming()
         {

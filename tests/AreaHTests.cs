@@ -137,6 +137,19 @@ namespace Tests
             Assert.Contains("PAGE SimpleMainPage", app.Run("tap text_change_car", "wait 1", "show"));
         }
 
+        // Cancel in the car editor leaves the garage as stored: the list, and the next save, keep the car as it was.
+        [Fact]
+        public void GarageCancelKeepsTheCarAsStored()
+        {
+            for (int i = 0; i < 10 && !app.Run("show").Contains("PAGE SimpleMainPage"); i++) app.Run("wait 1");
+            Environment.SetEnvironmentVariable("APP_HOME", Home("c"));
+            var shown = app.Run("tap Garage", "tap text_new_car", "type txtName Polo", "tap button_ok", "tap Polo", "tap text_edit_car", "type txtName Polo X", "tap button_cancel",
+                "tap text_new_car", "type txtName Up", "tap button_ok", "show", "back");
+            Assert.Contains("Row \"Polo\"", shown);
+            Assert.DoesNotContain("Polo X", shown.Split("button_cancel").Last());
+            Assert.DoesNotContain("Polo X", Preferences.Get("garage_cars", ""));
+        }
+
         [Fact]
         public void PurchasePageListsProductsAndStaysFreeWhenTheStoreIsUnpaid()
         {

@@ -10,12 +10,12 @@ namespace CaltaZo.Settings
     public partial class SettingsGarageCarEditorPage : ContentPage
     {
         /// <summary>
-        /// The car is edited through the bindings; OK and Cancel go through the garage model.
+        /// A copy of the car is edited through the bindings, so Cancel leaves the garage's car as it was; OK and Cancel go through the garage model.
         /// </summary>
         public SettingsGarageCarEditorPage(MyCar car, GarageModel model)
         {
             InitializeComponent();
-            Content.BindingContext = model.Car = car;
+            Content.BindingContext = model.Car = Newtonsoft.Json.JsonConvert.DeserializeObject<MyCar>(Newtonsoft.Json.JsonConvert.SerializeObject(car));
             Garage = model;
         }
 

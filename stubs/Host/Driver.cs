@@ -1,4 +1,4 @@
-// The phone's part for this machine: the typed commands (show, tap, type, toggle, pick, menu, back, answer, wait, quit) that read and drive the app's screens.
+// The phone's part for this machine: the typed commands (show, tap, type (both also into a list row's views: ROW > VIEW), toggle, pick, menu, back, answer, wait, quit) that read and drive the app's screens.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -318,9 +318,24 @@ public static class Driver
         return null;
     }
 
+    // KEY, or ROW > VIEW: a view inside a list row, the row by number or text, the view by its place in the row (as `show` joins them) or its text.
+    static List<Item> Scope(ref string arg)
+    {
+        int k = arg.IndexOf(" > ", StringComparison.Ordinal);
+        if (k < 0) return Items(out _);
+        var row = Find(Items(out _), arg.Substring(0, k).Trim());
+        arg = arg.Substring(k + 3).Trim();
+        if (row == null) return null;
+        var L = new List<Item>();
+        Walk(row.El, L);
+        if (L.Count == 0) { P($"ERROR {row.Kind} \"{row.Text}\" holds no views"); return null; }
+        return L;
+    }
+
     static void Tap(string arg)
     {
-        var it = Find(Items(out _), arg);
+        var L = Scope(ref arg);
+        var it = L == null ? null : Find(L, arg);
         if (it == null) return;
         var act = it.Tap ?? Up(it.El).Select(e => TapAction(e)).FirstOrDefault(a => a != null);
         if (act == null) { P($"ERROR {it.Kind} \"{it.Text}\" takes no tap"); return; }
@@ -411,8 +426,9 @@ public static class Driver
 
     static void TypeText(string arg)
     {
+        var L = Scope(ref arg);
         var w = arg.Split(new[] { ' ' }, 2);
-        var it = Find(Items(out _), w[0]);
+        var it = L == null ? null : Find(L, w[0]);
         if (it == null) return;
         var text = w.Length > 1 ? w[1] : "";
         var o = it.El;
