@@ -27,13 +27,16 @@ namespace Tests
             Host.Program.Start();
         }
 
-        /// <summary>Brings the app back to its main page (no dialog, modal or pushed page left) before a test.</summary>
+        /// <summary>Brings the app back to its main page (no dialog, modal, pushed page or live data in its frame left) before a test.</summary>
         public AppFixture Home()
         {
-            for (int i = 0; i < 20 && (HostPlatform.Dialogs.Count > 0 || HostPlatform.Modals.Count > 0 || Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count > 1); i++)
+            for (int i = 0; i < 20 && (HostPlatform.Dialogs.Count > 0 || HostPlatform.Modals.Count > 0 || Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count > 1 || LiveDataInMenu); i++)
                 Driver.Execute(HostPlatform.Dialogs.Count > 0 ? "answer Cancel" : "back");
             return this;
         }
+
+        /// <summary>The main menu shows the live data in its frame (its LiveData button), which back closes.</summary>
+        static bool LiveDataInMenu => HostPlatform.Chain().OfType<SimpleMainPage>().Any(p => p.FindByName<Frame>("frmMaximizedLiveData").IsVisible);
 
         /// <summary>Connects to the adapter stand-in over Wi-Fi, unless the reader is connected there already.</summary>
         public void Connect()

@@ -189,11 +189,12 @@ namespace Tests
             Assert.InRange(AppFixture.Last(series[1]), 700, 900);
         }
 
-        /// <summary>The recorder's channel list: a search shows only the matching rows, and a row's own switch turns its channel off.</summary>
+        /// <summary>The recorder's channel list: a search shows only the matching rows, and a row's own switch turns its channel off
+        /// (searched after the page's refresh 4 s after it opens, which drops the filter).</summary>
         [Fact]
         public void RecorderChannelsAreSearchedAndSwitchedInTheirRows()
         {
-            var s = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "type searchBar speed", "show");
+            var s = app.Run("tap Records", "tap Settings_Control_DataRecording_Content", "wait 5", "type searchBar speed", "show");
             var row = Assert.Single(s.Split('\n').Where(l => l.Contains(" Row \"")));
             Assert.EndsWith("Row \"Vehicle speed | on\"", row);
             s = app.Run("toggle " + row.Split(' ')[0], "show");
