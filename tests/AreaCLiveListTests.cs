@@ -44,6 +44,14 @@ namespace Tests
             return false;
         }
 
+        /// <summary>The list opened from the main menu, as it shows once its rows are there (looked at each second, 10 s at most).</summary>
+        string OpenList()
+        {
+            var s = app.Run("tap LiveDataList", "wait 2", "show");
+            for (int i = 0; i < 10 && !s.Contains("Row \"Vehicle speed | "); i++) s = app.Run("wait 1", "show");
+            return s;
+        }
+
         static int Points(string shown) => int.Parse(shown.Split('\n').Last(l => l.Contains("Series \"Data\"")).Split("points=")[1].Split(' ')[0]);
 
         /// <summary>The main menu's live data list shows the car's PIDs with their units, and their values follow the car's.</summary>
@@ -51,7 +59,7 @@ namespace Tests
         public async Task LiveDataListShowsTheCarsChangingValues()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "show");
+            var s = OpenList();
             Assert.Contains("PAGE LiveDataListPage", s);
             Assert.Equal("rpm", Row(s, "Engine speed")[2]);
             Assert.InRange(Value(s, "Engine speed"), 700, 900);
@@ -83,7 +91,8 @@ namespace Tests
         public async Task TappedPidOpensItsChartPlottingItsValues()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "tap Vehicle speed", "wait 2", "show");
+            OpenList();
+            var s = app.Run("tap Vehicle speed", "wait 2", "show");
             Assert.Contains("PAGE LiveDataBoardPage", s);
             Assert.Contains("Label \"Vehicle speed\"", s);
             int points = Points(s);
@@ -100,7 +109,8 @@ namespace Tests
         public async Task ChartPauseStopsReadingAndPlayResumes()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 2", "tap Pause", "wait 1", "show");
+            OpenList();
+            var s = app.Run("tap Engine speed", "wait 2", "tap Pause", "wait 1", "show");
             Assert.Contains("Button \"▶ Play\"", s);
             int paused = Points(s);
             s = app.Run("wait 2", "show");
@@ -115,10 +125,12 @@ namespace Tests
         public async Task ClosingTheListStopsItsPolling()
         {
             await Connect();
-            app.Run("tap LiveDataList", "wait 2", "tap Vehicle speed", "wait 2", "back", "wait 2");
+            OpenList();
+            Assert.Contains("PAGE LiveDataBoardPage", app.Run("tap Vehicle speed", "wait 2", "show"));
+            var s = app.Run("back", "wait 2", "show");
             var rpm = ModelRepository.ShownListModels.First(m => m.Name == "Engine speed");
             var polled = rpm.Request;
-            Assert.True(polled.Repeat);
+            Assert.True(polled.Repeat, s);
             app.Run("back", "wait 1");
             var value = rpm.PIDValue;
             app.Run("wait 2");
@@ -131,7 +143,8 @@ namespace Tests
         public async Task DisabledPidIsNotPolled()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "menu Vehicle speed Disable", "wait 1", "show");
+            OpenList();
+            var s = app.Run("menu Vehicle speed Disable", "wait 1", "show");
             try
             {
                 double speed = Value(s, "Vehicle speed"), rpm = Value(s, "Engine speed");
@@ -152,7 +165,8 @@ namespace Tests
         public async Task SearchNarrowsTheList()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "type searchBar speed", "wait 2", "show");
+            OpenList();
+            var s = app.Run("type searchBar speed", "wait 2", "show");
             var rows = s.Split('\n').Where(l => l.Contains(" Row \"")).ToList();
             Assert.Equal(2, rows.Count);
             Assert.Contains(rows, r => r.Contains("Vehicle speed"));
@@ -167,7 +181,7 @@ namespace Tests
             await Session.Settings.NonGlobalStorage.SetUnitTypeAsync(UnitType.Imperial);
             try
             {
-                var s = app.Run("tap LiveDataList", "wait 2", "show");
+                var s = OpenList();
                 Assert.Equal("mph", Row(s, "Vehicle speed")[2]);
                 Assert.Equal("°F", Row(s, "Ambient air temperature")[2]);
                 Assert.Equal(17 * 1.8 + 32, Value(s, "Ambient air temperature"), 1);
@@ -183,7 +197,8 @@ namespace Tests
         public async Task SecondChartPlotsThePidsValues()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 1", "tap 2 charts", "answer No", "wait 2", "show");
+            OpenList();
+            var s = app.Run("tap Engine speed", "wait 1", "tap 2 charts", "answer No", "wait 2", "show");
             var series = s.Split('\n').Where(l => l.Contains("Series \"Data\"")).ToList();
             Assert.Equal(2, series.Count);
             Assert.InRange(AppFixture.Last(series[1]), 700, 900);
@@ -207,7 +222,8 @@ namespace Tests
         public async Task MoreThanTwoChartsAskForThePaidVersion()
         {
             await Connect();
-            var s = app.Run("tap LiveDataList", "wait 2", "tap Engine speed", "wait 1", "tap 3 charts", "wait 1");
+            OpenList();
+            var s = app.Run("tap Engine speed", "wait 1", "tap 3 charts", "wait 1");
             Assert.Contains("ALERT Attention", s);
             s = app.Run("answer Yes", "wait 1", "show");
             Assert.Contains("PAGE BuyProPage", s);
