@@ -444,10 +444,6 @@ namespace CaltaZo
             }
 
             UpdateFilteredRequests();
-
-            listView.ItemTapped += Lv_ItemTapped;
-            listView.ItemAppearing += Lv_ItemAppearing;
-            listView.ItemDisappearing += Lv_ItemDisappearing;
         }
 
         /// <summary>
@@ -518,10 +514,6 @@ namespace CaltaZo
             }
 
             UpdateFilteredRequests();
-
-            listView.ItemTapped += Lv_ItemTapped;
-            listView.ItemAppearing += Lv_ItemAppearing;
-            listView.ItemDisappearing += Lv_ItemDisappearing;
         }
 
         private void listView_ItemSelected(object sender, EventArgs e)

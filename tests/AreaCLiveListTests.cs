@@ -128,6 +128,7 @@ namespace Tests
             OpenList();
             Assert.Contains("PAGE LiveDataBoardPage", app.Run("tap Vehicle speed", "wait 2", "show"));
             var s = app.Run("back", "wait 2", "show");
+            Assert.Contains("PAGE LiveDataListPage", s); // one tap opened one chart
             var rpm = ModelRepository.ShownListModels.First(m => m.Name == "Engine speed");
             var polled = rpm.Request;
             Assert.True(polled.Repeat, s);
