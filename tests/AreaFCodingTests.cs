@@ -85,6 +85,33 @@ namespace Tests
             }
         }
 
+        /// <summary>The editor's translations: the coding's rows and each option's follow Add and Del, can be typed into, and are stored.</summary>
+        [Fact]
+        public void CustomCodingEditorShowsAndStoresTheTranslations()
+        {
+            try
+            {
+                var shown = app.Run("wait 1", "tap Settings", "tap CustomCodings", "wait 1", "tap New", "wait 1", "type entryName Lamp", "tap AddTranslation", "type 13 Deutsch", "type 14 Lampe",
+                    "tap 12", "tap DelTranslation", "tap AddOption", "tap AddOption", "tap 15 > AddOptionTranslation", "type 15 > 9 Deutsch", "type 15 > 10 Ein", "tap 15 > 8",
+                    "tap 15 > DelOptionTranslation", "tap 17", "wait 1", "tap Lamp", "wait 1", "show");
+                Assert.DoesNotContain("ERROR", shown);
+                Assert.Contains("9 Entry \"Deutsch\"\n10 Entry \"Lampe\"\n11 Button \"DelTranslation\"\n12 Button \"AddTranslation\"", shown.Replace("\r", ""));
+                Assert.Contains("Row \"mes_new | 1 | Up | Down | DelOption | Deutsch | Ein | DelOptionTranslation | AddOptionTranslation\"", shown);
+                var stored = new CustomCodingsListViewModel();
+                stored.Load();
+                var lamp = stored.First(c => c.Name == "Lamp");
+                Assert.Equal("Deutsch Lampe", string.Join(",", lamp.Translations.Select(t => t.LangName + " " + t.LangValue)));
+                Assert.Equal(new[] { "English ", "Deutsch Ein" }, lamp.Options.Select(o => string.Join(",", o.Translations.Select(t => t.LangName + " " + t.LangValue))));
+            }
+            finally
+            {
+                var list = new CustomCodingsListViewModel();
+                list.Load();
+                foreach (var c in list.Where(c => c.Name == "Lamp").ToList()) list.Remove(c);
+                list.Save();
+            }
+        }
+
         [Fact]
         public void ServiceProcedureRunsItsStepsOnTheEngine()
         {

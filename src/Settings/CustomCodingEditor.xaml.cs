@@ -67,6 +67,10 @@ namespace CaltaZo.Settings
         private void btnAddTranslation_Click(object sender, EventArgs e)
         {
             Coding.Translations.Add(new LanguagePair { LangName = "New", LangValue = "" });
+            // The same list handed back tells the layout nothing, so its source is set to null and
+            // reassigned, as for the options below.
+            BindableLayout.SetItemsSource(TranslationsLayout, null);
+            BindableLayout.SetItemsSource(TranslationsLayout, Coding.Translations);
             OnPropertyChanged(nameof(Coding));
         }
 
@@ -78,6 +82,8 @@ namespace CaltaZo.Settings
                 return;
             var deldelment = ((LanguagePair)((Button)sender).CommandParameter);
             Coding.Translations.Remove(deldelment);
+            BindableLayout.SetItemsSource(TranslationsLayout, null);
+            BindableLayout.SetItemsSource(TranslationsLayout, Coding.Translations);
             OnPropertyChanged(nameof(Coding));
         }
 

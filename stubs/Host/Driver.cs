@@ -19,6 +19,7 @@ public static class Driver
     static readonly HashSet<Assembly> _scanned = new HashSet<Assembly>();
     static readonly List<FieldInfo> _popupLists = new List<FieldInfo>();
     static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<DataTemplate, Element>> _rowViews = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<DataTemplate, Element>>();
+    static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Element, object> _rowOwners = new System.Runtime.CompilerServices.ConditionalWeakTable<Element, object>();
 
     // Runs one command and returns everything printed meanwhile (alerts, toasts, exceptions included).
     public static string Execute(string commandLine)
@@ -207,6 +208,17 @@ public static class Driver
 
     static void Rows(Element owner, IEnumerable src, object tmpl, bool grouped, object groupTmpl, List<Item> L)
     {
+        // A list handed a source anew builds its rows anew, as on a phone: the views kept for the old source's items go.
+        if (!_rowOwners.TryGetValue(owner, out _))
+        {
+            _rowOwners.Add(owner, null);
+            owner.PropertyChanging += (_, e) =>
+            {
+                if (e.PropertyName == "ItemsSource" && Value(owner, "ItemsSource") is IEnumerable old)
+                    foreach (var x in old.Cast<object>().SelectMany(x => x is IEnumerable grp && !(x is string) ? grp.Cast<object>().Prepend(x) : new[] { x }).ToList())
+                        if (x != null) _rowViews.Remove(x);
+            };
+        }
         if (src == null) return;
         int g = 0, i = 0;
         foreach (var x in src.Cast<object>().ToList())
