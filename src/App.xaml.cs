@@ -208,7 +208,7 @@ namespace CaltaZo
             if (Session.IsAndroid8OrNewer)
                 Task.Run(() => 
                 {
-                    DeviceDisplay.KeepScreenOn = Session.Settings.PreventPhoneFromGoingToSleep;
+                    MainThread.BeginInvokeOnMainThread(() => { DeviceDisplay.KeepScreenOn = Session.Settings.PreventPhoneFromGoingToSleep; });
 
                     while (Session.IsApplicationInForeground)
                     {
@@ -292,7 +292,7 @@ namespace CaltaZo
         {
             var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
             if(status != PermissionStatus.Granted)
-                status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();            
+                status = await MainThread.InvokeOnMainThreadAsync(() => Permissions.RequestAsync<Permissions.LocationWhenInUse>());            
             
             if (status != PermissionStatus.Granted)
             {

@@ -34,13 +34,15 @@ namespace Xamarin.Essentials
 
         public static Task InvokeOnMainThreadAsync(Action action) => InvokeOnMainThreadAsync(() => { action(); return Task.CompletedTask; });
 
-        public static Task InvokeOnMainThreadAsync(Func<Task> action)
+        public static Task InvokeOnMainThreadAsync(Func<Task> action) => InvokeOnMainThreadAsync(async () => { await action(); return true; });
+
+        public static Task<T> InvokeOnMainThreadAsync<T>(Func<Task<T>> action)
         {
             if (IsMainThread) return action();
-            var done = new TaskCompletionSource<bool>();
+            var done = new TaskCompletionSource<T>();
             Xamarin.Forms.Device.BeginInvokeOnMainThread(async () =>
             {
-                try { await action(); done.SetResult(true); } catch (Exception ex) { done.SetException(ex); }
+                try { done.SetResult(await action()); } catch (Exception ex) { done.SetException(ex); }
             });
             return done.Task;
         }
