@@ -64,6 +64,7 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("APP_HOME", Home("b1"));
             Preferences.Set("PREFERENCE_TRYTOCONNECTATSTART", "True", "OBD2");
+            Preferences.Set("PREFERENCE_COUNTRY", "de"); // only in the default share
             // The app's own settings and its garage come back too.
             Session.Settings.FontScaleModifierPercent = 120;
             Session.Settings.ConnectOnLaunch = true;
@@ -71,7 +72,7 @@ namespace Tests
             var shown = BackupThenRestoreOnFreshHome();
             Assert.Contains("droid_BackupSavedTo", shown);
             Assert.Contains("ios_RestoreFinishedTitle", shown);
-            Assert.Contains("|True||||120.0|true|[", shown);
+            Assert.Contains("|True|de|||120.0|true|[", shown);
             Assert.Contains("\"Backup car\"", shown);
         }
 

@@ -52,13 +52,18 @@ namespace CaltaZo.Backup
                     if (key.Equals(propertyName))
                     {
                         string value;
-                        // DASHBOARD_ keys are read from the current dashboard's share. All others,
-                        // even those found only in the default share, are read from OBD2.
+                        // DASHBOARD_ keys are read from the current dashboard's share. All others
+                        // are read from OBD2, or from the default share when OBD2 lacks them.
                         if (key.StartsWith("DASHBOARD_"))
+                        {
                             value = Preferences.Get(key, string.Empty, $"dashboard_{DashboardPage.GetCurrent().num}");
+                            // Dashboard keys are wrapped in their group header, then OBD2 is selected again.
+                            output.Append($"[DASHBOARD_{DashboardPage.GetCurrent().num}]\r\n{key}={value}\r\n[OBD2]\r\n");
+                            break;
+                        }
                         else
-                            value = Preferences.Get(key, string.Empty, "OBD2");
-                        // Writes one key=value per line, CRLF-terminated, with no group header.
+                            value = Preferences.GetAll("OBD2").ContainsKey(key) ? Preferences.Get(key, string.Empty, "OBD2") : Preferences.Get(key, string.Empty, string.Empty);
+                        // Writes one key=value per line, CRLF-terminated.
                         output.Append($"{key}={value}\r\n");
                         break;
                     }
