@@ -50,6 +50,10 @@ namespace Tests
         public void LongCodingBackupHoldsTheBytesReadAndIsRemoved()
         {
             const string stock = "250B0100040000000002001000000000";
+            // Another car's backup in the shared log stays listed there.
+            var log = DataContainerCommon.LoadCSVLogsAsync<CodingLogItem>("codingbackups/log.csv").Result;
+            log.Add(new CodingLogItem { ID = 900, VIN = "OTHERVIN", ECUName = "714", RequestHeader = "714", Timestamp = System.DateTime.Now, DisplayName = "#0900 714 (OTHERVIN)" });
+            DataContainerCommon.SaveCSVLogsAsync(log, "codingbackups/log.csv").Wait();
             var shown = app.OpenCoding("tap LongCoding", "wait 3", "show", "tap Backup", "wait 3", "show", "back", "back");
             var backup = System.Text.RegularExpressions.Regex.Matches(shown, @"#\d{4} 714 \(WVWZZZAUZKW123456\)").Select(m => m.Value).Max().Substring(0, 5);
             shown += AppFixture.Purchased(() => app.OpenCoding("tap Backup", "wait 3", "tap BtnRestoreSelected", "wait 1", "tap " + backup, "wait 1", "answer BtnYes", "wait 3", "show", "back", "wait 1",
@@ -58,6 +62,7 @@ namespace Tests
             Assert.Contains("714 0600 = " + stock + ": OK", shown);
             Assert.Equal(stock, System.BitConverter.ToString(Session.OBDReader.RequestAsync("714", "220600").Result.Data.Skip(3).ToArray()).Replace("-", ""));
             Assert.DoesNotContain(backup, shown.Split("ANSWERED BtnYes").Last());
+            Assert.Contains(DataContainerCommon.LoadCSVLogsAsync<CodingLogItem>("codingbackups/log.csv").Result, i => i.VIN == "OTHERVIN");
         }
 
         /// <summary>Settings > CustomCodings lists the stored codings: New makes one in the editor (options typed in their rows, moved and deleted there), and its row opens it again.</summary>

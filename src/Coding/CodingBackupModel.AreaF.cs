@@ -45,7 +45,7 @@ namespace CaltaZo.Coding
             var vinText = await LoadCurrentCar();
             foreach (var unit in codings.Where(c => c.State.Length > 0).GroupBy(c => c.RequestHeader))
             {
-                var item = new CodingLogItem { ID = AllItems.Select(x => x.ID).DefaultIfEmpty().Max() + 1, VIN = vinText, ECUName = unit.Key, RequestHeader = unit.Key, Timestamp = DateTime.Now, Count = unit.Count() };
+                var item = new CodingLogItem { ID = AllItems.Concat(OtherItems).Select(x => x.ID).DefaultIfEmpty().Max() + 1, VIN = vinText, ECUName = unit.Key, RequestHeader = unit.Key, Timestamp = DateTime.Now, Count = unit.Count() };
                 item.DisplayName = $"#{item.ID:0000} {item.ECUName} ({item.VIN})";
                 var zip = new MemoryStream();
                 using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))

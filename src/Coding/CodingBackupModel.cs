@@ -16,6 +16,7 @@ namespace CaltaZo.Coding
     public partial class CodingBackupModel : INotifyPropertyChanged
     {
         List<CodingLogItem> AllItems;
+        List<CodingLogItem> OtherItems = new List<CodingLogItem>();
 
         public CodingBackupModel()
         {
@@ -112,7 +113,7 @@ namespace CaltaZo.Coding
 
         /// <summary>
         /// Splits the shared log into this VIN's entries and all others, then settles the arch
-        /// folder and rewrites the log with this VIN's entries only.
+        /// folder and rewrites the log with this VIN's entries followed by those of other VINs.
         /// </summary>
         async Task DownloadBackupListAsync(string vin)
         {
@@ -175,6 +176,7 @@ namespace CaltaZo.Coding
             }
 
             AllItems = thisVin;
+            OtherItems = otherVins;
             await SaveBackupListAsync();
         }
 
@@ -238,7 +240,7 @@ namespace CaltaZo.Coding
 
         async Task SaveBackupListAsync()
         {
-            await DataContainerCommon.SaveCSVLogsAsync(AllItems, "codingbackups/log.csv");
+            await DataContainerCommon.SaveCSVLogsAsync(AllItems.Concat(OtherItems).ToList(), "codingbackups/log.csv");
         }
     }
 }
