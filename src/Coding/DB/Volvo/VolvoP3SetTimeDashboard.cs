@@ -64,7 +64,7 @@ namespace CaltaZo.Coding.DB.Volvo
                             (request, data) =>
                             {
                                 ValueParseDelegate(SettingDesign.DataElementValue, SettingDesign.DataElementValue.Length + 6, 4, 6);
-                                SettingDesignValue.DataElementValue.Replace("20", "");
+                                SettingDesignValue.DataElementValue = SettingDesignValue.DataElementValue.Replace("20", "");
                                 return true;
                             });
 
