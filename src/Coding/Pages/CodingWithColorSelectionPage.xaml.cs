@@ -29,7 +29,7 @@ namespace CaltaZo.Coding.Pages
 
             // Tapping an entry that is already chosen removes it. Any other tap clears every
             // IsSelected flag and then marks only the new entry.
-            if (Model.Contains(new_color))
+            if (new_color.IsSelected)
             {
                 Model.Remove(new_color);
             }
@@ -39,7 +39,8 @@ namespace CaltaZo.Coding.Pages
                 {
                     color.IsSelected = false;
                 }
-                Model.Add(new_color);
+                if (!Model.Contains(new_color))
+                    Model.Add(new_color);
                 new_color.IsSelected = true;
             }
             ((ListView)sender).SelectedItem = null;
@@ -77,7 +78,7 @@ namespace CaltaZo.Coding.Pages
             color_list.ItemsSource = Model;
             // The list is filled from the stored code only while the result entry is empty, so
             // text already typed there is not overwritten.
-            if (((Entry)color_list.FindByName<Entry>("resultEntry")).Text.Length == 0)
+            if (String.IsNullOrEmpty(((Entry)color_list.FindByName<Entry>("resultEntry")).Text))
             {
                 FillColorListFromHexData(Coding.GetHexPayload());
             }
@@ -100,7 +101,7 @@ namespace CaltaZo.Coding.Pages
                 // one of them. For example, i = 3 with digit 1 gives entry 7.
                 var color_id = Convert.ToInt32(local_bit_value.ToString()) + 2 * i; //color entry
                 Model[color_id].IsSelected = true;
-                if (!Model[color_id].IsDisabled)
+                if (!Model[color_id].IsDisabled && !Model.Contains(Model[color_id]))
                     Model.Add(Model[color_id]);
             }
         }
