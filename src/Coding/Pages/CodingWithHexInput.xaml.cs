@@ -57,9 +57,8 @@ namespace CaltaZo.Coding.Pages
                 {
                     HexEntry.Text = raw_code;
                     // The shortfall is padded with "FF" bytes up to initial_code_length. If
-                    // raw_code already holds that many bytes or more, the repeat count is
-                    // negative.
-                    HexEntry.Text += String.Join("", Enumerable.Repeat("FF", initial_code_length - HexEntry.Text.Length / 2));
+                    // raw_code already holds that many bytes or more, nothing is added.
+                    HexEntry.Text += String.Join("", Enumerable.Repeat("FF", Math.Max(0, initial_code_length - HexEntry.Text.Length / 2)));
                 }
             }
             catch (Exception ex)
