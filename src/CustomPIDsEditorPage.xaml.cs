@@ -49,6 +49,7 @@ namespace CaltaZo
             // The XOR switch and value are written onto the selected DataType instance itself, so
             // the change stays on that shared item.
             var dataTypeChosen = ((DataType)pickerFormulaDataType.SelectedItem);
+            if (dataTypeChosen == null || pickerReplyHeaderSize.SelectedItem == null) return;
             dataTypeChosen.ApplyXORToPreDataRead = xorSwitch.IsToggled;
             dataTypeChosen.PreDataXORValue = ((DataTypeXORValues)pickerXORValue.SelectedItem);
             CustomPID cpid = new CustomPID()
@@ -157,8 +158,8 @@ namespace CaltaZo
 							CPid.MinimumValue = numericEntryView.Text;
 						else if (numericEntryView == this.entMaxValue)
 							CPid.MaximumValue = numericEntryView.Text;
-						else if (numericEntryView == this.entPriority)
-							CPid.Priority = int.Parse(numericEntryView.Text == string.Empty ? "0" : numericEntryView.Text);
+						else if (numericEntryView == this.entPriority && int.TryParse(numericEntryView.Text == string.Empty ? "0" : numericEntryView.Text, out int priority))
+							CPid.Priority = priority;
 					}
 				}
 				else if (sender is Entry)
