@@ -130,6 +130,7 @@ namespace CaltaZo
             // on.
             listView.SelectedItem = null;
 
+            pid_selection_id = pid.OriginalName;
             panelDetails.IsVisible = true;
             swVisible.IsToggled = pid.IsVisible;
             lblName.Text = pid.OriginalName;
@@ -145,9 +146,10 @@ namespace CaltaZo
 
         void switch_Toggled(object sender, ToggledEventArgs e)
         {
-            if (listView.SelectedItem != null)
+            List<PIDInfo> pids = pid_selection_id != null ? Prefs.GetCustomPIDs() : null;
+            PIDInfo pid = pids?.FirstOrDefault(p => p.OriginalName == pid_selection_id);
+            if (pid != null && pid.IsVisible != swVisible.IsToggled)
             {
-                PIDInfo pid = (PIDInfo)listView.SelectedItem;
                 pid.IsVisible = swVisible.IsToggled;
                 panelDetails.IsVisible = true;
                 lblName.Text = pid.OriginalName;
@@ -160,7 +162,7 @@ namespace CaltaZo
                 }
                 pid_selection_id = pid.OriginalName;
                 // Writes the whole custom PID list back under key_pids, not just this entry.
-                Prefs.SetStringAsFile(Prefs.key_pids, Util.SerializeObject<List<PIDInfo>>(Prefs.GetCustomPIDs()));
+                Prefs.SetStringAsFile(Prefs.key_pids, Util.SerializeObject<List<PIDInfo>>(pids));
                 Util.Analitycs_TrackEvent("CPIDC_visible", "Toggled PID '" + pid.OriginalName + "'", pid.IsVisible.ToString());
             }
         }

@@ -47,6 +47,10 @@ namespace Tests
             Assert.True(pid.PIDId > 255);
             Assert.Contains("A*2-100", File.ReadAllText(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, Prefs.key_pids)));
             Assert.Same(pid, Profiles.Current.CustomPIDs[pid.PIDId]);
+            // Its row's visibility switch is stored.
+            Assert.Contains("Switch swVisible \"on\"", app.Run("tap Manifold", "show"));
+            app.Run("toggle swVisible", "wait 1");
+            Assert.False(Prefs.GetCustomPIDs().Single(p => p.OriginalName == "Manifold").IsVisible);
         }
 
         /// <summary>The editor refuses a formula it cannot read and keeps nothing.</summary>
