@@ -106,7 +106,8 @@ namespace CaltaZo.DTC
             if (_uniqueDTCStorage.HasErrors)
             {
                 _uniqueDTCStorage.Combine();
-                Device.BeginInvokeOnMainThread(() => _activeErrors.ReplaceRange(0, _activeErrors.Count, _uniqueDTCStorage.Errors));
+                var errors = _uniqueDTCStorage.Errors.ToList();
+                Device.BeginInvokeOnMainThread(() => _activeErrors.ReplaceRange(0, _activeErrors.Count, errors));
                 _uniqueDTCStorage.ResetErrors();
             }
             // An empty queue ends the run through the cancel handler, which stops the reader and
