@@ -55,7 +55,7 @@ namespace CaltaZo.DTC
             var newValue = (int)sliderSettings.Value;
             if (newValue % _priorityIncrement == 0 && newValue != _previousPriority)
             {
-                var newPriority = _priorityIncrement;
+                var newPriority = newValue;
                 // The raw value is stored before the slider is set again, so the ValueChanged
                 // event that the assignment raises does not repeat this work.
                 _previousPriority = newValue;
