@@ -218,12 +218,17 @@ namespace CaltaZo.DTCv2
                 if (_DisplayDetected != value)
                 {
                     // Turning the filter on makes ECUListFound the same instance as
-                    // ECUListDetected and adds a handler to it. Turning it off leaves ECUListFound
-                    // as it is, and each repeated on-switch adds the handler to the list again.
+                    // ECUListDetected and adds a handler to it. Turning it off removes that handler
+                    // and restores ECUListFound to all selected units.
                     if (value)
                     {
                         ECUListFound = ECUListDetected;
                         ECUListFound.CollectionChanged += ECUListItem_CollectionChanged;
+                    }
+                    else
+                    {
+                        ECUListDetected.CollectionChanged -= ECUListItem_CollectionChanged;
+                        ECUListFound = new ObservableCollection<IECU>(ECUListFull.Where(s => s.IsEcuSelected == "1"));
                     }
                     _DisplayDetected = value;
                     OnPropertyChanged(nameof(DisplayDetected));
@@ -462,11 +467,13 @@ namespace CaltaZo.DTCv2
             StatusText = Localizer.Instance.Strings["Preparing..."];
             // Gives the UI time to show the "Preparing..." status before communication starts.
             await Task.Delay(200);
-            // If init fails, the method returns with IsBusy still true and Cancel still disabled;
-            // only the status text changes.
+            // If init fails, the method clears the busy state, enables Cancel and shows the
+            // failure in the status text.
             if (!await InitializeCommunication())
             {
                 StatusText = Localizer.Instance.Strings["Failed to init."];
+                IsBusy = false;
+                IsCancelButtonEnabled = true;
                 return;
             }
             BadELMDetected = false;
