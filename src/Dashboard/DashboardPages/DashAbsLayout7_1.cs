@@ -30,31 +30,31 @@ namespace CaltaZo.Dashboard.DashboardPages
 
 
             // The bottom strip is 18 high at fixed x positions from 0 to 594, independent of
-            // screen width. AbsoluteLayoutFlags.None keeps every value in device units rather than
-            // proportions.
+            // screen width. AbsoluteLayoutFlags.YProportional keeps x, width and height in device
+            // units and reads y 1 as the bottom edge.
             rec = new Rectangle(0, 1, 80, 18);
             AbsPage1.SetLayoutBounds(BtnMode, rec);
-            AbsPage1.SetLayoutFlags(BtnMode, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(BtnMode, AbsoluteLayoutFlags.YProportional);
 
             rec = new Rectangle(80, 1, 118, 18);
             AbsPage1.SetLayoutBounds(BtnReset, rec);
-            AbsPage1.SetLayoutFlags(BtnReset, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(BtnReset, AbsoluteLayoutFlags.YProportional);
 
             rec = new Rectangle(198, 1, 120, 18);
             AbsPage1.SetLayoutBounds(MinMaxContainer, rec);
-            AbsPage1.SetLayoutFlags(MinMaxContainer, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(MinMaxContainer, AbsoluteLayoutFlags.YProportional);
 
             rec = new Rectangle(318, 1, 118, 18);
             AbsPage1.SetLayoutBounds(btnOkOverlay, rec);
-            AbsPage1.SetLayoutFlags(btnOkOverlay, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(btnOkOverlay, AbsoluteLayoutFlags.YProportional);
 
             rec = new Rectangle(434, 1, 80, 18);
             AbsPage1.SetLayoutBounds(BtnSelector, rec);
-            AbsPage1.SetLayoutFlags(BtnSelector, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(BtnSelector, AbsoluteLayoutFlags.YProportional);
 
             rec = new Rectangle(514, 1, 80, 18);
             AbsPage1.SetLayoutBounds(BtnLongTap, rec);
-            AbsPage1.SetLayoutFlags(BtnLongTap, AbsoluteLayoutFlags.None);
+            AbsPage1.SetLayoutFlags(BtnLongTap, AbsoluteLayoutFlags.YProportional);
         }
 
         protected override void RotateHorizontal()
