@@ -53,28 +53,31 @@ namespace CaltaZo.DataRecorder
 
             // The first position message creates and adds the marker; later messages only move it,
             // so the map holds one marker for this page.
-            MessagingCenter.Instance.Subscribe<object, PointWithTime>(this, "ProgressComponentInMapForOneRecordPositionChanged", (sender, newPosition) =>
+            this.Appearing += (pageSender, pageArgs) =>
             {
-                if (currentMarker == null)
+                MessagingCenter.Instance.Subscribe<object, PointWithTime>(this, "ProgressComponentInMapForOneRecordPositionChanged", (sender, newPosition) =>
                 {
-                    currentMarker = new Pin();
-                    currentMarker.Position = newPosition.ToPosition();
-                    currentMarker.Label = AppResources.Position;
-                    map.Pins.Add(currentMarker);
-                }
-                else
-                {
-                    currentMarker.Position = newPosition.ToPosition();
-                }
-            });
+                    if (currentMarker == null)
+                    {
+                        currentMarker = new Pin();
+                        currentMarker.Position = newPosition.ToPosition();
+                        currentMarker.Label = AppResources.Position;
+                        map.Pins.Add(currentMarker);
+                    }
+                    else
+                    {
+                        currentMarker.Position = newPosition.ToPosition();
+                    }
+                });
 
-            MessagingCenter.Instance.Subscribe<object, double>(this, "ProgressComponentInMapForOneRecordSelectedTimeChanged", (sender, newTime) =>
-            {
-            });
+                MessagingCenter.Instance.Subscribe<object, double>(this, "ProgressComponentInMapForOneRecordSelectedTimeChanged", (sender, newTime) =>
+                {
+                });
+            };
 
             // Messages are unsubscribed when the page disappears, so a page that is no longer
-            // shown stops moving the marker. The subscriptions are made once in the constructor,
-            // so a page that appears again does not get them back.
+            // shown stops moving the marker. The subscriptions are made each time the page
+            // appears, so a page that appears again gets them back.
             this.Disappearing += (sender, e) =>
             {
                 MessagingCenter.Instance.Unsubscribe<object, PointWithTime>(this, "ProgressComponentInMapForOneRecordPositionChanged");
@@ -97,18 +100,20 @@ namespace CaltaZo.DataRecorder
         }
 
         /// <summary>
-        /// Write-only. Setting it moves the chart cursor and labels first, then the map marker to
-        /// MapClassWithTI.currentPoint. A marker click sets it without changing currentPoint, so
-        /// the marker stays where currentPoint is.
+        /// Write-only. Setting it stores the point in MapClassWithTI.currentPoint, moves the chart
+        /// cursor and labels, then the map marker to that point.
         /// </summary>
         public PointWithTime CurrentPoint
         {
             set
             {
+                MapClassWithTI.currentPoint = value;
                 UpdateForPosition(value);
                 UpdateMapMarker();
             }
         }
+
+        private readonly List<Pin> startFinishMarkers = new List<Pin>();
 
         public double[] SpeedArray { get; private set; }
 
@@ -510,6 +515,7 @@ namespace CaltaZo.DataRecorder
                     Label = AppResources.StartPositionName
                 };
                 map.Pins.Add(start);
+                startFinishMarkers.Add(start);
 
                 Pin end = new Pin()
                 {
@@ -517,6 +523,7 @@ namespace CaltaZo.DataRecorder
                     Label = AppResources.FinishPositionName
                 };
                 map.Pins.Add(end);
+                startFinishMarkers.Add(end);
 
                 Pin onLoad = new Pin()
                 {
@@ -703,13 +710,20 @@ namespace CaltaZo.DataRecorder
             }
 
             // This loop uses onLoadLines.Count to index onLoadMarkers, so both lists must stay the
-            // same length. Neither list is emptied, so every redraw appends another set and the
-            // old pins are not removed.
+            // same length. Both lists and the start and finish pins are emptied before the redraw,
+            // so each redraw replaces the previous set.
             for (int i = onLoadLines.Count - 1; i >= 0; i--)
             {
                 map.Pins.Remove(onLoadMarkers[i]);
                 map.MapElements.Remove(onLoadLines[i]);
             }
+            onLoadMarkers.Clear();
+            onLoadLines.Clear();
+            foreach (Pin marker in startFinishMarkers)
+            {
+                map.Pins.Remove(marker);
+            }
+            startFinishMarkers.Clear();
 
             DrawLineStartingExistingAndSetPositionsForSelected();
             // Clearing here also drops shapes added just above; the redraw then adds only what
