@@ -15,6 +15,7 @@ namespace CaltaZo.DataRecorder
         SfPopupLayout lastPopup;
         readonly List<Pin> onLoadMarkers = new List<Pin>();
         readonly List<Polyline> onLoadLines = new List<Polyline>();
+        readonly List<Pin> startFinishMarkers = new List<Pin>();
         readonly ScreenSizeHelper screenSizeHelper = new ScreenSizeHelper();
 
         // The same markers, place text and slider step as the simple page.

@@ -80,7 +80,7 @@ namespace CaltaZo.DataRecorder
                 BuildInterfaceForManyUnits(Recorder, visibleCollection);
             }
 
-            MessagingCenter.Instance.Subscribe<object, PointWithTime>(this, "ProgressComponentInMapWithMultiChartV2PositionChanged", (sender, newPosition) =>
+            Action<object, PointWithTime> positionChanged = (sender, newPosition) =>
             {
                 if (currentMarker == null)
                 {
@@ -93,7 +93,8 @@ namespace CaltaZo.DataRecorder
                 {
                     currentMarker.Position = newPosition.ToPosition();
                 }
-            });
+            };
+            MessagingCenter.Instance.Subscribe<object, PointWithTime>(this, "ProgressComponentInMapWithMultiChartV2PositionChanged", positionChanged);
 
             MessagingCenter.Instance.Subscribe<object, double>(this, "ProgressComponentInMapWithMultiChartV2SelectedTimeChanged", (sender, newTime) =>
             {
@@ -104,6 +105,13 @@ namespace CaltaZo.DataRecorder
             {
                 MessagingCenter.Instance.Unsubscribe<object, PointWithTime>(this, "ProgressComponentInMapWithMultiChartV2PositionChanged");
                 MessagingCenter.Instance.Unsubscribe<object, double>(this, "ProgressComponentInMapWithMultiChartV2SelectedTimeChanged");
+            };
+            this.Appearing += (sender, e) =>
+            {
+                MessagingCenter.Instance.Unsubscribe<object, PointWithTime>(this, "ProgressComponentInMapWithMultiChartV2PositionChanged");
+                MessagingCenter.Instance.Unsubscribe<object, double>(this, "ProgressComponentInMapWithMultiChartV2SelectedTimeChanged");
+                MessagingCenter.Instance.Subscribe<object, PointWithTime>(this, "ProgressComponentInMapWithMultiChartV2PositionChanged", positionChanged);
+                MessagingCenter.Instance.Subscribe<object, double>(this, "ProgressComponentInMapWithMultiChartV2SelectedTimeChanged", (s, newTime) => { });
             };
             infoButton.IsVisible = false;
 
@@ -565,6 +573,7 @@ namespace CaltaZo.DataRecorder
                     Label = AppResources.StartPositionName
                 };
                 map.Pins.Add(start);
+                startFinishMarkers.Add(start);
 
                 Pin end = new Pin()
                 {
@@ -572,6 +581,7 @@ namespace CaltaZo.DataRecorder
                     Label = AppResources.FinishPositionName
                 };
                 map.Pins.Add(end);
+                startFinishMarkers.Add(end);
 
                 Pin onLoad = new Pin()
                 {
@@ -742,12 +752,20 @@ namespace CaltaZo.DataRecorder
             }
 
             // Removes entries by shared index, so onLoadMarkers and onLoadLines must stay the same
-            // length. Neither list is emptied, so later calls remove stale entries again.
+            // length. Both lists and the start and finish pins are emptied before the redraw, so
+            // each redraw replaces the previous set.
             for (int i = onLoadLines.Count - 1; i >= 0; i--)
             {
                 map.Pins.Remove(onLoadMarkers[i]);
                 map.MapElements.Remove(onLoadLines[i]);
             }
+            onLoadMarkers.Clear();
+            onLoadLines.Clear();
+            foreach (Pin marker in startFinishMarkers)
+            {
+                map.Pins.Remove(marker);
+            }
+            startFinishMarkers.Clear();
 
             DrawLineStartingExistingAndSetPositionsForSelected();
             map.MapElements.Clear();
@@ -983,6 +1001,7 @@ namespace CaltaZo.DataRecorder
                     roundedAccel = MapClassWithTI.GetCurrentPosition().accelX * -10.0;
                     roundedAccel = (int)roundedAccel;
                     roundedAccel /= 10.0;
+                    roundedAccel *= -1;
 
                     entryAccelY.Text = AppResources.String87 + ": " + roundedAccel;
                 }
