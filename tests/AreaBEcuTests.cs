@@ -64,11 +64,29 @@ namespace Tests
         {
             var unit = new Vehicle { Brand = "Yamaha" }.GetAllECUModels().Single(u => u.Name == "Traction Control");
             var read = unit.GetDTCReadRequests(CaltaZo.DTC.DTCContentType.Extended);
-            Assert.Equal(new[] { "1003", "18FF00" }, read.Select(r => r.Cmd));
+            Assert.Equal(new[] { "1003", "18FF00FF" }, read.Select(r => r.Cmd));
             Assert.All(read, r => Assert.Equal("7DF", r.ECUHeader));
             var clear = unit.GetDTCClearRequests().Single();
             Assert.IsType<CaltaZo.OBD2.DataLessOBDRequest>(clear);
             Assert.Equal("14FFAAFF", clear.Cmd);
+
+            // Read on the DTC page, the units' replies (58 ...) give their codes.
+            AreaEDtcTests.Connect(app);
+            try
+            {
+                AreaEDtcTests.Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+                app.Run("tap Brand", "tap Yamaha");
+                AreaEDtcTests.BackToMenu(app);
+                AreaEDtcTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                var shown = app.Run("tap Read", "wait 4", "show", "tap Traction Control", "show");
+                Assert.DoesNotContain("DTC found: 0", shown);
+                Assert.Contains("P0301", shown);
+            }
+            finally
+            {
+                AreaEDtcTests.BackToMenu(app);
+                GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
+            }
         }
     }
 }

@@ -17,7 +17,7 @@ namespace CaltaZo.ECUModels
             : base(name, requestHeader, responseHeader)
         {
             _openSession = new OBDRequest("1003", true);
-            _readDtcs = new OBDRequest("18FF00", true);
+            _readDtcs = new OBDRequest("18FF00FF", true);
             // Clearing expects no data back, hence the data-less request type.
             _clearDtcs = new DataLessOBDRequest("14FFAAFF", true);
         }
@@ -45,11 +45,11 @@ namespace CaltaZo.ECUModels
         {
             var dtcs = new List<CaltaZo.DTC.DTCItemV2>();
 
-            // Only headers starting with "58", the positive reply to the 18 read, are decoded;
+            // Only data starting with 0x58, the positive reply to the 18 read, is decoded;
             // everything else is dropped.
-            Func<string, bool> isResponse = x => x.StartsWith("58");
+            Func<byte[], bool> isResponse = x => x != null && x.Length > 0 && x[0] == 0x58;
 
-            if (isResponse(responseHeader))
+            if (isResponse(data))
             {
                 CaltaZo.DTC.DTCDecoder.Decode(data, dtcs, request, responseHeader);
 
