@@ -28,7 +28,9 @@ namespace CaltaZo
             // The snapping handler is unhooked while Value is nudged down by one, so the nudge is
             // not rounded back onto a step.
             ValueChanged -= OnSliderValueChanged;
+            double value = Value;
             Value -= 1;
+            Value = value;
             ValueChanged += OnSliderValueChanged;
         }
 
