@@ -47,15 +47,15 @@ namespace CaltaZo
         }
 
         /// <summary>
-        /// Moves the shown freeze frame by num steps, -1 or +1 from the buttons. Only the lower
-        /// bound is checked, so a step that would go below zero is ignored and the index stays put.
+        /// Moves the shown freeze frame by num steps, -1 or +1 from the buttons. Both bounds
+        /// are checked, so a step that would go below zero or past the last frame is ignored and the index stays put.
         /// </summary>
         private void ChangeFF(int num)
         {
-            if (SelectedFF + num >= 0)
+            ModelRepository.DTCFreezeFrame all = _dtc.GetFreezeFramesModelRepository();
+            if (SelectedFF + num >= 0 && SelectedFF + num < all.Count)
             {
                 SelectedFF = SelectedFF + num;
-                ModelRepository.DTCFreezeFrame all = _dtc.GetFreezeFramesModelRepository();
 
                 // The list is sorted again on every step, so the index always refers to the sorted
                 // order.

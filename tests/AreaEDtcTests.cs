@@ -61,8 +61,9 @@ namespace Tests
                 BackToMenu(app);
 
                 Open(app, () => new CaltaZo.FreezeFramePage());
-                shown = app.Run("wait 3", "show");
-                Assert.Contains("DTC: P0301", shown);
+                shown = app.Run("wait 3", "show", "tap Next", "show");
+                Assert.Contains("DTC: P0301", shown.Split("TAPPED Button \"Next\"")[1]); // Next on the last frame keeps it
+                Assert.DoesNotContain("EXCEPTION", shown);
                 BackToMenu(app);
 
                 GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
