@@ -249,6 +249,7 @@ namespace CaltaZo
         private void Page_Appearing(object sender, EventArgs e)
         {
             this._lm = ((MainPageController)Application.Current.MainPage).LanguageManager;
+            _liveLoopActive = true;
 
             this.NavigationPage.HideTabBarAndBottomNavigation(true);
             NavigationPage np = (NavigationPage)Application.Current.MainPage;
@@ -310,6 +311,7 @@ namespace CaltaZo
 
         private void Page_Disappearing(object sender, EventArgs e)
         {
+            _liveLoopActive = false;
             if (_timer != null) _timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
             _obd2.ResetControllerLiveDataPage();
         }
@@ -323,10 +325,10 @@ namespace CaltaZo
                 PID pid3 = (PID)_pids.FirstOrDefault(t => t.SAEId == Data3);
                 PID pid4 = (PID)_pids.FirstOrDefault(t => t.SAEId == Data4);
 
-                LiveDataPIDModel _model1 = new LiveDataPIDModel(pid1, _logger, _sm);
-                LiveDataPIDModel _model2 = new LiveDataPIDModel(pid2, _logger, _sm);
-                LiveDataPIDModel _model3 = new LiveDataPIDModel(pid3, _logger, _sm);
-                LiveDataPIDModel _model4 = new LiveDataPIDModel(pid4, _logger, _sm);
+                _model1 = new LiveDataPIDModel(pid1, _logger, _sm);
+                _model2 = new LiveDataPIDModel(pid2, _logger, _sm);
+                _model3 = new LiveDataPIDModel(pid3, _logger, _sm);
+                _model4 = new LiveDataPIDModel(pid4, _logger, _sm);
 
                 _model1.PidChanged += Model_PidChanged;
                 _model2.PidChanged += Model_PidChanged;
@@ -354,12 +356,14 @@ namespace CaltaZo
                         }
                     }
 
-                    await _controller.UpdateRequestsAsync(requests);
+                    var controller = _controller;
+                    if (_liveLoopActive && controller != null)
+                        await controller.UpdateRequestsAsync(requests);
 
                     await Task.Delay(100);
                 }
 
-            }, null, 1000, 2000);
+            }, null, 1000, System.Threading.Timeout.Infinite);
         }
 
         private void Model_PidChanged(IPID NewPID, LiveDataPIDModel Model)
@@ -390,6 +394,8 @@ namespace CaltaZo
         }
 
         RequestCommand requestCommand;
+
+        private volatile bool _liveLoopActive;
 
         private async void SetTimer()
         {
