@@ -23,6 +23,8 @@ namespace CaltaZo
             Graphical
         }
 
+        private int _updateRequestsVersion;
+
         public LiveDataListPage()
         {
             InitializeComponent();
@@ -229,6 +231,8 @@ namespace CaltaZo
         /// </summary>
         private async void UpdateFilteredRequests()
         {
+            int version = ++_updateRequestsVersion;
+
             listView.ItemTapped -= Lv_ItemTapped;
             listView.ItemAppearing -= Lv_ItemAppearing;
             listView.ItemDisappearing -= Lv_ItemDisappearing;
@@ -253,6 +257,9 @@ namespace CaltaZo
 
             SfListView listViewNew = await Task.Run(() => Utils.PrepareListView(listView, source));
 
+            if (version != _updateRequestsVersion)
+                return;
+
             listView.DataSource = null;
 
             // Builds the header from the active filters, joined by commas, for example " Search
@@ -271,7 +278,7 @@ namespace CaltaZo
 
             if (_sortEnabled)
             {
-                listView.SortComparer = new CaltaZo.ListViewSortComparer.ListViewComparer();
+                listViewNew.SortComparer = new CaltaZo.ListViewSortComparer.ListViewComparer();
 
                 if (lblHeader.Text.Length > 0)
                     lblHeader.Text += "," + (_lm.Language == "en" ? "sorted" : "отсортированных");
@@ -313,6 +320,7 @@ namespace CaltaZo
                     },
                     ColumnDefinitions =
                     {
+                        new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) },
                         new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) }
                     }
                 };
@@ -386,8 +394,9 @@ namespace CaltaZo
                 };
 
                 grd.Children.Add(label);
+                Grid.SetColumnSpan(label, 2);
                 grd.Children.Add(button1);
-                grd.Children.Add(button2);
+                grd.Children.Add(button2, 1, 0);
                 Grid.SetColumnSpan(button2, 1);
                 Grid.SetRowSpan(button2, 1);
 
