@@ -84,10 +84,10 @@ namespace CaltaZo.OBD2
 
         public void CreateEmptyPIDS()
         {
-            // CreateCalculatedPIDs appends to LiveDataPIDs, so that list must already be non-null
-            // here.
-            CreateCalculatedPIDs();
+            // CreateMode01PIDs replaces LiveDataPIDs, so CreateCalculatedPIDs must follow it and
+            // appends to that list.
             CreateMode01PIDs();
+            CreateCalculatedPIDs();
             // Must follow CreateMode01PIDs, because each mode-02 PID keeps a reference to the
             // LiveDataPIDs list current at that moment.
             CreateMode02PIDs();
@@ -179,7 +179,7 @@ namespace CaltaZo.OBD2
             var oaPidsModeO1 = new PIDGroup<PIDStandard>();
             // LiveDataPIDs is replaced by a new list here; code holding the old list no longer
             // sees later changes.
-            this.LiveDataPIDs = new List<PID>(oaPidsModeO1);
+            this.LiveDataPIDs = new List<PID>();
 
             for (var i = 0; i < oaPidsModeO1.Count; ++i)
             {
