@@ -621,24 +621,23 @@ namespace CaltaZo.OBD2
 					if (SettingsContainer.CheckUseHeader(SettingsContainer.ModeContains(cmd)))
 					{
 						// If the match starts on a space, the header is read after it. Otherwise
-						// the length is end_bytes plus ' '.CompareTo(ch), which is negative for
-						// any char above space. The sum must stay non-negative or Substring
-						// throws.
-						var header_fixed_size = cmd_response[res_start] == ' ' ? cmd_response.Substring(res_start + 1, end_bytes) : cmd_response.Substring(res_start, end_bytes + ' '.CompareTo(cmd_response[res_start]));
+						// end_bytes chars are read from the match start.
+						var header_fixed_size = cmd_response[res_start] == ' ' ? cmd_response.Substring(res_start + 1, end_bytes) : cmd_response.Substring(res_start, end_bytes);
 
 						var count = 0;
+						var next_start = res_start;
 						// Counts later matches with the same header text. More than one repeat of
 						// "43F1" or "487E" means the reply is a duplicated sequence, and parsing
 						// stops unless the command is "AT SH 81 10 F1 99".
 						while (true)
 						{
-							res_start = cmd_response.IndexOf(reply_marker, res_start + reply_marker.Length);
-							res_end = res_start + reply_marker.Length + end_bytes;
+							next_start = cmd_response.IndexOf(reply_marker, next_start + reply_marker.Length);
+							var next_end = next_start + reply_marker.Length + end_bytes;
 
-							if (res_start < 0 || (res_end > cmd_response.Length && NO_DATA_Counter++ < 3))
+							if (next_start < 0 || (next_end > cmd_response.Length && NO_DATA_Counter++ < 3))
 								break;
 
-							var now_header_fixed_size = cmd_response[res_start] == ' ' ? cmd_response.Substring(res_start + 1, end_bytes) : cmd_response.Substring(res_start, end_bytes + ' '.CompareTo(cmd_response[res_start]));
+							var now_header_fixed_size = cmd_response[next_start] == ' ' ? cmd_response.Substring(next_start + 1, end_bytes) : cmd_response.Substring(next_start, end_bytes);
 
 							if (now_header_fixed_size == header_fixed_size)
 								count++;
@@ -667,7 +666,7 @@ namespace CaltaZo.OBD2
 					if (sb != null)
 						sb.Append(']');
 
-					header_builder.Append(tHeader);
+					ECUHeaders.Add(tHeader);
 
 					start_searching_response_from_position = res_end;
 
