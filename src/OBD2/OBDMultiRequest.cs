@@ -24,13 +24,14 @@ namespace CaltaZo.OBD2
             IsMultirequest = true;
             ExpectedDataLength = expectedLength;
             PIDs = new Dictionary<string, List<PID>>();
-            canID = requests.FirstOrDefault(req => req.canID == null)?.canID;
+            canID = requests.FirstOrDefault(req => req.canID != null)?.canID;
             if(canID == null)
             {
                 Commands = new Dictionary<string, Int16>();
             }
             else
             {
+                Commands = new Dictionary<string, Int16>();
                 CanFrames = new string[requests.Count];
                 for (int i = 0; i < requests.Count; i++)
                 {
