@@ -27,6 +27,7 @@ namespace CaltaZo.OBD2.PIDS.CalculatedPIDs
                     if (pid_B == null)
                         pid_B = g_PID_SET.GetFloatPID(s_pid_B);
                 }
+                base.IsAvailable = value;
             }    
         }
 
