@@ -66,7 +66,7 @@ namespace CaltaZo.OBD2.PIDS
 				 Int16 Hours, Minutes, Seconds;
 				 Hours = BitConverter.ToInt16(data, start_byte);
 
-				 Minutes = BitConverter.ToInt16(data, start_byte + 1);
+				 Minutes = BitConverter.ToInt16(data, start_byte + 2);
 
 				 Seconds = BitConverter.ToInt16(data, start_byte + 4);
 
@@ -119,7 +119,7 @@ namespace CaltaZo.OBD2.PIDS
 		{
 			string result = "";
 
-			for (byte i = 0; i < data.Length; i += 2)
+			for (byte i = 0; i + 1 < data.Length; i += 2)
 			{
 				if ((data[i] == 0) && (data[i + 1] < 0x20) || (data[i + 1] > 0x7E))
 					continue;
