@@ -82,8 +82,11 @@ namespace CaltaZo.OBD2.PIDS
 			if (_Value.CommonTestsAvaialble[3])
 			{
 
-				// Has one slot per entry. Slot indices 0..6 fit the seven entries.
-				_Value.TestStatus = new string[monitors_status_bits_map.Count];
+				// Has one slot for every slot index used by the map.
+				int slot_count = monitors_status_bits_map.Count;
+				foreach (var c in monitors_status_bits_map)
+					slot_count = Math.Max(slot_count, c[2] + 1);
+				_Value.TestStatus = new string[slot_count];
 
 				foreach (var c in monitors_status_bits_map)
 				{
