@@ -26,7 +26,7 @@ namespace CaltaZo.Pages
 			// removed, or while the clipboard holds no text.
 			if (LabelBadDTC.Text != GetLocalization.GetTranslator(Translations.EcuInfo).Translate("BadDTCToolTip").Replace("&", "") &&
 				Clipboard.HasText)
-				Task.Run(async () =>
+				MainThread.BeginInvokeOnMainThread(async () =>
 				{
 					// The clipboard is read only when the DTC page has left this flag, so
 					// unrelated clipboard text is ignored.
