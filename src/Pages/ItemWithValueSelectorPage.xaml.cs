@@ -16,6 +16,8 @@ namespace CaltaZo.Pages
 		/// </summary>
 		private List<ValueItemWithTranslation> AllItems;
 
+		private bool restoringSearchText;
+
 		public ItemWithValueSelectorPage(string title, IEnumerable<ValueItemWithTranslation> items, ValueItemWithTranslation selected_item, Action<ValueItemWithTranslation> selected_callback)
 		{
 			InitializeComponent();
@@ -46,6 +48,7 @@ namespace CaltaZo.Pages
 		public ObservableCollection<ValueItemWithTranslation> FilteredItems { get; private set; }
 		private void searchBar_TextChanged(object sender, TextChangedEventArgs e)
 		{
+			if (restoringSearchText) return;
 			// Search terms of one or two characters show the full list; longer terms match
 			// case-insensitively against the translated text.
 			if (string.IsNullOrWhiteSpace(e.NewTextValue) || e.NewTextValue.Length <= 2)
@@ -61,12 +64,14 @@ namespace CaltaZo.Pages
 				input.Select(pp => new ValueItemWithTranslation { Value = pp.Value, DisplayValue = pp.DisplayValue }));
 			OnPropertyChanged("FilteredItems");
 			// Clearing the text and restoring it on the next main-thread pass forces the search
-			// bar to redraw. The restored text triggers TextChanged again.
+			// bar to redraw. The TextChanged events raised by this are ignored.
+			restoringSearchText = true;
 			SearchBar.Text = null;
 			Device.BeginInvokeOnMainThread(() =>
 			{
 				//dirty workaround
 				SearchBar.Text = tmp;
+				restoringSearchText = false;
 				// The list scrolls back to the selection only when it is unfiltered.
 				if (input.Count() == AllItems.Count) lv.ScrollTo(lv.SelectedItem, ScrollToPosition.Start, true);
 			});
