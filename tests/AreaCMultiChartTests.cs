@@ -30,6 +30,11 @@ namespace Tests
             s = app.Run("tap Engine speed", "tap Vehicle speed", "show");
             Assert.Contains("Engine speed | on", s);
             Assert.Contains("Vehicle speed | on", s);
+            // A sixth reading is refused: it stays off and the limit is told.
+            s = app.Run("tap Absolute barometric pressure", "tap Ambient air temperature", "tap Calculated engine load", "tap Control module voltage", "show", "answer OK");
+            Assert.Contains("ALERT Warning", s);
+            Assert.Matches("[0-9] Row \"Control module voltage \\| off\"", s);
+            app.Run("tap Absolute barometric pressure", "tap Ambient air temperature", "tap Calculated engine load");
             s = app.Run("tap OK", "wait 3", "show");
             Assert.Contains("PAGE LiveMultiChartPage", s);
             string rpm = Row(s, "Series \"Engine speed\""), speed = Row(s, "Series \"Vehicle speed\"");

@@ -20,9 +20,7 @@ namespace CaltaZo.Pages
         public LiveDataMultiChartSelector()
         {
             InitializeComponent();
-            // Runs inside the constructor, so CacheModelsList is still unset here unless a derived
-            // initializer fills it; GeneratePidList dereferences it directly.
-            GeneratePidList();
+            // The list is built when the page first appears, once CacheModelsList has been set.
         }
 
         private void Page_Disappearing(object sender, EventArgs e)
@@ -32,7 +30,10 @@ namespace CaltaZo.Pages
 
         private void Page_Appearing(object sender, EventArgs e)
         {
-            SetSelectedCount();
+            if ( lv.ItemsSource == null )
+                GeneratePidList();
+            else
+                SetSelectedCount();
         }
 
         private void Handle_SizeChanged(object sender, EventArgs e)
@@ -153,11 +154,16 @@ namespace CaltaZo.Pages
             {
                 var counter = (List<PIDProxy>) lv.ItemsSource;
 
-                // The check counts rows already toggled on, so reaching the limit clears the
-                // list's visual selection and warns, but the row's Selected flag itself is left as
-                // it is.
-                if ( counter.Count( m => m.Selected == true) >= Helpers.Constants.C_MAX_CHARTS_COUNT )
+                var toggledPid = ( (BindableObject) sender ).BindingContext as PIDProxy;
+
+                // The check counts other rows already toggled on, so reaching the limit clears the
+                // list's visual selection, turns the toggled row back off and warns.
+                if ( counter.Count( m => m.Selected == true && m != toggledPid) >= Helpers.Constants.C_MAX_CHARTS_COUNT )
                 {
+                    if ( toggledPid != null )
+                        toggledPid.Selected = false;
+                    if ( sender is Switch toggle )
+                        toggle.IsToggled = false;
                     lv.SelectedItems.Clear();
                     DisplayAlert("Warning", "A maximum of 5 PIDs can be selected. De-select a PID to select another one", "OK");
                 }
@@ -172,11 +178,12 @@ namespace CaltaZo.Pages
             var pid = (PIDProxy) e.ItemData;
             ( (PIDProxy) e.ItemData ).Selected = !pid.Selected;
 
-            if ( !pid.Selected )
+            if ( pid.Selected )
             {
                 var counter = (List<PIDProxy>) lv.ItemsSource;
-                if ( counter.Count(m => m.Selected == true) >= Helpers.Constants.C_MAX_CHARTS_COUNT )
+                if ( counter.Count(m => m.Selected == true && m != pid) >= Helpers.Constants.C_MAX_CHARTS_COUNT )
                 {
+                    pid.Selected = false;
                     lv.SelectedItems.Clear();
                     DisplayAlert("Warning", "A maximum of 5 PIDs can be selected. De-select a PID to select another one", "OK");
                 }
