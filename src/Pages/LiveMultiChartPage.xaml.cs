@@ -109,6 +109,7 @@ namespace CaltaZo.Pages
 
                     };
 
+                    spValue.BindingContext = lineseries;
                     spValue.SetBinding(Span.TextProperty, $".ActualValue");
 
                     var s = new Span
@@ -127,13 +128,11 @@ namespace CaltaZo.Pages
                         FontSize = App.TinyLabelSize
                     };
 
-                    FormattedString formattedString = new FormattedString();
+                    FormattedString formattedString = this.lbHeader.FormattedText;
                     formattedString.Spans.Add(spValue);
                     formattedString.Spans.Add(spanUnits);
-                    // Only the text of the value and units spans is copied into the name span, so
-                    // the value shown is whatever ActualValue held at this moment and is not
-                    // updated later.
-                    s.Text = formattedString.ToString() + s.Text;
+                    // The value and units spans are placed in the header ahead of the name span, so
+                    // the value shown follows ActualValue as it changes.
 
                     spanValue_ContextChanged(spValue, new EventArgs());
                     spanUnits_ContextChanged(spanUnits, new EventArgs());
@@ -159,6 +158,7 @@ namespace CaltaZo.Pages
             foreach ( var item in charts )
             {
                 BoxView bord = new BoxView();
+                bord.BindingContext = mainChart.Series.OfType<LiveDataPIDModel>().FirstOrDefault(sr => sr.XAxis == item.Value);
                 bord.SetBinding(BoxView.ColorProperty, $".Color");
                 // The column index comes from the order the columns were added, so box n lines up
                 // with reading n.
