@@ -18,15 +18,13 @@ namespace CaltaZo.Pages
         }
 
         /// <summary>
-        /// Shows the picker (modal) and waits until it closes: the caller takes the semaphore's free slot, so the
-        /// picker's release on a tap or cancel lets its second wait go on. Gives the PID chosen, or the preselected
-        /// one (null without one) on cancel.
+        /// Shows the picker (modal) and waits until it closes: the picker's release on a tap or cancel lets the
+        /// wait go on. Gives the PID chosen, or the preselected one (null without one) on cancel.
         /// </summary>
         public static async Task<IPID> SelectAsync(INavigation navigation, IEnumerable<PID> pids, Func<PID, bool> additionalFilter = null, IPID preselectedPID = null)
         {
             var page = new PIDSelectorV2(pids, additionalFilter, preselectedPID);
             var closed = page.SinglePidListSemaphore;
-            await closed.WaitAsync();
             await navigation.PushModalAsync(page);
             await closed.WaitAsync();
             return page.SelectedPID is PIDProxy proxy ? proxy.Model : page.SelectedPID;

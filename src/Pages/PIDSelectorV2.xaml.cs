@@ -22,7 +22,7 @@ namespace CaltaZo.Pages
     public partial class PIDSelectorV2 : ContentPage
     {
         /// <summary>
-        /// Starts with one free slot; releasing it marks that the picker has closed, either with a
+        /// Starts with no free slot; releasing it marks that the picker has closed, either with a
         /// choice or by cancel.
         /// </summary>
         SemaphoreSlim SinglePidListSemaphore;
@@ -35,7 +35,7 @@ namespace CaltaZo.Pages
         private PIDSelectorV2(IEnumerable<PID> pids, Func<PID, bool> additionalFilter, IPID preselectedPID = null)
         {
             // Created per page, so each picker instance signals its own caller.
-            SinglePidListSemaphore = new SemaphoreSlim(1, 1);
+            SinglePidListSemaphore = new SemaphoreSlim(0, 1);
 
             InitializeComponent();
 
