@@ -105,14 +105,14 @@ namespace CaltaZo.Pages
                 });
                 // Outside live queue mode, only PIDs whose protocol the connection supports are
                 // listed.
-                predicate = p => Protocol.capabilities.Contains(p.RequiredProtocol);
+                predicate = p => additionalFilter(p) && Protocol.capabilities.Contains(p.RequiredProtocol);
             }
             else
             {
                 UpdateFilteredRequests();
                 // At six or more queued requests, "other" PIDs are also hidden.
                 if (Requests.count >= 6)
-                    predicate = p => !p.IsOther && Protocol.capabilities.Contains(p.RequiredProtocol);
+                    predicate = p => additionalFilter(p) && !p.IsOther && Protocol.capabilities.Contains(p.RequiredProtocol);
                 var otherRequest = Requests.CopiedRequests?.FirstOrDefault(r => r.request is not null);
                 if (otherRequest is not null)
                     lv.ItemTapped += Lv_ItemTapped;
