@@ -23,10 +23,10 @@ namespace CaltaZo.Pages
             // page is alive does not relabel these options.
             if(CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator == ",")
 			{
-                MilesPerGallon.Text = "km/gal";
-                MilesPerLitter.Text = "km/lt";
-                KilometersPerGallon.Text = "mi/gal";
-                KilometersPerLitter.Text = "mi/lt";
+                MilesPerGallon.Text = "mi/gal";
+                MilesPerLitter.Text = "mi/lt";
+                KilometersPerGallon.Text = "km/gal";
+                KilometersPerLitter.Text = "km/lt";
             }
             #endregion Использование динамических значений при куплтурах, не использующих . (точку) в значениях
 
