@@ -190,7 +190,8 @@ namespace Tests
 
         /// <summary>
         /// The supported-PID test requests the custom PIDs and keeps what answered: a unit's reply decodes, an
-        /// unknown identifier gives the error text; a second start while it runs is refused, and cancelling ends it.
+        /// unknown identifier gives the error text; a second start while it runs is refused, the run ends once each
+        /// request has executed, and a cancelled run blocks no later one.
         /// </summary>
         [Fact]
         public async Task SupportedPidTestRequestsTheCustomPids()
@@ -205,12 +206,15 @@ namespace Tests
             Task<string> Test(System.Threading.CancellationToken token) => (Task<string>)tester.GetMethod("TestPidsAsync").Invoke(null, new object[] { token, null });
             using (var cancel = new System.Threading.CancellationTokenSource())
             {
-                var run = Test(cancel.Token);
-                Assert.Equal("Already testing", await Test(System.Threading.CancellationToken.None));
-                app.Run("wait 3");
                 cancel.Cancel();
-                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
+                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => Test(cancel.Token));
             }
+            Assert.False((bool)tester.GetProperty("IsTesting").GetValue(null)); // a cancelled run blocks no later one
+            var run = Test(System.Threading.CancellationToken.None);
+            Assert.Equal("Already testing", await Test(System.Threading.CancellationToken.None));
+            app.Run("wait 3");
+            Assert.True(run.IsCompleted); // the run ends once each request has executed
+            await run;
             Assert.False((bool)tester.GetProperty("IsTesting").GetValue(null));
             Assert.Equal("30", pids.Single(p => p.OriginalName == "Cluster word").DecodedValue);
             Assert.StartsWith(OBDInfo.ERROR_PREFIX, pids.Single(p => p.OriginalName == "Nothing").DecodedValue);

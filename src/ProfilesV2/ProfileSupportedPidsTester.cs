@@ -84,11 +84,11 @@ namespace CaltaZo.ProfilesV2
             void CommandExecutedCallback(OBDRequest req, string data)
             {
                 responseReceivedCounter++;
-                // current advances once for every 10 executed commands, not once per command. For
-                // example, with total = 20, current = 5 reports 25 percent.
+                // current advances once per executed command. Progress is reported once for every
+                // 10 executed commands.
+                current++;
                 if (responseReceivedCounter >= 10)
                 {
-                    current++;
                     lock (lock_object)
                     {
                         if (responseReceivedCounter >= 10)
@@ -97,11 +97,10 @@ namespace CaltaZo.ProfilesV2
                         }
                     }
 
-                    if (current >= total || tooMuchErrorsDetected)
-                    {
-                        semaphore.Release();
-                    }
-
+                }
+                if (current >= total || tooMuchErrorsDetected)
+                {
+                    semaphore.Release();
                 }
             }
             void infrmProgr()
@@ -113,18 +112,18 @@ namespace CaltaZo.ProfilesV2
 
             var list = PIDsV2.UserSupportedPIDsRequests();
             total = list.Count;
-            await InformOBDReader.Instance().RequestPIDsAsync(new List<PID>(PIDsV2.UserSupportedPIDs()), CommandExecutedCallback, PIDReceivedCallback, false, cancellationToken);
-            // Reports the starting progress and clears any count from responses so far.
-            infrmProgr();
-
             try
             {
+                await InformOBDReader.Instance().RequestPIDsAsync(new List<PID>(PIDsV2.UserSupportedPIDs()), CommandExecutedCallback, PIDReceivedCallback, false, cancellationToken);
+                // Reports the starting progress and clears any count from responses so far.
+                infrmProgr();
+
                 await semaphore.WaitAsync(cancellationToken);
             }
-            catch (OperationCanceledException)
+            catch (Exception)
             {
-                // IsTesting is cleared before rethrowing, so a cancelled run does not block later
-                // runs.
+                // IsTesting is cleared before rethrowing, so a failed or cancelled run does not
+                // block later runs.
                 IsTesting = false;
                 throw;
             }
