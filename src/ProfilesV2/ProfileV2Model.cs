@@ -70,7 +70,7 @@ namespace CaltaZo.ProfilesV2
                 {
                     // Brands come from both the user and the default folder. The user extension is
                     // matched case-sensitively, the ZIP extension case-insensitively.
-                    _brands = Directory.GetFiles(ApplicationPaths.UserProfilesPath, "*.*").Concat(Directory.GetFiles(ApplicationPaths.UserProfilesDefaultPath, "*.*")).Where(f =>
+                    _brands = Directory.GetFiles(ApplicationPaths.UserProfilesPath, "*.*").Concat(Directory.Exists(ApplicationPaths.UserProfilesDefaultPath) ? Directory.GetFiles(ApplicationPaths.UserProfilesDefaultPath, "*.*") : new string[0]).Where(f =>
                     f.EndsWith(ApplicationPaths.UserProfileExtension) 
                     || f.EndsWith(DefaultProfilesHelper.EXTENSION_ZIP,StringComparison.OrdinalIgnoreCase)).ToArray();
                     // Each name is the file name without extension, mapped by GetLocalname. Blank
@@ -218,7 +218,7 @@ namespace CaltaZo.ProfilesV2
                                     LocalizableNames ln;
                                     if (tlocate.Element("Profile").Element("Name")!=null)
                                     {
-                                        ln = JsonConvert.DeserializeObject<LocalizableNames>(tlocate.Element("Profile").Element("Name").ToString() ?? "" );
+                                        ln = JsonConvert.DeserializeObject<LocalizableNames>(tlocate.Element("Profile").Element("Name").Value ?? "" );
                                     }
                                     else
                                     {
