@@ -192,10 +192,10 @@ namespace CaltaZo.Settings
                 return;
             }
 
-            // A fresh MainPage2 supplies the default button layout. handlerStream is used here
-            // before any null check.
+            // A fresh MainPage2 supplies the default button layout. It is assigned only when
+            // handlerStream is set.
             var pst = new MainPage2();
-            handlerStream.AssignMainButtonContents(pst.ReturnList(pst.GetListViewByPageName("MainPage")), true);
+            handlerStream?.AssignMainButtonContents(pst.ReturnList(pst.GetListViewByPageName("MainPage")), true);
 
             var list = handlerStream != null ? handlerStream.ReturnList(handlerStream.GetListViewByPageName("MainPage")) : App.MainMain2.ReturnList(App.MainMain2.GetListViewByPageName("MainPage"));
 
