@@ -135,9 +135,8 @@ namespace CaltaZo.Settings
                         var val = p.Substring(r + 1);
                         for (int i = 0; i < Int32.Parse(val, System.Globalization.NumberStyles.HexNumber); i++)
                         {
-                            // This rebuilds the same string every pass, so the loop only re-adds
-                            // the start value. The count changes only how often that happens.
-                            smx = "0" + smx.Substring(smx.Length - 3);
+                            // Each pass moves smx on to the next value of the range.
+                            smx = (UInt16.Parse(smx, System.Globalization.NumberStyles.HexNumber) + 1).ToString("X4");
                             try
                             {
                                 _ = pids21all.Add(UInt16.Parse(smx, System.Globalization.NumberStyles.HexNumber));
@@ -152,37 +151,6 @@ namespace CaltaZo.Settings
                         await DisplayAlert(Strings.Get("error"), Strings.Get("alert_disabledpids_result_no2"), Strings.Get("button_ok"));
                         return;
                     }
-                    // The question is asked once per "start:count" token, so several tokens mean
-                    // several prompts.
-                    var response = await this.DisplayAlert(Strings.Get("text_warning"),
-                    Strings.Get("recommendedRemoveUnsupportedDisabled_1"),
-                    Strings.Get("button_yes"), Strings.Get("button_no"));
-                    if (response == true) // remove unsupported pids from disabled
-                    {
-                        var pids = App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled;
-                        foreach (var p2 in pids)
-                        {
-                            // Only keys below 256 that are not in the support set are touched.
-                            // Their value is set to 0 and the key is not removed.
-                            if ((p2.Key < 256) && (pids21all.Contains(p2.Key) == false))
-                            {
-                                // This writes to Disabled while enumerating it. Whether that is
-                                // allowed depends on the collection type, which decides whether
-                                // the loop throws.
-                                App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled[p2.Key] = 0;
-                            }
-                        }
-                        lv.DataSource = null;
-                        lv2.DataSource = null;
-                        Model = new DisabledPidsViewModel();
-                        BindingContext = Model;
-                        Model.PidVisibiltyMode = 1;
-                        NorvirioVM.PidVisibilityMode = 1;
-                        App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].PidVisibilityMode = 1;
-                        rbDisabled.IsChecked = true;
-                        Model.Refresh();
-
-                    }
                 }
                 else
                 {
@@ -190,7 +158,37 @@ namespace CaltaZo.Settings
                     return;
                 }
             }
-            // Settings are saved after all tokens, even when the user answered no every time.
+            // The question is asked once, after all "start:count" tokens have been read.
+            var response = await this.DisplayAlert(Strings.Get("text_warning"),
+            Strings.Get("recommendedRemoveUnsupportedDisabled_1"),
+            Strings.Get("button_yes"), Strings.Get("button_no"));
+            if (response == true) // remove unsupported pids from disabled
+            {
+                var pids = App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled;
+                foreach (var p2 in pids)
+                {
+                    // Only keys below 256 that are not in the support set are touched.
+                    // Their value is set to 0 and the key is not removed.
+                    if ((p2.Key < 256) && (pids21all.Contains(p2.Key) == false))
+                    {
+                        // This writes to Disabled while enumerating it. Whether that is
+                        // allowed depends on the collection type, which decides whether
+                        // the loop throws.
+                        App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].Disabled[p2.Key] = 0;
+                    }
+                }
+                lv.DataSource = null;
+                lv2.DataSource = null;
+                Model = new DisabledPidsViewModel();
+                BindingContext = Model;
+                Model.PidVisibiltyMode = 1;
+                NorvirioVM.PidVisibilityMode = 1;
+                App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].PidVisibilityMode = 1;
+                rbDisabled.IsChecked = true;
+                Model.Refresh();
+
+            }
+            // Settings are saved after all tokens, even when the user answered no.
             App.PidProfiles.SaveAppSettings();
         }
 
