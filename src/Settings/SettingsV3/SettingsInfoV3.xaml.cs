@@ -206,10 +206,11 @@ namespace CaltaZo.Settings.SettingsV3
         File.Delete(item);
       }
 
-      foreach (var item in Directory.GetDirectories(Path.Combine(AppFileHelper.AppWorkFolder, "lib")))
-      {
-        Directory.Delete(item, true);
-      }
+      if (Directory.Exists(Path.Combine(AppFileHelper.AppWorkFolder, "lib")))
+        foreach (var item in Directory.GetDirectories(Path.Combine(AppFileHelper.AppWorkFolder, "lib")))
+        {
+          Directory.Delete(item, true);
+        }
       DependencyService.Get<ILocalize>().CreateTextToSpeechButton();
       await AppFileHelper.DeleteAllFilesInDirectoryAsync(Path.Combine(AppFileHelper.AppDataFolder, Shared.ActualProfile, Shared.ScriptsFolder));
       Shared.ProfileVersion++;
@@ -245,7 +246,8 @@ namespace CaltaZo.Settings.SettingsV3
       {
         RecursiveDelete(dir);
       }
-      Directory.Delete(baseDir, false);
+      if (Directory.GetFileSystemEntries(baseDir).Length == 0)
+        Directory.Delete(baseDir, false);
     }
   }
 }
