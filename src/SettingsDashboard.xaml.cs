@@ -204,6 +204,9 @@ namespace CaltaZo
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine("btnRestore_Clicked {0}", ex.ToString());
+                Globals.IsInitialized = true;
+                Globals.uiProgressBar.DrawProgressBar(MainGauge_BK.PidModes.Nothing, 0, 0, "");
+                await DisplayAlert("", _("Restore failed") + "\n" + ex.Message, _("Ok"));
             }
         }
 
