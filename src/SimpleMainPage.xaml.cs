@@ -307,7 +307,7 @@ namespace CaltaZo
         {
             // Only refreshes the status text; the connection itself is driven elsewhere. The
             // activity frame stays visible until this task finishes.
-            void action() => lblOBD_Status.Text = SingletonSettings.ConverStatustoText(SingletonSettings.OBD_Reader.MyStatus);
+            void action() => Device.BeginInvokeOnMainThread(() => lblOBD_Status.Text = SingletonSettings.ConverStatustoText(SingletonSettings.OBD_Reader.MyStatus));
 
             ShowActivityFrame();
             // Task.Run moves the work off the UI thread, but it sets a label. Any code placed here
@@ -332,12 +332,16 @@ namespace CaltaZo
             }
         }
 
+        private string _adapterBeforeSimulation;
+
         void btnStartSimulation_Clicked(object sender, EventArgs e)
         {
             // Any live session is closed before switching to the simulator. The simulation buttons
             // rely on this order: disconnect, set the adapter, set the connection data, then
             // connect.
             btnDisconnect_Clicked(null, null);
+            if (Options.ST_Settings.OBD_ADAPTER.Value != "SIMULATION")
+                _adapterBeforeSimulation = Options.ST_Settings.OBD_ADAPTER.Value;
             SingletonSettings.OBD_ADAPTER = "SIMULATION";
             Options.ST_Settings.OBD_ADAPTER.Value = "SIMULATION";
             SettingsView.Options.ST_Settings.SimulationOption.Value = true;
@@ -352,9 +356,9 @@ namespace CaltaZo
         void btnStopSimulation_Clicked(object sender, EventArgs e)
         {
             btnDisconnect_Clicked(null, null);
-            // The adapter is taken back from the stored setting, which the lines below write back
-            // to itself.
-            SingletonSettings.OBD_ADAPTER = Options.ST_Settings.OBD_ADAPTER.Value;
+            // The adapter is taken back from the value kept when simulation started, and the lines
+            // below write it back to the stored setting.
+            SingletonSettings.OBD_ADAPTER = _adapterBeforeSimulation ?? Options.ST_Settings.OBD_ADAPTER.Value;
             Options.ST_Settings.OBD_ADAPTER.Value = SingletonSettings.OBD_ADAPTER;
             SettingsView.Options.ST_Settings.SimulationOption.Value = false;
             SingletonSettings.Instance.ConnectionData = new BLEConnectionData();
@@ -495,14 +499,14 @@ namespace CaltaZo
             List<string> options = new List<string>(configs);
             options.Add("Edit configurations");
             // The edit entry is appended after the configuration names, so a configuration with
-            // that same name could never be opened. The action sheet also returns "Cancel" when
-            // the sheet is dismissed.
+            // that same name could never be opened. The action sheet also returns "Cancel" or null
+            // when the sheet is dismissed.
             string ffAnswer = await DisplayActionSheet("Would you like to view current configuration(" + config + ") or edit them?", "Cancel", null, options.ToArray());
             if (ffAnswer == "Edit configurations")
             {
                 await Navigation.PushAsync(new FreezeFramePage());
             }
-            else if (ffAnswer != "Cancel")
+            else if (ffAnswer != null && ffAnswer != "Cancel")
             {
                 // The chosen configuration is stored before the page is created, so
                 // ViewFreezeFrame opens with it.

@@ -120,6 +120,7 @@ namespace Tests
             Assert.Matches("Row \"Engine speed \\| [0-9.]+ \\| rpm\"", app.Run("tap LiveDataList", "wait 3", "show"));
             app.Run("back", "tap StopSimulation", "wait 1");
             Assert.Equal(OBDDataReaderStatus.Disconnected, Session.OBDReader.CurrentStatus);
+            Assert.Equal(adapter, SingletonSettings.OBD_ADAPTER); // the adapter used before the simulation is back
             SingletonSettings.OBD_ADAPTER = adapter;
             if (was != OBDDataReaderStatus.Disconnected) app.Connect();
         }
