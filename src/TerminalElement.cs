@@ -15,11 +15,13 @@ namespace CaltaZo
 
         public TerminalElementTypes ElementType
         {
+            get { return elType; }
             set { elType = value; }
         }
 
         public string Text
         {
+            get { return elText; }
             set { elText = value; }
         }
     }
