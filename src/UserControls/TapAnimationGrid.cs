@@ -46,8 +46,8 @@ namespace CaltaZo.UserControls
             _animationDuration = 1000;
             // The default highlight is half transparent: alpha 128 of 255.
             _animationColor = Color.FromRgba(53, 168, 224, 128);
-            // This is captured in the constructor, before any XAML property is applied. After each
-            // tap the background returns to this value, not to a colour assigned later.
+            // This is only the initial value; each tap captures the current background before
+            // highlighting, so after the tap the background returns to the colour assigned.
             _defaultBackgroundColor = BackgroundColor;
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Command = new Command(AnimateTapAsync);
@@ -56,6 +56,8 @@ namespace CaltaZo.UserControls
 
         private async void AnimateTapAsync()
         {
+            if (BackgroundColor != _animationColor)
+                _defaultBackgroundColor = BackgroundColor;
             BackgroundColor = _animationColor;
             // The command runs only after the highlight ends, so it is delayed by the full
             // AnimationDuration.
