@@ -40,7 +40,7 @@ namespace CaltaZo
                 // The help box shows one minute after the page appears. Each appearance starts
                 // another timer.
                 await Task.Delay(1000 * 60);
-                bxHelp.IsVisible = true;
+                Device.BeginInvokeOnMainThread(() => bxHelp.IsVisible = true);
 
             });
 
