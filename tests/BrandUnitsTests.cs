@@ -13,10 +13,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaBEcu2Tests
+    public class BrandUnitsTests
     {
         readonly AppFixture app;
-        public AreaBEcu2Tests(AppFixture app) => this.app = app.Home();
+        public BrandUnitsTests(AppFixture app) => this.app = app.Home();
 
         const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -39,16 +39,16 @@ namespace Tests
         [Fact]
         public void RenaultUnitsReadTheirCodesOnTheDtcPage()
         {
-            AreaEDtcTests.Connect(app);
+            TroubleCodeTests.Connect(app);
             var mask = AddCarUnit("Mask", "7C4", "79C", "B1A2300");
             try
             {
-                AreaEDtcTests.Open(app, () => new DTCWizardStartPage());
+                TroubleCodeTests.Open(app, () => new DTCWizardStartPage());
                 app.Run("tap Brand", "tap Renault");
                 Assert.Equal("Renault", GlobalSettings.Instance.Settings.VehicleInEdit.Brand);
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
 
-                var shown = AreaEDtcTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                var shown = TroubleCodeTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
                 Assert.Contains("Row \"Mask\"", shown);
                 Assert.Contains("Row \"UCH\"", shown);
                 Assert.DoesNotContain("Row \"ECM\"", shown);      // 7E0: the OBD unit 7E8
@@ -60,7 +60,7 @@ namespace Tests
             finally
             {
                 Ecus(typeof(Elm327.Elm327Server).Assembly.GetType("Elm327.Car")).Remove(mask);
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
                 GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
             }
         }

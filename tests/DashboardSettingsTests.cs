@@ -11,10 +11,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaDSettingsDashTests
+    public class DashboardSettingsTests
     {
         readonly AppFixture app;
-        public AreaDSettingsDashTests(AppFixture app) => this.app = app.Home();
+        public DashboardSettingsTests(AppFixture app) => this.app = app.Home();
 
         string Open(Func<Xamarin.Forms.Page> page)
         {

@@ -8,10 +8,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaAMainConfigTests
+    public class MainPageConfigurationTests
     {
         readonly AppFixture app;
-        public AreaAMainConfigTests(AppFixture app) => this.app = app.Home();
+        public MainPageConfigurationTests(AppFixture app) => this.app = app.Home();
 
         string Open()
         {

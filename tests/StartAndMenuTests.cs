@@ -10,10 +10,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaATests
+    public class StartAndMenuTests
     {
         readonly AppFixture app;
-        public AreaATests(AppFixture app) => this.app = app.Home();
+        public StartAndMenuTests(AppFixture app) => this.app = app.Home();
 
         string ToMainMenu()
         {

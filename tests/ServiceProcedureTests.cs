@@ -9,10 +9,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaFProceduresTests : System.IDisposable
+    public class ServiceProcedureTests : System.IDisposable
     {
         readonly AppFixture app;
-        public AreaFProceduresTests(AppFixture app) => this.app = app.Home();
+        public ServiceProcedureTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
         string RunProcedure(string name, int seconds) =>

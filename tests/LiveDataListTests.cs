@@ -9,10 +9,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaCLiveListTests
+    public class LiveDataListTests
     {
         readonly AppFixture app;
-        public AreaCLiveListTests(AppFixture app) => this.app = app.Home();
+        public LiveDataListTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>The car connected, and the standard PIDs loaded as the main page loads them (other tests change the set).</summary>
         async Task Connect()

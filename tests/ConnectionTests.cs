@@ -10,10 +10,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaBTests
+    public class ConnectionTests
     {
         readonly AppFixture app;
-        public AreaBTests(AppFixture app) => this.app = app;
+        public ConnectionTests(AppFixture app) => this.app = app;
 
         static SharedSettings S => SharedSettings.Current;
         static OBDDataReader Reader => Session.OBDReader;

@@ -13,10 +13,10 @@ using static Tests.AppFixture;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaCMultiChartTests
+    public class MultiChartTests
     {
         readonly AppFixture app;
-        public AreaCMultiChartTests(AppFixture app) => this.app = app.Home();
+        public MultiChartTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>Main menu MultiChart: two PIDs chosen in the selector are charted with the car's values; leaving the chart stops their polling.</summary>
         [Fact]

@@ -5,24 +5,24 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaBEcuTests
+    public class EcuUnitsTests
     {
         readonly AppFixture app;
-        public AreaBEcuTests(AppFixture app) => this.app = app.Home();
+        public EcuUnitsTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>The brand VAG, picked on the trouble-code wizard, gives the DTC page the VAG units; their UDS codes are read and shown per unit.</summary>
         [Fact]
         public void VagUnitsReadTheirCodesOnTheDtcPage()
         {
-            AreaEDtcTests.Connect(app);
+            TroubleCodeTests.Connect(app);
             try
             {
-                AreaEDtcTests.Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+                TroubleCodeTests.Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
                 app.Run("tap Brand", "tap VAG");
                 Assert.Equal("VAG", GlobalSettings.Instance.Settings.VehicleInEdit.Brand);
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
 
-                AreaEDtcTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                TroubleCodeTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
                 var shown = app.Run("tap Read", "wait 4", "show");
                 // 3 of the engine (OBD), 2 of the cluster, 1 of the brakes
                 Assert.Contains("DTC found: 6", shown);
@@ -35,7 +35,7 @@ namespace Tests
             }
             finally
             {
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
                 GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
             }
         }
@@ -44,7 +44,7 @@ namespace Tests
         [Fact]
         public void VagUnitsOnAnAddressAlreadyListedAreLeftOut()
         {
-            AreaEDtcTests.Connect(app);
+            TroubleCodeTests.Connect(app);
             var vehicle = new Vehicle { Brand = "VAG" };
             var names = vehicle.GetAllECUModels().Select(u => u.Name).ToList();
             Assert.Contains("OBD 7E8", names);
@@ -71,20 +71,20 @@ namespace Tests
             Assert.Equal("14FFAAFF", clear.Cmd);
 
             // Read on the DTC page, the units' replies (58 ...) give their codes.
-            AreaEDtcTests.Connect(app);
+            TroubleCodeTests.Connect(app);
             try
             {
-                AreaEDtcTests.Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
+                TroubleCodeTests.Open(app, () => new CaltaZo.DTC.DTCWizardStartPage());
                 app.Run("tap Brand", "tap Yamaha");
-                AreaEDtcTests.BackToMenu(app);
-                AreaEDtcTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
+                TroubleCodeTests.BackToMenu(app);
+                TroubleCodeTests.Open(app, () => new CaltaZo.DTCv2.DTCv2Page());
                 var shown = app.Run("tap Read", "wait 4", "show", "tap Traction Control", "show");
                 Assert.DoesNotContain("DTC found: 0", shown);
                 Assert.Contains("P0301", shown);
             }
             finally
             {
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
                 GlobalSettings.Instance.Settings.VehicleInEdit.Brand = null;
             }
         }

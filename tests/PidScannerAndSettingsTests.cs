@@ -8,10 +8,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaCTests
+    public class PidScannerAndSettingsTests
     {
         readonly AppFixture app;
-        public AreaCTests(AppFixture app) => this.app = app.Home();
+        public PidScannerAndSettingsTests(AppFixture app) => this.app = app.Home();
 
         void Connect()
         {

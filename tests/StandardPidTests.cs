@@ -9,10 +9,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaC2Tests
+    public class StandardPidTests
     {
         readonly AppFixture app;
-        public AreaC2Tests(AppFixture app) => this.app = app.Home();
+        public StandardPidTests(AppFixture app) => this.app = app.Home();
 
         static async Task<double> Read(string key)
         {

@@ -5,10 +5,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaEDtcTests
+    public class TroubleCodeTests
     {
         readonly AppFixture app;
-        public AreaEDtcTests(AppFixture app) => this.app = app.Home();
+        public TroubleCodeTests(AppFixture app) => this.app = app.Home();
 
         /// <summary>Connects the reader to the adapter stand-in once.</summary>
         internal static void Connect(AppFixture app)

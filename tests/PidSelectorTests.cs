@@ -13,10 +13,10 @@ using static Tests.AppFixture;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaCSelectorsTests
+    public class PidSelectorTests
     {
         readonly AppFixture app;
-        public AreaCSelectorsTests(AppFixture app) => this.app = app.Home();
+        public PidSelectorTests(AppFixture app) => this.app = app.Home();
 
         void Connect()
         {
@@ -65,10 +65,11 @@ namespace Tests
             app.Run("back", "back", "back", "wait 1");
         }
 
-        /// <summary>Dashboard with the live data toolbar (the multi-chart selector confirmed once) and an empty scan list.</summary>
+        /// <summary>Dashboard with the live data toolbar (the multi-chart selector confirmed once), no saved charts and an empty scan list.</summary>
         async Task<string> OpenLiveDataDashboard()
         {
             CaltaZo.ViewModels.PIDProxy.FillFalseOtherList(false, false);
+            GlobalSettings.DataSet.LiveData.LiveDataDateSetChartsV2 = "[]"; // no charts saved by another test
             await OpenDashboard();
             return app.Run("tap MultiChart", "wait 3", "tap OKCount", "back", "wait 1", "show");
         }

@@ -15,10 +15,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaGMapV2Tests : IDisposable
+    public class TripMapTests : IDisposable
     {
         readonly AppFixture app;
-        public AreaGMapV2Tests(AppFixture app) => this.app = app.Home();
+        public TripMapTests(AppFixture app) => this.app = app.Home();
 
         // The saved trip of the page tests goes again.
         public void Dispose()

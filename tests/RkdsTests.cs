@@ -12,10 +12,10 @@ using static Tests.AppFixture;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaFRkdsTests : IDisposable
+    public class RkdsTests : IDisposable
     {
         readonly AppFixture app;
-        public AreaFRkdsTests(AppFixture app) => this.app = app.Home();
+        public RkdsTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
         // Connected to the adapter stand-in, the RKDS coding opened from the coding menu's TPMS group.

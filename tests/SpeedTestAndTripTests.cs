@@ -15,10 +15,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaGTests
+    public class SpeedTestAndTripTests
     {
         readonly AppFixture app;
-        public AreaGTests(AppFixture app) => this.app = app.Home();
+        public SpeedTestAndTripTests(AppFixture app) => this.app = app.Home();
 
         // Just connected to the adapter stand-in (the main menu opens the car's jobs then), on the main menu.
         string ConnectedMainMenu()

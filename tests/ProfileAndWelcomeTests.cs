@@ -5,10 +5,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaB2Tests
+    public class ProfileAndWelcomeTests
     {
         readonly AppFixture app;
-        public AreaB2Tests(AppFixture app) => (this.app = app).Home();
+        public ProfileAndWelcomeTests(AppFixture app) => (this.app = app).Home();
 
         [Fact]
         public void ProfileSelectorPicksBrandAndProfile()

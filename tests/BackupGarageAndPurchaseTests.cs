@@ -14,11 +14,11 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaHTests : IDisposable
+    public class BackupGarageAndPurchaseTests : IDisposable
     {
         readonly AppFixture app;
         readonly string home = Environment.GetEnvironmentVariable("APP_HOME");
-        public AreaHTests(AppFixture app) => this.app = app.Home();
+        public BackupGarageAndPurchaseTests(AppFixture app) => this.app = app.Home();
 
         // Each test may use phones of its own; the next one finds the fixture's again (settings and garage).
         public void Dispose()
@@ -154,6 +154,9 @@ namespace Tests
         [Fact]
         public void PurchasePageListsProductsAndStaysFreeWhenTheStoreIsUnpaid()
         {
+            // The store has no purchase and the app is free (another test may have bought the paid version).
+            ((System.Collections.Generic.HashSet<string>)typeof(Billing.Store).GetField("paid", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            App.HUD = false;
             Open(() => new InAppPurchasePage());
             // Laid out at a phone's size (the host lays out no page): its settings handler sizes its last row from the height.
             var page = (Page)Application.Current.MainPage.Navigation.NavigationStack[^1];

@@ -9,9 +9,9 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaC3Tests
+    public class PidOverrideAndDisableTests
     {
-        public AreaC3Tests(AppFixture app) => app.Home();
+        public PidOverrideAndDisableTests(AppFixture app) => app.Home();
 
         [Fact]
         public void OverrideReplacesOnlyTheDecodingOfTheSameId()

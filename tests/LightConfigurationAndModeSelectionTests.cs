@@ -11,10 +11,10 @@ using static Tests.AppFixture;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaR3bTests : IDisposable
+    public class LightConfigurationAndModeSelectionTests : IDisposable
     {
         readonly AppFixture app;
-        public AreaR3bTests(AppFixture app) => this.app = app.Home();
+        public LightConfigurationAndModeSelectionTests(AppFixture app) => this.app = app.Home();
 
         // the cluster's light configuration back to halogen / low beam
         public void Dispose()

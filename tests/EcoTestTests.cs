@@ -12,10 +12,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaMiscPagesTests
+    public class EcoTestTests
     {
         readonly AppFixture app;
-        public AreaMiscPagesTests(AppFixture app) => this.app = app.Home();
+        public EcoTestTests(AppFixture app) => this.app = app.Home();
 
         [Fact]
         public void EcoTestV2ShowsTheMonitorsOfTheCar()

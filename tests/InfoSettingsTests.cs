@@ -8,10 +8,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaAInfoV3Tests
+    public class InfoSettingsTests
     {
         readonly AppFixture app;
-        public AreaAInfoV3Tests(AppFixture app) => this.app = app.Home();
+        public InfoSettingsTests(AppFixture app) => this.app = app.Home();
 
         static SettingsInfoV3 Page
         {

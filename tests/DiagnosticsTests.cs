@@ -3,16 +3,16 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaEDiagnosticsTests
+    public class DiagnosticsTests
     {
         readonly AppFixture app;
-        public AreaEDiagnosticsTests(AppFixture app) => this.app = app.Home();
+        public DiagnosticsTests(AppFixture app) => this.app = app.Home();
 
         [Fact]
         public void Mode06ListsTestsWithLimitsAndResult()
         {
-            AreaEDtcTests.Connect(app);
-            AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
+            TroubleCodeTests.Connect(app);
+            TroubleCodeTests.Open(app, () => new CaltaZo.Mode06Page());
             try
             {
                 var shown = app.Run("wait 4", "show");
@@ -20,20 +20,20 @@ namespace Tests
                 Assert.Contains("MID A2 TID 0B: 12 [0~255] PASS", shown);
                 // after the page's own Back a second visit works as the first
                 app.Run("tap Back", "wait 1");
-                AreaEDtcTests.Open(app, () => new CaltaZo.Mode06Page());
+                TroubleCodeTests.Open(app, () => new CaltaZo.Mode06Page());
                 Assert.Contains("MID 01 TID 80: 50.264 [0~122] PASS", app.Run("wait 4", "show"));
                 Assert.Contains("PAGE SimpleMainPage", app.Run("tap Back", "wait 1", "show"));
             }
             finally
             {
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
             }
         }
     
         [Fact]
         public void EcuInfoShowsTheVinAndTheUnitsData()
         {
-            AreaEDtcTests.Connect(app);
+            TroubleCodeTests.Connect(app);
             try
             {
                 var shown = app.Run("tap EcuInfo", "tap Read", "wait 3", "show");
@@ -43,7 +43,7 @@ namespace Tests
             }
             finally
             {
-                AreaEDtcTests.BackToMenu(app);
+                TroubleCodeTests.BackToMenu(app);
             }
         }
 

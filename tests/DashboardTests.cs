@@ -8,10 +8,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaDDashboardTests
+    public class DashboardTests
     {
         readonly AppFixture app;
-        public AreaDDashboardTests(AppFixture app) => this.app = app.Home();
+        public DashboardTests(AppFixture app) => this.app = app.Home();
 
         static string ViewModelsResponse() => CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).Request.ReceivedResponse + " " + CaltaZo.ViewModels.LiveDataPIDModel.ForPid(12).PID;
 
@@ -29,6 +29,8 @@ namespace Tests
                 await Session.OBDReader.Connect(ConnectionTypes.WiFi, AppFixture.Adapter);
             SingletonSettings.FreeVersion = false; // bought: the dashboard is a pro function
             Session.Settings.Dashboard = "[{\"Name\":\"View0\",\"Controls\":[{\"PID_Id\":12,\"ChartItemType\":0,\"Maximum\":8000}]}]";
+            // The pages are read again from that setting (another test may have opened the dashboard).
+            typeof(CaltaZo.Dashboard.Dashboard).GetField("viewList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             // The main menu's Dashboard button is enabled only in the plain Connected state; the page it opens:
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new DashboardXamlPage()));
             var s = app.Run("wait 3", "show");

@@ -13,10 +13,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaCCustomPidTests
+    public class CustomPidTests
     {
         readonly AppFixture app;
-        public AreaCCustomPidTests(AppFixture app)
+        public CustomPidTests(AppFixture app)
         {
             this.app = app.Home();
             // another test leaves the last custom PID id in the negative range; new ids go on after the stored ones

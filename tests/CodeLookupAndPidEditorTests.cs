@@ -12,10 +12,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaR3aTests
+    public class CodeLookupAndPidEditorTests
     {
         readonly AppFixture app;
-        public AreaR3aTests(AppFixture app) => this.app = app.Home();
+        public CodeLookupAndPidEditorTests(AppFixture app) => this.app = app.Home();
 
         // The trouble code worker is internal to the app: reach it the way its callers would, by its members.
         static readonly Type Worker = typeof(OBDRequest).Assembly.GetType("CaltaZo.DTC.DTCWorker", true);

@@ -13,10 +13,10 @@ using static Tests.AppFixture;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaFCodingPagesTests : IDisposable
+    public class CodingPageTests : IDisposable
     {
         readonly AppFixture app;
-        public AreaFCodingPagesTests(AppFixture app) => this.app = app.Home();
+        public CodingPageTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
         [Fact]

@@ -9,10 +9,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("app")]
-    public class AreaFCodingTests : System.IDisposable
+    public class CodingTests : System.IDisposable
     {
         readonly AppFixture app;
-        public AreaFCodingTests(AppFixture app) => this.app = app.Home();
+        public CodingTests(AppFixture app) => this.app = app.Home();
         public void Dispose() => Session.OBDReader.Disconnect();
 
         // A custom coding of the cluster (714) with options 0 and 1, made in the custom coding editor.
