@@ -78,7 +78,7 @@ namespace CaltaZo.Coding.Pages
             color_list.ItemsSource = Model;
             // The list is filled from the stored code only while the result entry is empty, so
             // text already typed there is not overwritten.
-            if (String.IsNullOrEmpty(((Entry)color_list.FindByName<Entry>("resultEntry")).Text))
+            if (String.IsNullOrEmpty(color_list.FindByName<Entry>("resultEntry").Text))
             {
                 FillColorListFromHexData(Coding.GetHexPayload());
             }
@@ -108,7 +108,7 @@ namespace CaltaZo.Coding.Pages
 
         private void BtnUpdateState_Clicked(object sender, EventArgs e)
         {
-            Coding.SetHexPayload(((Entry)color_list.FindByName<Entry>("resultEntry")).Text);
+            Coding.SetHexPayload(color_list.FindByName<Entry>("resultEntry").Text);
             Coding.SaveAsFile();
             Coding.SetSaveState(JsonConversion.Serialize(Model));
         }
