@@ -141,7 +141,7 @@ namespace CaltaZo.DataRecorder
             {
                 IsActive = connected;
                 busy = false;
-                if (!connected) trip = null;
+                if (!connected) { trip = null; pending = null; }
                 OnIsActiveChanged?.Invoke(connected);
             }
             if (!connected || busy) return;
