@@ -5,7 +5,7 @@ namespace CaltaZo.ECUModels
     class Renault29bitCANECU : CAN29bitECU
     {
         /// <summary>
-        /// Two units that differ only in the 14000x read/clear suffix and whether 221810 may fail.
+        /// Two units that differ only in the 14000x clear suffix and whether 221810 may fail.
         /// </summary>
         public static IReadOnlyList<IECU> ECUs { get; } = new[]
         {
@@ -25,7 +25,7 @@ namespace CaltaZo.ECUModels
                 {
                     DescriptiveName = Localization.Texts.DSCClearFaults
                 },
-                ReadDtcCommand = new OBD2.OBDRequest(OBD2.OBD2Request.Mode03, "OBD22 140001", "140001")
+                ReadDtcCommand = new OBD2.OBDRequest(OBD2.OBD2Request.Mode03, "OBD22 19020C", "19020C")
                 {
                     DescriptiveName = Localization.Texts.DSCReadingError
                 }
@@ -45,7 +45,7 @@ namespace CaltaZo.ECUModels
                 {
                     DescriptiveName = Localization.Texts.DSCClearFaults
                 },
-                ReadDtcCommand = new OBD2.OBDRequest(OBD2.OBD2Request.Mode03, "OBD22 140003", "140003")
+                ReadDtcCommand = new OBD2.OBDRequest(OBD2.OBD2Request.Mode03, "OBD22 19020C", "19020C")
                 {
                     DescriptiveName = Localization.Texts.DSCReadingError
                 }
