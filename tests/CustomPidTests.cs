@@ -249,8 +249,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Settings > CustomCodings exports the profile's custom PID list as hash-marked records and a JSON header to a shared
-        /// file; a file in the import's layout (header, then records) brings entries back, a disabled one still disabled.
+        /// Settings > CustomCodings exports the profile's custom PID list as a JSON header and hash-marked records to a shared
+        /// file; a file in that layout brings entries back, a disabled one still disabled; the exported file imports again,
+        /// over the list of that name when told to overwrite; Delete removes every entry.
         /// </summary>
         [Fact]
         public void CustomPidCodingListIsExportedAndImported()
@@ -264,7 +265,11 @@ namespace Tests
                 var file = Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "custom_pid_list.Customcoding");
                 Assert.Contains("SHARE Custom PiDs list coding: " + file, shown);
                 using (var r = new BinaryReader(File.OpenRead(file)))
-                    Assert.Equal(new uint[] { 9999, 0, 0x1234 ^ 0x215464, 9998, 0x77 }, Enumerable.Range(0, 5).Select(_ => r.ReadUInt32()).ToArray());
+                {
+                    Assert.Equal(0x77u, r.ReadUInt32());
+                    r.ReadBytes((int)r.ReadUInt32());
+                    Assert.Equal(new uint[] { 9999, 0, 0x1234 ^ 0x215464, 9998 }, Enumerable.Range(0, 4).Select(_ => r.ReadUInt32()).ToArray());
+                }
 
                 var import = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".Customcoding");
                 using (var w = new BinaryWriter(File.Create(import)))
@@ -284,6 +289,12 @@ namespace Tests
                 Assert.Equal("29010003", pids[3].Request);
                 Assert.True(pids[4].Disabled);
                 Assert.Contains("SHARE Custom PiDs list coding", app.Run("tap Export", "wait 1")); // the imported indices, not 0 to Count-1
+                Environment.SetEnvironmentVariable("APP_PICK", file);
+                Assert.Contains("ALERT info: alert_custompidsimport_ok: Imported", app.Run("tap Import", "wait 1", "answer button_yes", "wait 1"));
+                app.Run("answer OK", "wait 1");
+                Assert.Equal("Imported", CaltaZo.Norvirio.NorvirioVM.CurrentReadingProfile);
+                app.Run("tap Delete", "wait 1");
+                Assert.Empty(CaltaZo.Norvirio.NorvirioVM.CurrentAppProfile.CustomPidList.Pids);
             }
             finally
             {

@@ -31,9 +31,9 @@ namespace CaltaZo.Settings
         }
 
         /// <summary>
-        /// Export layout: one 16-byte record per entry (start marker, index, masked hash, end
-        /// marker), then a 0x77 marker, the JSON byte length and the JSON bytes. The import below
-        /// reads this same layout back, so the two must change together.
+        /// Export layout: a 0x77 marker, the JSON byte length and the JSON bytes, then one 16-byte
+        /// record per entry (start marker, index, masked hash, end marker). The import below reads
+        /// this same layout back, so the two must change together.
         /// </summary>
         private async void BtnExportAsFile_Clicked(object sender, EventArgs e)
         {
@@ -41,6 +41,19 @@ namespace CaltaZo.Settings
             BinaryWriter bw = new BinaryWriter(ms, Encoding.ASCII);
             var coding = new CustomCodingList();
             var currents = App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].CustomPidList.Pids;
+            coding.listname = NorvirioVM.CurrentReadingProfile;
+            string sm = JsonConvert.SerializeObject(coding, Formatting.Indented);
+            char[] chars = sm.ToCharArray();
+            // Each char is two bytes, so a 10-char JSON string gives 20 bytes. The import decodes
+            // them with Encoding.Unicode, which matches this in-memory UTF-16 copy on
+            // little-endian devices.
+            byte[] bytes = new byte[chars.Length * sizeof(char)];
+            System.Buffer.BlockCopy(chars, 0, bytes, 0, bytes.Length);
+            bw.Write((uint)0x77); // add coding type marker
+            // The length is in bytes, not chars, because the reader passes it straight to
+            // ReadBytes.
+            bw.Write((uint)bytes.Length); // add json length
+            bw.Write(bytes); // add json bytes
             foreach (UInt16 i in currents.Keys)
             {
                 if (currents[i].Disabled != true)
@@ -62,35 +75,19 @@ namespace CaltaZo.Settings
                     bw.Write((uint)9996);  // add end marker
                 }
             }
-            coding.listname = NorvirioVM.CurrentReadingProfile;
-            string sm = JsonConvert.SerializeObject(coding, Formatting.Indented);
-            char[] chars = sm.ToCharArray();
-            // Each char is two bytes, so a 10-char JSON string gives 20 bytes. The import decodes
-            // them with Encoding.Unicode, which matches this in-memory UTF-16 copy on
-            // little-endian devices.
-            byte[] bytes = new byte[chars.Length * sizeof(char)];
-            System.Buffer.BlockCopy(chars, 0, bytes, 0, bytes.Length);
-            bw.Write((uint)0x77); // add coding type marker
-            // The length is in bytes, not chars, because the reader passes it straight to
-            // ReadBytes.
-            bw.Write((uint)bytes.Length); // add json length
-            bw.Write(bytes); // add json bytes
             ms.Position = 0;
             var result = await FileIOHelper.SaveFileAsync(ms, "custom_pid_list", "Custom PiDs list coding", "Customcoding");
         }
 
         /// <summary>
-        /// Tries to remove every index from 0 to Count-1 except those in Unsaved. Keys at or above
-        /// Count are left untouched.
+        /// Removes every entry except those in Unsaved.
         /// </summary>
         private async void btnDel_Clicked(object sender, EventArgs e)
         {
             var currents = App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].CustomPidList.Pids;
-            for (UInt16 i = 0; i < currents.Count; i++)
+            foreach (UInt16 i in currents.Keys)
             {
                 if (Unsaved.Contains(i)) continue;
-                // TryRemove does not throw when the key is absent, so gaps in the index range are
-                // harmless.
                 Classes.Custompid tpid; App.PidProfiles.Profiles[NorvirioVM.CurrentReadingProfile.GetHashCode()].CustomPidList.Pids.TryRemove(i, out tpid);
             }
             lv.DataSource = null;
@@ -133,12 +130,12 @@ namespace CaltaZo.Settings
                                 if ((NorvirioVM.CurrentReadingProfile == profile.listname) && (overwrite == false)) effname = "copy-" + profile.listname;
                                 else effname = profile.listname;
                                 string efn = effname;
-                                // Adds "#j" until the name's hash is free. For example, "a" is
-                                // taken, so "a#1" is tried, then "a#1#2". The suffixes pile up
-                                // rather than replace each other.
+                                // Unless the user chose to overwrite, adds "#j" until the name's
+                                // hash is free. For example, "a" is taken, so "a#1" is tried, then
+                                // "a#1#2". The suffixes pile up rather than replace each other.
                                 for (int j = 1; ; j++)
                                 {
-                                    if (App.PidProfiles.Profiles.ContainsKey(efn.GetHashCode())) efn = efn + "#" + j;
+                                    if (!overwrite && App.PidProfiles.Profiles.ContainsKey(efn.GetHashCode())) efn = efn + "#" + j;
                                     else break;
                                 }
                                 // The new key is bound to the current app profile, and the entries
