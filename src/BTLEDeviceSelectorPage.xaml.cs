@@ -125,19 +125,18 @@ namespace CaltaZo
         }
 
         /// <summary>
-        /// Only a BluetoothDevice selection goes on. A SettingsDevice from the saved list returns
-        /// silently here, so tapping it does nothing.
+        /// A scanned device or one from the saved list is chosen by its address (the BLE device id).
         /// </summary>
         void btnDeviceTest_Clicked(object sender, EventArgs e)
         {
-            if (this.lvDevices.SelectedItem as BluetoothDevice == null)
+            if (this.lvDevices.SelectedItem as SettingsDevice == null)
                 return;
             App.IsBusy.Show();
             Task.Run(delegate
             {
                 try
                 {
-                    SharedSettings.Current.OBD2AdapterAddress = this.lvDevices.SelectedItem.ToString();
+                    SharedSettings.Current.OBD2AdapterAddress = ((SettingsDevice)this.lvDevices.SelectedItem).Mac;
                     SharedSettings.Current.Save();
                     MainPage.OBD2DeviceSelected = this.lvDevices.SelectedItem.ToString();
                     MainPage.MScreens.GraphingScreen.AlwaysRefreshPlotter = true;
@@ -167,7 +166,7 @@ namespace CaltaZo
         {
             // The selection is captured before the background work, so a later selection change
             // does not affect which device is queried.
-            var selectedBTLEDevice = lvDevices.SelectedItem as BluetoothDevice;
+            var selectedBTLEDevice = lvDevices.SelectedItem as BluetoothDevice ?? BTLEComm.DiscoveredDevices.FirstOrDefault(d => d.Id == (lvDevices.SelectedItem as SettingsDevice)?.Mac);
             if (selectedBTLEDevice == null)
                 return;
             App.IsBusy.Show();

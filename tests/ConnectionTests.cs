@@ -87,6 +87,10 @@ namespace Tests
             app.Run("tap OBDBLE", "wait 1", "tap Connect", "wait 3");
             Assert.Equal("00000000-0000-0000-0000-8cde52a0b1e7", S.BTLEDeviceID);
             Assert.NotEqual(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
+            // The selector now lists the remembered adapter, which is chosen the same way.
+            S.BTLEDeviceID = "";
+            app.Run("tap Connect", "wait 1", "tap OBDBLE", "wait 1");
+            Assert.Equal("00000000-0000-0000-0000-8cde52a0b1e7", S.BTLEDeviceID);
             S.ConnectionType = ConnectionTypes.WiFi;
             app.Run("back", "back");
         }
