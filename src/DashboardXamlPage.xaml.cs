@@ -299,9 +299,9 @@ namespace CaltaZo
         {
             await Task.Run(() =>
             {
-                Dashboard.Dashboard.ViewList.Remove(Dashboard.Dashboard.CurrentView);
-                // After deleting, the last remaining page becomes current, so at least one page
-                // must be left.
+                // The only page is kept; after deleting, the last remaining page becomes current.
+                if (Dashboard.Dashboard.ViewList.Count > 1)
+                    Dashboard.Dashboard.ViewList.Remove(Dashboard.Dashboard.CurrentView);
                 Dashboard.Dashboard.CurrentView = Dashboard.Dashboard.ViewList[Dashboard.Dashboard.ViewList.Count - 1];
                 Device.BeginInvokeOnMainThread(() => lvPages.Scroll(Dashboard.Dashboard.CurrentView));
             });

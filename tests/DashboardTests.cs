@@ -56,6 +56,13 @@ namespace Tests
             s = app.Run("tap <", "wait 1", "tap +", "wait 1", "show", "tap 010D", "wait 1", "show", "tap Linear gauge", "wait 2", "show");
             Assert.Contains("SfLinearGauge", s.Substring(s.LastIndexOf("PAGE")));
             Assert.Contains("\"PID_Id\":13", Session.Settings.Dashboard);
+            // A two-item page shows both of its tiles.
+            s = app.Run("tap Add page", "tap Dash_just2", "wait 1", "tap Add item", "wait 1", "tap Add item", "wait 2", "show");
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(s.Substring(s.LastIndexOf("PAGE")), "SfCircularGauge").Count);
+            // Pages are deleted down to the last one, which stays.
+            s = app.Run("tap Delete page", "wait 1", "tap Delete page", "wait 1", "tap Delete page", "wait 1", "show");
+            Assert.DoesNotContain("EXCEPTION", s);
+            Assert.Single(Dashboard.ViewList);
             app.Run("toggle swEdit", "back", "wait 1");
         }
 

@@ -1,8 +1,8 @@
 namespace CaltaZo.Dashboard.DashboardPages
 {
     /// <summary>
-    /// Same placement as the one-item page: only ItemViews[0] is added, spanning four rows in both
-    /// orientations.
+    /// Two-item page: in both orientations ItemViews[0] takes the upper two of the four rows and
+    /// ItemViews[1] the lower two.
     /// </summary>
     public class Dash_just2 : DashboardPage
     {
@@ -22,8 +22,13 @@ namespace CaltaZo.Dashboard.DashboardPages
             if (ItemViews.Count > 0)
             {
                 Layout.Children.Add(ItemViews[0], 0, 0); // Col1 Row1
-                // The span of 4 must match the count passed to ClearLayoutStructureToOneRowRows.
-                Layout.SetRowSpan(ItemViews[0], 4);
+                // The two spans of 2 must add up to the count passed to ClearLayoutStructureToOneRowRows.
+                Layout.SetRowSpan(ItemViews[0], 2);
+            }
+            if (ItemViews.Count > 1)
+            {
+                Layout.Children.Add(ItemViews[1], 0, 2); // Col1 Row3
+                Layout.SetRowSpan(ItemViews[1], 2);
             }
        
             Layout.InvalidateMeasure();
@@ -43,7 +48,12 @@ namespace CaltaZo.Dashboard.DashboardPages
             if (ItemViews.Count > 0)
             {
                 Layout.Children.Add(ItemViews[0], 0, 0); // Col1 Row1
-                Layout.SetRowSpan(ItemViews[0], 4);
+                Layout.SetRowSpan(ItemViews[0], 2);
+            }
+            if (ItemViews.Count > 1)
+            {
+                Layout.Children.Add(ItemViews[1], 0, 2); // Col1 Row3
+                Layout.SetRowSpan(ItemViews[1], 2);
             }
         }
     }
