@@ -127,19 +127,19 @@ namespace Tests
         }
 
         [Fact]
-        public void RouteStopsWhereTheRecordedDataStops()
+        public void RouteGoesOnAfterAGapInTheRecordedData()
         {
             var page = OpenSavedTrip();
             var map = page.FindByName<Map>("map");
             HostPlatform.Run(() => map.MapElements.Clear());
-            // Positions without data, then with, then without and with again: the route is the two first runs only.
+            // Positions without data, then with, then without and with again: the route is split at each change and drawn to its end.
             var pts = new[] { false, false, true, true, false, true }.Select((data, i) => new PointWithTime { latitude = 50 + i, longitude = 10,
                 row = new RecordedDataRow { Values = data ? new Dictionary<int, double> { [0] = 1 } : new Dictionary<int, double>() } }).ToList();
             var draw = typeof(MapWithMultiChartV2).GetMethod("DrawPointsAsPolylines", BindingFlags.NonPublic | BindingFlags.Instance);
             HostPlatform.Run(() => draw.Invoke(page, new object[] { pts, Color.Red, 1.0 }));
             var lines = map.MapElements.OfType<Polyline>().Select(l => l.Geopath.Select(p => p.Latitude).ToArray()).ToList();
             app.Run("back");
-            Assert.Equal(new[] { new double[] { 50, 51 }, new double[] { 52, 53 } }, lines);
+            Assert.Equal(new[] { new double[] { 50, 51 }, new double[] { 52, 53 }, new double[] { 54 }, new double[] { 55 } }, lines);
         }
 
         [Fact]

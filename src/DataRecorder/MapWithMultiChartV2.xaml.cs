@@ -454,11 +454,9 @@ namespace CaltaZo.DataRecorder
         }
 
         /// <summary>
-        /// Splits the points at changes between points with data and points without. At a change
-        /// from no data to data, the open line closes and a new one starts with the next point. At
-        /// the first change from data to no data, the current line closes and the rest of the
-        /// points are dropped. For example, the pattern no,no,yes,yes,no,yes gives [p0,p1] and
-        /// [p2,p3].
+        /// Splits the points at changes between points with data and points without. At each
+        /// change, the open line closes and a new one starts with the next point. For example, the
+        /// pattern no,no,yes,yes,no,yes gives [p0,p1], [p2,p3], [p4] and [p5].
         /// </summary>
         private void DrawPointsAsPolylines(List<PointWithTime> positions, Xamarin.Forms.Color color, double thickness)
         {
@@ -487,7 +485,7 @@ namespace CaltaZo.DataRecorder
                     positions[iSurface].AnyData() == true && positions[iSurface + 1].AnyData() == false)
                 {
                     siftedPoints.Add(currentLine);
-                    break;
+                    currentLine = new List<Position>();
                 }
 
             }
