@@ -31,16 +31,19 @@ namespace Tests
         [Fact]
         public void ColourCodingShowsItsDigitsAndIsWrittenAndReadBack()
         {
-            var shown = Purchased(() => app.OpenCoding("tap InteriorLights", "wait 3", "tap ColorCoding", "wait 2", "show", "type resultEntry 81", "tap Update", "wait 2", "back", "show",
+            var shown = Purchased(() => app.OpenCoding("tap InteriorLights", "wait 3", "tap ColorCoding", "wait 2", "show", "type colorHexEntry 81", "show", "type resultEntry 81", "tap Update", "wait 2", "back", "show",
                 "tap ColorCoding", "wait 2", "show", "back", "back"));
             var pages = shown.Split("PAGE CodingWithColorSelectionPage");
             // 0x40 = 01000000: position 1 takes digit 0, position 2 digit 1
             Assert.Contains("Row \"1: 0 / True\"", pages[1]);
             Assert.Contains("Row \"2: 1 / True\"", pages[1]);
             Assert.Contains("Row \"ColorCoding / 129 \"", shown);
-            // 0x81 = 10000001
-            Assert.Contains("Row \"1: 1 / True\"", pages[2]);
-            Assert.Contains("Row \"2: 0 / True\"", pages[2]);
+            // 0x81 = 10000001: shown once typed in the hex entry, and read back once written
+            foreach (var page in pages.Skip(2))
+            {
+                Assert.Contains("Row \"1: 1 / True\"", page);
+                Assert.Contains("Row \"2: 0 / True\"", page);
+            }
         }
 
         [Fact]

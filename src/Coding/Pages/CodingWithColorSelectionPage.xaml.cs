@@ -91,9 +91,10 @@ namespace CaltaZo.Coding.Pages
             LoadModel(); //reset the list
             RawCodingData data = Coding.GetCodeChunks();
 
-            // Coding.GetHexSplitRules() splits the stored code into chunks that are indexed below
-            // as str_arr[i / 8][i % 8], so each chunk must hold at least eight characters.
-            var str_arr = data.Code.SplitBy(Coding.GetHexSplitRules());
+            // The hex, as binary digits eight a byte, is split by Coding.GetHexSplitRules() into
+            // chunks that are indexed below as str_arr[i / 8][i % 8], so each chunk must hold at
+            // least eight characters.
+            var str_arr = string.Concat(hex.ToHexCodingString().Select(b => Convert.ToString(b, 2).PadLeft(8, '0'))).SplitBy(Coding.GetHexSplitRules());
             for (int i = 0; i < data.DataLength * 2; i++)
             {
                 var local_bit_value = str_arr[i / 8][i % 8];
