@@ -41,7 +41,7 @@ namespace Tests
         }
 
         [Fact]
-        public async Task ConnectingAgainWhileTheLinkIsPolledConnectsTheNewLink()
+        public async Task ConnectingAgainOrDisconnectingWhileTheLinkIsPolledGivesTheNewStatus()
         {
             try
             {
@@ -52,6 +52,11 @@ namespace Tests
                     Reader.AddRequestToQueue(new OBDRequest("010C") { Repeat = true });
                     await Task.Delay(i % 5 * 20);
                     Assert.Equal(OBDDataReaderStatus.Connected, await Reader.Connect(ConnectionTypes.BluetoothLE, "00000000-0000-0000-0000-8cde52a0b1e7"));
+                    // nor does a reply read while the link closes set its status again
+                    await Task.Delay(50);
+                    Reader.Disconnect();
+                    await Task.Delay(50);
+                    Assert.Equal(OBDDataReaderStatus.Disconnected, Reader.CurrentStatus);
                 }
             }
             finally

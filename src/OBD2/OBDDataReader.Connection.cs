@@ -498,7 +498,9 @@ namespace CaltaZo.OBD2
 			else if (error == null && !request.IsATCommand)
 			{
 				NO_DATA_Counter = 0;
-				SetStatus(OBDDataReaderStatus.DataReceiving);
+				// a reply read while the link was being closed leaves the status Disconnected
+				if (!DisconnectRequested)
+					SetStatus(OBDDataReaderStatus.DataReceiving);
 			}
 
 			if (DTCServices.IsDTCService(request.CmdNoSpaces))
